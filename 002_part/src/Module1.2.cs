@@ -1,0 +1,1253 @@
+using System;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Moves the iterator to the next node in order via hqd and returns the same iterator, so the
+    /// call can be chained.
+    /// </summary>
+    internal static unsafe std.kf.const_iterator* hpn(std.kf.const_iterator* iterator)
+    {
+        hqd(iterator);
+        std.kf.const_iterator* result = iterator;
+        return result;
+    }
+
+    /// <summary>
+    /// Moves the iterator to the previous node via hqc and returns the same iterator.
+    /// </summary>
+    internal static unsafe std.kf.const_iterator* hpo(std.kf.const_iterator* iterator)
+    {
+        hqc(iterator);
+        std.kf.const_iterator* result = iterator;
+        return result;
+    }
+
+    internal static unsafe std.kr* hpp(std.kr* iterator)
+    {
+        hpq((std.ks*)iterator);
+        return iterator;
+    }
+
+    internal static unsafe std.ks* hpq(std.ks* iterator)
+    {
+        gzi((std._Iterator_base_aux*)iterator);
+        return iterator;
+    }
+
+    /// <summary>
+    /// The node's stored value starts 56 bytes into the node. Links are at offset 0 (hps) and
+    /// offset 4 (hpt, the parent link).
+    /// </summary>
+    internal static unsafe sbyte* hpr(std.kn._Node* _Pnode)
+    {
+        sbyte* result = (sbyte*)((nint)_Pnode + 56);
+        return result;
+    }
+
+    internal static unsafe std.kn._Node** hps(std.kn._Node* _Pnode)
+    {
+        std.kn._Node** result = (std.kn._Node**)_Pnode;
+        return result;
+    }
+
+    internal static unsafe std.kn._Node** hpt(std.kn._Node* _Pnode)
+    {
+        std.kn._Node** result = (std.kn._Node**)((nint)_Pnode + 4);
+        return result;
+    }
+
+    /// <summary>
+    /// Largest element count the list allows, taken from the allocator stored 20 bytes into the
+    /// list.
+    /// </summary>
+    internal static unsafe uint hpu(std.kf* list)
+    {
+        uint result = hqh((std.kt*)((nint)list + 20));
+        return result;
+    }
+
+    /// <summary>
+    /// The list's head node sits 24 bytes in. This returns the head's offset-0 link.
+    /// </summary>
+    internal static unsafe std.kn._Node** hpv(std.kf* list)
+    {
+        std.kn._Node** result = hps(*(std.kn._Node**)((nint)list + 24));
+        return result;
+    }
+
+    /// <summary>
+    /// Rotates _Wherenode with its hou child. The pivot takes _Wherenode's place under the old
+    /// parent, the pivot's hps subtree moves under _Wherenode, and _Wherenode becomes the pivot's
+    /// hps child.
+    /// </summary>
+    internal static unsafe void hpw(std.kf* list, std.kn._Node* _Wherenode)
+    {
+        // The pivot must have a real hou child. It is dereferenced without a flag check.
+        std.kn._Node* pivot = *hou(_Wherenode);
+        *hou(_Wherenode) = *hps(pivot);
+        // A nonzero flag from hot marks the head, which has no parent link to fix.
+        if (*hot(*hps(pivot)) == 0)
+        {
+            *hpt(*hps(pivot)) = _Wherenode;
+        }
+
+        *hpt(pivot) = *hpt(_Wherenode);
+        // The parent slot is rewritten before _Wherenode's own parent link changes below, because
+        // the branch reads *hpt(_Wherenode). When _Wherenode was the root, the root pointer held
+        // in the head's parent link is updated instead.
+        if (_Wherenode == *hpx(list))
+        {
+            *hpx(list) = pivot;
+        }
+        else if (_Wherenode == *hps(*hpt(_Wherenode)))
+        {
+            *hps(*hpt(_Wherenode)) = pivot;
+        }
+        else
+        {
+            *hou(*hpt(_Wherenode)) = pivot;
+        }
+
+        *hps(pivot) = _Wherenode;
+        *hpt(_Wherenode) = pivot;
+    }
+
+    /// <summary>
+    /// The root is kept in the head node's parent link.
+    /// </summary>
+    internal static unsafe std.kn._Node** hpx(std.kf* list)
+    {
+        std.kn._Node** result = hpt(*(std.kn._Node**)((nint)list + 24));
+        return result;
+    }
+
+    /// <summary>
+    /// Mirror of hpw: rotates _Wherenode with its hps child, with hps and hou swapped throughout.
+    /// </summary>
+    internal static unsafe void hpy(std.kf* list, std.kn._Node* _Wherenode)
+    {
+        std.kn._Node* pivot = *hps(_Wherenode);
+        *hps(_Wherenode) = *hou(pivot);
+        if (*hot(*hou(pivot)) == 0)
+        {
+            *hpt(*hou(pivot)) = _Wherenode;
+        }
+
+        *hpt(pivot) = *hpt(_Wherenode);
+        if (_Wherenode == *hpx(list))
+        {
+            *hpx(list) = pivot;
+        }
+        else if (_Wherenode == *hou(*hpt(_Wherenode)))
+        {
+            *hou(*hpt(_Wherenode)) = pivot;
+        }
+        else
+        {
+            *hps(*hpt(_Wherenode)) = pivot;
+        }
+
+        *hou(pivot) = _Wherenode;
+        *hpt(_Wherenode) = pivot;
+    }
+
+    /// <summary>
+    /// Returns 1073741823 (0xFFFFFFFF / 4), so a count of 4-byte elements still fits a uint byte
+    /// size. The result is never zero.
+    /// </summary>
+    internal static unsafe uint hqa(std.kj* allocator)
+    {
+        uint maxCount = 1073741823U;
+        uint chosen;
+        if (0U < maxCount)
+        {
+            chosen = maxCount;
+        }
+        else
+        {
+            chosen = 1U;
+        }
+
+        uint result = chosen;
+        return result;
+    }
+
+    internal static unsafe std.kf.iterator* hqb(std.kf.iterator* iterator)
+    {
+        hpo((std.kf.const_iterator*)iterator);
+        std.kf.iterator* result = iterator;
+        return result;
+    }
+
+    /// <summary>
+    /// Binds an iterator to _Pnode within _Plist. The node pointer is kept 4 bytes into the
+    /// iterator.
+    /// </summary>
+    internal static unsafe std.kf.const_iterator* hpl(std.kf.const_iterator* iterator, std.kn._Node* _Pnode, std.kf* _Plist)
+    {
+        hpp((std.kr*)iterator);
+        *(std.kn._Node**)((nint)iterator + 4) = _Pnode;
+        // A null owner is reported before the iterator is tied to it.
+        if (_Plist == null)
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        gzj((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Plist);
+        return iterator;
+    }
+
+    /// <summary>
+    /// Steps the iterator back one node.
+    /// </summary>
+    internal static unsafe void hqc(std.kf.const_iterator* iterator)
+    {
+        // An iterator not attached to a container is reported before any link is followed.
+        if (!gzm((std._Iterator_base_aux*)iterator))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // From the head, stepping back goes to the node in the head's hou link. If that is the
+        // head too, the list is empty and the step is reported.
+        if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+        {
+            *(std.kn._Node**)((nint)iterator + 4) = *hou(*(std.kn._Node**)((nint)iterator + 4));
+            if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+            {
+                _invalid_parameter_noinfo();
+            }
+        }
+        else if (*hot(*hps(*(std.kn._Node**)((nint)iterator + 4))) == 0)
+        {
+            *(std.kn._Node**)((nint)iterator + 4) = hqf(*hps(*(std.kn._Node**)((nint)iterator + 4)));
+        }
+        else
+        {
+            // With no hps subtree, the walk climbs while the node is its parent's hps child. The
+            // first parent reached from a hou side is the predecessor.
+            std.kn._Node* parent;
+            while (true) {
+                parent = *hpt(*(std.kn._Node**)((nint)iterator + 4));
+                if (*hot(parent) != 0 || *(std.kn._Node**)((nint)iterator + 4) != *hps(parent))
+                {
+                    break;
+                }
+
+                *(std.kn._Node**)((nint)iterator + 4) = parent;
+            }
+
+            // Ending on a flagged node means there is no earlier element, which is reported.
+            if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+            {
+                _invalid_parameter_noinfo();
+            }
+            else
+            {
+                *(std.kn._Node**)((nint)iterator + 4) = parent;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Steps the iterator forward one node.
+    /// </summary>
+    internal static unsafe void hqd(std.kf.const_iterator* iterator)
+    {
+        if (!gzm((std._Iterator_base_aux*)iterator))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // The head cannot be advanced past, so this is reported.
+        if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+        {
+            _invalid_parameter_noinfo();
+        }
+        else if (*hot(*hou(*(std.kn._Node**)((nint)iterator + 4))) == 0)
+        {
+            *(std.kn._Node**)((nint)iterator + 4) = hqg(*hou(*(std.kn._Node**)((nint)iterator + 4)));
+        }
+        else
+        {
+            // With no hou subtree, the walk climbs while the node is its parent's hou child. Past
+            // the last element, the parent reached is the head, which then serves as the end
+            // position.
+            std.kn._Node* parent;
+            while (true) {
+                parent = *hpt(*(std.kn._Node**)((nint)iterator + 4));
+                if (*hot(parent) != 0 || *(std.kn._Node**)((nint)iterator + 4) != *hou(parent))
+                {
+                    break;
+                }
+
+                *(std.kn._Node**)((nint)iterator + 4) = parent;
+            }
+
+            *(std.kn._Node**)((nint)iterator + 4) = parent;
+        }
+    }
+
+    /// <summary>
+    /// Follows hou links until the next one is flagged, giving the last node of that subtree.
+    /// </summary>
+    internal static unsafe std.kn._Node* hqf(std.kn._Node* _Pnode)
+    {
+        while (*hot(*hou(_Pnode)) == 0)
+        {
+            _Pnode = *hou(_Pnode);
+        }
+
+        std.kn._Node* result = _Pnode;
+        return result;
+    }
+
+    /// <summary>
+    /// Follows hps links until the next one is flagged, giving the first node of that subtree.
+    /// </summary>
+    internal static unsafe std.kn._Node* hqg(std.kn._Node* _Pnode)
+    {
+        while (*hot(*hps(_Pnode)) == 0)
+        {
+            _Pnode = *hps(_Pnode);
+        }
+
+        std.kn._Node* result = _Pnode;
+        return result;
+    }
+
+    /// <summary>
+    /// Returns 107374182 (0xFFFFFFFF / 40). For example, 107374182 * 40 = 4294967280, which fits in
+    /// a uint.
+    /// </summary>
+    internal static unsafe uint hqh(std.kt* allocator)
+    {
+        uint maxCount = 107374182U;
+        uint chosen;
+        if (0U < maxCount)
+        {
+            chosen = maxCount;
+        }
+        else
+        {
+            chosen = 1U;
+        }
+
+        uint result = chosen;
+        return result;
+    }
+
+    internal static unsafe void hqi(std.la* allocator, std.kn._Node* _Ptr, uint unused)
+    {
+        delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.kn._Node* hqj(std.la* allocator, uint _Count)
+    {
+        std.kn._Node* result = hqp(_Count, 0);
+        return result;
+    }
+
+    internal static unsafe std.it* hqn(std.it* target, std.kj* allocator)
+    {
+        return target;
+    }
+
+    internal static unsafe std._Scalar_ptr_iterator_tag hqq(SetBonus*** first, SetBonus*** last)
+    {
+        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
+        return tag;
+    }
+
+    internal static unsafe void hqm(SetBonus** _First, SetBonus** _Last, std.kj* _Al, std._Scalar_ptr_iterator_tag tag)
+    {
+    }
+
+    internal static unsafe std.ios_base* hqr(std.ios_base* _Iosbase)
+    {
+        jfm(_Iosbase, 64, 448);
+        std.ios_base* result = _Iosbase;
+        return result;
+    }
+
+    internal static unsafe bool hqw(Potion* potion)
+    {
+        bool result = false;
+        return result;
+    }
+
+    internal static unsafe void hrk(Item* item)
+    {
+    }
+
+    internal static unsafe void hrl(Item* item)
+    {
+    }
+
+    internal static unsafe void hrm(Item* item)
+    {
+    }
+
+    internal static unsafe void hrn(Item* item)
+    {
+    }
+
+    /// <summary>
+    /// The chance goes to offset 60 first, and each later write copies the slot just written. All
+    /// four slots, 48 to 60, end equal, so the order of the writes matters.
+    /// </summary>
+    internal static unsafe void hrq(ItemProc* proc, uint* proc_chance)
+    {
+        *(int*)((nint)proc + 60) = *(int*)proc_chance;
+        *(int*)((nint)proc + 56) = *(int*)((nint)proc + 60);
+        *(int*)((nint)proc + 52) = *(int*)((nint)proc + 56);
+        *(int*)((nint)proc + 48) = *(int*)((nint)proc + 52);
+    }
+
+    internal static unsafe void hrr(ItemProc* proc)
+    {
+    }
+
+    internal static unsafe void hrt(BuffItemProc* proc, int* procs)
+    {
+        *(int*)((nint)proc + 80) = *procs;
+    }
+
+    internal static unsafe void hrz(HandMountedPyroRocket* rocket)
+    {
+    }
+
+    internal static unsafe void hsa(HandMountedPyroRocket* rocket)
+    {
+    }
+
+    internal static unsafe void hvk(EnhSim* sim, double* mh_speed)
+    {
+        *(double*)((nint)sim + 328) = *mh_speed;
+    }
+
+    internal static unsafe void hvl(EnhSim* sim, double* oh_speed)
+    {
+        *(double*)((nint)sim + 448) = *oh_speed;
+    }
+
+    internal static unsafe void hvm(EnhSim* sim, float* mh_dps)
+    {
+        *(float*)((nint)sim + 344) = *mh_dps;
+    }
+
+    internal static unsafe void hvn(EnhSim* sim, float* oh_dps)
+    {
+        *(float*)((nint)sim + 464) = *oh_dps;
+    }
+
+    internal static unsafe void hvo(EnhSim* sim, float* haste)
+    {
+        *(float*)((nint)sim + 636) = *haste;
+    }
+
+    internal static unsafe void hvp(EnhSim* sim, float* haste)
+    {
+        *(float*)((nint)sim + 640) = *haste;
+    }
+
+    internal static unsafe void hvq(EnhSim* sim, float* crit_multiplier)
+    {
+        *(float*)((nint)sim + 736) = *crit_multiplier;
+    }
+
+    internal static unsafe void hvr(EnhSim* sim, int* mh_crit)
+    {
+        *(int*)((nint)sim + 348) = *mh_crit;
+    }
+
+    internal static unsafe void hvs(EnhSim* sim, int* oh_crit)
+    {
+        *(int*)((nint)sim + 468) = *oh_crit;
+    }
+
+    internal static unsafe void hvt(EnhSim* sim, int* mh_hit)
+    {
+        *(int*)((nint)sim + 360) = *mh_hit;
+    }
+
+    internal static unsafe void hvu(EnhSim* sim, int* oh_hit)
+    {
+        *(int*)((nint)sim + 480) = *oh_hit;
+    }
+
+    internal static unsafe void hvv(EnhSim* sim, int* hit)
+    {
+        *(int*)((nint)sim + 528) = *hit;
+    }
+
+    /// <summary>
+    /// Stores the share of armor that remains, not the penetration. For example, armorp 0.25 is
+    /// stored as 0.75.
+    /// </summary>
+    internal static unsafe void hvw(EnhSim* sim, float* armorp)
+    {
+        *(float*)((nint)sim + 540) = (float)(1.00000000000000 - *armorp);
+    }
+
+    /// <summary>
+    /// Attack power is written to both 676 and 672. The second write reads back the first.
+    /// </summary>
+    internal static unsafe void hvx(EnhSim* sim, int* ap)
+    {
+        *(int*)((nint)sim + 676) = *ap;
+        *(int*)((nint)sim + 672) = *(int*)((nint)sim + 676);
+    }
+
+    internal static unsafe void hvy(EnhSim* sim, int* str)
+    {
+        *(int*)((nint)sim + 680) = *str;
+    }
+
+    internal static unsafe void hvz(EnhSim* sim, int* agi)
+    {
+        *(int*)((nint)sim + 688) = *agi;
+    }
+
+    internal static unsafe void hwa(EnhSim* sim, int* intt)
+    {
+        *(int*)((nint)sim + 696) = *intt;
+    }
+
+    internal static unsafe void hwb(EnhSim* sim, int* spi)
+    {
+        *(int*)((nint)sim + 704) = *spi;
+    }
+
+    internal static unsafe void hwc(EnhSim* sim, float* mana)
+    {
+        *(float*)((nint)sim + 868) = *mana;
+    }
+
+    internal static unsafe void hwd(EnhSim* sim, int* mp5)
+    {
+        *(float*)((nint)sim + 880) = (float)(*mp5 * dsq / 500.0);
+    }
+
+    internal static unsafe void hwf(EnhSim* sim, float* multiplier)
+    {
+        *(float*)((nint)sim + 716) = *multiplier;
+    }
+
+    internal static unsafe void hwg(EnhSim* sim, float* multiplier)
+    {
+        *(float*)((nint)sim + 720) = *multiplier;
+    }
+
+    internal static unsafe void hwh(EnhSim* sim, float* multiplier)
+    {
+        *(float*)((nint)sim + 724) = *multiplier;
+    }
+
+    internal static unsafe void hwi(EnhSim* sim, float* multiplier)
+    {
+        *(float*)((nint)sim + 728) = *multiplier;
+    }
+
+    internal static unsafe void hwj(EnhSim* sim, float* mh_expertise_rating)
+    {
+        *(float*)((nint)sim + 364) = *mh_expertise_rating;
+    }
+
+    internal static unsafe void hwk(EnhSim* sim, float* oh_expertise_rating)
+    {
+        *(float*)((nint)sim + 484) = *oh_expertise_rating;
+    }
+
+    internal static unsafe void hwp(EnhSim* sim, float* armor)
+    {
+        *(float*)((nint)sim + 548) = *armor;
+    }
+
+    internal static unsafe void hwq(EnhSim* sim, float* armor)
+    {
+        *(float*)((nint)sim + 552) = *armor;
+    }
+
+    internal static unsafe void hwr(EnhSim* sim, int* spell_miss)
+    {
+        *(int*)((nint)sim + 572) = *spell_miss;
+    }
+
+    internal static unsafe void hws(EnhSim* sim, int* nature_res)
+    {
+        *(int*)((nint)sim + 584) = *nature_res;
+    }
+
+    internal static unsafe void hwt(EnhSim* sim, int* fire_res)
+    {
+        *(int*)((nint)sim + 588) = *fire_res;
+    }
+
+    internal static unsafe void hwu(EnhSim* sim, int* frost_res)
+    {
+        *(int*)((nint)sim + 592) = *frost_res;
+    }
+
+    internal static unsafe void hwv(EnhSim* sim, int* arcane_res)
+    {
+        *(int*)((nint)sim + 596) = *arcane_res;
+    }
+
+    internal static unsafe void hww(EnhSim* sim, int* shadow_res)
+    {
+        *(int*)((nint)sim + 600) = *shadow_res;
+    }
+
+    internal static unsafe void hwx(EnhSim* sim, float ap_to_spellpower)
+    {
+        *(float*)((nint)sim + 740) = ap_to_spellpower;
+    }
+
+    internal static unsafe void hwy(EnhSim* sim, float int_to_ap)
+    {
+        *(float*)((nint)sim + 744) = int_to_ap;
+    }
+
+    internal static unsafe void hwz(EnhSim* sim, int* spellpower)
+    {
+        *(int*)((nint)sim + 748) = *spellpower;
+    }
+
+    internal static unsafe void hxa(EnhSim* sim, int* nature_crit)
+    {
+        *(int*)((nint)sim + 756) = *nature_crit;
+    }
+
+    internal static unsafe void hxb(EnhSim* sim, int* fire_crit)
+    {
+        *(int*)((nint)sim + 764) = *fire_crit;
+    }
+
+    internal static unsafe void hxc(EnhSim* sim, int* frost_crit)
+    {
+        *(int*)((nint)sim + 772) = *frost_crit;
+    }
+
+    internal static unsafe void hxd(EnhSim* sim, int* arcane_crit)
+    {
+        *(int*)((nint)sim + 780) = *arcane_crit;
+    }
+
+    internal static unsafe void hxe(EnhSim* sim, int* shadow_crit)
+    {
+        *(int*)((nint)sim + 788) = *shadow_crit;
+    }
+
+    internal static unsafe void hxf(EnhSim* sim, int* spell_hit)
+    {
+        *(int*)((nint)sim + 796) = *spell_hit;
+    }
+
+    internal static unsafe void hxg(EnhSim* sim, int* spell_hit_totem)
+    {
+        *(int*)((nint)sim + 800) = *spell_hit_totem;
+    }
+
+    internal static unsafe void hxh(EnhSim* sim, float* nature_damage_multiplier)
+    {
+        *(float*)((nint)sim + 804) = *nature_damage_multiplier;
+    }
+
+    internal static unsafe void hxi(EnhSim* sim, float* fire_damage_multiplier)
+    {
+        *(float*)((nint)sim + 808) = *fire_damage_multiplier;
+    }
+
+    internal static unsafe void hxj(EnhSim* sim, float* frost_damage_multiplier)
+    {
+        *(float*)((nint)sim + 812) = *frost_damage_multiplier;
+    }
+
+    internal static unsafe void hxk(EnhSim* sim, float* arcane_damage_multiplier)
+    {
+        *(float*)((nint)sim + 816) = *arcane_damage_multiplier;
+    }
+
+    internal static unsafe void hxl(EnhSim* sim, float* shadow_damage_multiplier)
+    {
+        *(float*)((nint)sim + 820) = *shadow_damage_multiplier;
+    }
+
+    internal static unsafe void hxm(EnhSim* sim, float* spell_crit_multiplier)
+    {
+        *(float*)((nint)sim + 824) = *spell_crit_multiplier;
+    }
+
+    internal static unsafe void hxn(EnhSim* sim, float* spell_crit_bonus)
+    {
+        *(float*)((nint)sim + 832) = *spell_crit_bonus;
+    }
+
+    internal static unsafe void hxo(EnhSim* sim, float* fire_totem_multiplier)
+    {
+        *(float*)((nint)sim + 836) = *fire_totem_multiplier;
+    }
+
+    internal static unsafe void hxp(EnhSim* sim, float* mana)
+    {
+        *(float*)((nint)sim + 892) = *mana;
+    }
+
+    internal static unsafe void hxq(EnhSim* sim, float* mana)
+    {
+        *(float*)((nint)sim + 884) = *mana;
+    }
+
+    internal static unsafe void hxr(EnhSim* sim, float* mana)
+    {
+        *(float*)((nint)sim + 888) = *mana;
+    }
+
+    /// <summary>
+    /// The whole-number wait is widened to a double field.
+    /// </summary>
+    internal static unsafe void hxs(EnhSim* sim, int* max_wait)
+    {
+        *(double*)((nint)sim + 976) = *max_wait;
+    }
+
+    /// <summary>
+    /// Allocates a fresh pointer array for count castables. Counts up to 1073741823 use count * 4
+    /// bytes, so 3 gives 12. Larger counts, and negative ones (which become huge when cast to
+    /// uint), request uint.MaxValue bytes so the product cannot wrap to a small size.
+    /// </summary>
+    internal static unsafe void hxt(EnhSim* sim, int* count)
+    {
+        uint requested = (uint)*count;
+        uint bytes;
+        if (requested <= 1073741823U)
+        {
+            bytes = requested * 4U;
+        }
+        else
+        {
+            bytes = uint.MaxValue;
+        }
+
+        Castable** castables = (Castable**)jfr(bytes);
+        *(Castable***)((nint)sim + 8) = castables;
+        *(int*)((nint)sim + 4) = *count;
+    }
+
+    /// <summary>
+    /// Min goes to offset 280 and max to 284. Nothing here checks that min &lt;= max.
+    /// </summary>
+    internal static unsafe void hxu(EnhSim* sim, int* min, int* max)
+    {
+        *(int*)((nint)sim + 280) = *min;
+        *(int*)((nint)sim + 284) = *max;
+    }
+
+    internal static unsafe void hxv(EnhSim* sim, bool mh_attack, bool oh_attack)
+    {
+        *(bool*)((nint)sim + 404) = mh_attack;
+        *(bool*)((nint)sim + 524) = oh_attack;
+    }
+
+    /// <summary>
+    /// Byte 0 of the config is the flag set by hzn.
+    /// </summary>
+    internal static unsafe bool hxy(EnhSimConfig* config)
+    {
+        bool result = *(byte*)config != 0;
+        return result;
+    }
+
+    /// <summary>
+    /// Byte 1 of the config is the flag set by hzo.
+    /// </summary>
+    internal static unsafe bool hxz(EnhSimConfig* config)
+    {
+        bool result = *(byte*)((nint)config + 1) != 0;
+        return result;
+    }
+
+    internal static unsafe enh.setprecision* hya(enh.setprecision* manipulator, int i)
+    {
+        *(int*)manipulator = i;
+        return manipulator;
+    }
+
+    internal static unsafe enh.setw* hyb(enh.setw* manipulator, int i)
+    {
+        *(int*)manipulator = i;
+        return manipulator;
+    }
+
+    internal static unsafe enh.@fixed* hyc(enh.@fixed* manipulator)
+    {
+        return manipulator;
+    }
+
+    internal static unsafe void hyh(StaticProcChanceEnchant* enchant)
+    {
+    }
+
+    internal static unsafe void hyi(StaticProcChanceEnchant* enchant)
+    {
+    }
+
+    internal static float fabsf(float _X)
+    {
+        return (float)Math.Abs(_X);
+    }
+
+    internal static float ceilf(float _X)
+    {
+        return (float)Math.Ceiling(_X);
+    }
+
+    internal static float abs(float _X)
+    {
+        float result = fabsf(_X);
+        return result;
+    }
+
+    internal static float ceil(float _X)
+    {
+        float result = ceilf(_X);
+        return result;
+    }
+
+    internal static float fabs(float _X)
+    {
+        float result = fabsf(_X);
+        return result;
+    }
+
+    /// <summary>
+    /// Layout is config pointer, then hours, then an int counter that starts at 0.
+    /// </summary>
+    internal static unsafe GraphThread* hzb(GraphThread* thread, EnhSimConfig* enhsimconfig, float* hours)
+    {
+        *(EnhSimConfig**)thread = enhsimconfig;
+        *(float*)((nint)thread + 4) = *hours;
+        *(int*)((nint)thread + 8) = 0;
+        return thread;
+    }
+
+    /// <summary>
+    /// Graph offsets run 0 to 20, with 10 as the baseline point. For example, baseline 1000,
+    /// modifier 20 and offset 13 give delta 3, relativeValue 60 and value 1060, and return true. A
+    /// zero modifier returns false and leaves both outputs untouched. An out-of-range offset sets
+    /// value to 0 but does not touch relativeValue. A result of 0 or below returns false even
+    /// though value and relativeValue are written.
+    /// </summary>
+    internal static unsafe bool getIntValueForOffset(int baseLine, int modifier, int graphOffset, int* value, float* relativeValue)
+    {
+        bool hasValue;
+        if (modifier == 0)
+        {
+            hasValue = false;
+        }
+        else
+        {
+            int delta;
+            int base_ = 10;
+            delta = graphOffset - base_;
+            if (graphOffset < 0 || graphOffset >= 21)
+            {
+                *value = 0;
+                hasValue = false;
+            }
+            else
+            {
+                *relativeValue = delta * modifier;
+                *value = baseLine + delta * modifier;
+                int m0;
+                if (*value > 0)
+                {
+                    m0 = 1;
+                }
+                else
+                {
+                    m0 = 0;
+                }
+
+                var positive = Convert.ToBoolean(m0);
+                hasValue = positive;
+            }
+        }
+
+        return hasValue;
+    }
+
+    /// <summary>
+    /// Float twin of getIntValueForOffset, with the same 0 to 20 range and centre 10. Products are
+    /// formed in double and then narrowed to float. For example, baseline 2.5, modifier 0.5 and
+    /// offset 4 give delta -6 and value -0.5, so it returns false.
+    /// </summary>
+    internal static unsafe bool getFloatValueForOffset(float baseLine, float modifier, int graphOffset, float* value, float* relativeValue)
+    {
+        bool hasValue;
+        if (modifier == 0.0)
+        {
+            hasValue = false;
+        }
+        else
+        {
+            float delta;
+            int base_ = 10;
+            delta = (float)((double)(float)graphOffset - (double)(float)base_);
+            if (graphOffset < 0 || graphOffset >= 21)
+            {
+                *value = 0.0f;
+                hasValue = false;
+            }
+            else
+            {
+                *relativeValue = (float)((double)delta * (double)modifier);
+                *value = (float)(baseLine + (double)delta * (double)modifier);
+                int m1;
+                if (*value > 0.0)
+                {
+                    m1 = 1;
+                }
+                else
+                {
+                    m1 = 0;
+                }
+
+                var positive = Convert.ToBoolean(m1);
+                hasValue = positive;
+            }
+        }
+
+        return hasValue;
+    }
+
+    internal static unsafe EPThread* hzd(EPThread* thread, EnhSimConfig* enhsimconfig, float* hours)
+    {
+        *(EnhSimConfig**)thread = enhsimconfig;
+        *(float*)((nint)thread + 4) = *hours;
+        *(int*)((nint)thread + 8) = 0;
+        return thread;
+    }
+
+    /// <summary>
+    /// Layout is config pointer, then simulation pointer, then hours.
+    /// </summary>
+    internal static unsafe SimulationThread* hzf(SimulationThread* thread, EnhSimConfig* enhsimconfig, EnhSim* enhsim, float* hours)
+    {
+        *(EnhSimConfig**)thread = enhsimconfig;
+        *(EnhSim**)((nint)thread + 4) = enhsim;
+        *(float*)((nint)thread + 8) = *hours;
+        return thread;
+    }
+
+    /// <summary>
+    /// The pointer passed points at the hours stored inside the thread object, so that object must
+    /// stay alive for the whole call.
+    /// </summary>
+    internal static unsafe void hzg(SimulationThread* thread)
+    {
+        hnn(*(EnhSim**)((nint)thread + 4), (float*)((nint)thread + 8));
+    }
+
+    /// <summary>
+    /// hln always runs. Only bit 0 of flags frees the memory, and other bits are ignored. The
+    /// returned pointer is the same address either way.
+    /// </summary>
+    internal static unsafe void* hzk(EnhSim* sim, uint flags)
+    {
+        hln(sim);
+        if ((flags & 1U) != 0U)
+        {
+            delete((void*)sim);
+        }
+
+        void* result = (void*)sim;
+        return result;
+    }
+
+    /// <summary>
+    /// Fills the stat block at offsets 8 to 56, then sets byte 0 last, after every field is filled.
+    /// Expertise is scaled by drx before being stored as a float.
+    /// </summary>
+    internal static unsafe void hzn(EnhSimConfig* config, int precision, bool ep_ap_base, int* ap, int* crit_rating, int* hit_rating, int* expertise, int* haste_rating, int* armor_penetration, int* spellpower, float* dps, int* mana, int* spirit, int* mp5)
+    {
+        *(int*)((nint)config + 8) = precision;
+        *(bool*)((nint)config + 12) = ep_ap_base;
+        *(int*)((nint)config + 16) = *ap;
+        *(int*)((nint)config + 20) = *crit_rating;
+        *(int*)((nint)config + 24) = *hit_rating;
+        *(float*)((nint)config + 28) = (float)((double)(float)(*expertise) * (double)drx);
+        *(int*)((nint)config + 32) = *haste_rating;
+        *(int*)((nint)config + 36) = *armor_penetration;
+        *(int*)((nint)config + 40) = *spellpower;
+        *(float*)((nint)config + 44) = *dps;
+        *(int*)((nint)config + 48) = *mana;
+        *(int*)((nint)config + 52) = *spirit;
+        *(int*)((nint)config + 56) = *mp5;
+        *(sbyte*)config = 1;
+    }
+
+    /// <summary>
+    /// Same fields and layout as hzn. The only difference is that byte 1 is set, and hxz reads that
+    /// flag rather than hxy's.
+    /// </summary>
+    internal static unsafe void hzo(EnhSimConfig* config, int precision, bool ep_ap_base, int* ap, int* crit_rating, int* hit_rating, int* expertise, int* haste_rating, int* armor_penetration, int* spellpower, float* dps, int* mana, int* spirit, int* mp5)
+    {
+        *(int*)((nint)config + 8) = precision;
+        *(bool*)((nint)config + 12) = ep_ap_base;
+        *(int*)((nint)config + 16) = *ap;
+        *(int*)((nint)config + 20) = *crit_rating;
+        *(int*)((nint)config + 24) = *hit_rating;
+        *(float*)((nint)config + 28) = (float)((double)(float)(*expertise) * (double)drx);
+        *(int*)((nint)config + 32) = *haste_rating;
+        *(int*)((nint)config + 36) = *armor_penetration;
+        *(int*)((nint)config + 40) = *spellpower;
+        *(float*)((nint)config + 44) = *dps;
+        *(int*)((nint)config + 48) = *mana;
+        *(int*)((nint)config + 52) = *spirit;
+        *(int*)((nint)config + 56) = *mp5;
+        *(sbyte*)((nint)config + 1) = 1;
+    }
+
+    /// <summary>
+    /// Gives every simulation in the vector 64 bytes into the config its own new castable array of
+    /// the same count.
+    /// </summary>
+    internal static unsafe void hzq(EnhSimConfig* config, int* count)
+    {
+        for (uint i = 0U; i < ibb((std.mf*)((nint)config + 64)); i = i + 1U)
+        {
+            hxt(*ibc((std.mf*)((nint)config + 64), i), count);
+        }
+    }
+
+    /// <summary>
+    /// Reads the first Statistics entry. An empty vector is reported by ibi.
+    /// </summary>
+    internal static unsafe double iar(EnhSimConfig* config)
+    {
+        double result = iuy(ibi((std.mg*)((nint)config + 88), 0U));
+        return result;
+    }
+
+    /// <summary>
+    /// Order matters here. Offset 284 is reduced using 164 before 164 itself is reduced. Both 164
+    /// and offsets 200 to 304 use the unscaled value at 212, which is only divided by the float at
+    /// 232 afterwards. The later subtractions from 164 and from 144/148 use the values at 204 and
+    /// 208. Each product is truncated toward zero by the int cast.
+    /// </summary>
+    internal static unsafe void iaw(EnhSimConfig* config)
+    {
+        *(int*)((nint)config + 284) = *(int*)((nint)config + 284) - (int)((double)(*(float*)((nint)config + 240)) * (double)(float)(*(int*)((nint)config + 164)));
+        *(int*)((nint)config + 164) = *(int*)((nint)config + 164) - (int)((double)(*(float*)((nint)config + 220)) * (double)(float)(*(int*)((nint)config + 212)));
+        *(int*)((nint)config + 288) = *(int*)((nint)config + 288) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
+        *(int*)((nint)config + 292) = *(int*)((nint)config + 292) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
+        *(int*)((nint)config + 296) = *(int*)((nint)config + 296) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
+        *(int*)((nint)config + 300) = *(int*)((nint)config + 300) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
+        *(int*)((nint)config + 304) = *(int*)((nint)config + 304) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
+        *(float*)((nint)config + 200) = (float)(*(float*)((nint)config + 200) - (double)(float)(*(int*)((nint)config + 212)) * (double)fcx);
+        *(int*)((nint)config + 212) = (int)((double)(float)(*(int*)((nint)config + 212)) / (double)(*(float*)((nint)config + 232)));
+        *(int*)((nint)config + 164) = *(int*)((nint)config + 164) - *(int*)((nint)config + 204);
+        *(int*)((nint)config + 164) = *(int*)((nint)config + 164) - *(int*)((nint)config + 208);
+        *(int*)((nint)config + 144) = *(int*)((nint)config + 144) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)fnl);
+        *(int*)((nint)config + 148) = *(int*)((nint)config + 148) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)fnl);
+    }
+
+    internal static unsafe void iba(std.mf* vector, uint _Newsize)
+    {
+        iba(vector, _Newsize, 0);
+    }
+
+    /// <summary>
+    /// Element count for 4-byte pointers. For example, begin 0x1000 and end 0x1010 give 16 / 4 = 4.
+    /// </summary>
+    internal static unsafe uint ibb(std.mf* vector)
+    {
+        uint result = (uint)(*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12) >> 2);
+        return result;
+    }
+
+    /// <summary>
+    /// An index at or past the size is reported before the address is formed.
+    /// </summary>
+    internal static unsafe EnhSim** ibc(std.mf* vector, uint _Pos)
+    {
+        if (_Pos >= ibb(vector))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        EnhSim** element = (EnhSim**)(*(nint*)((nint)vector + 12) + (int)(_Pos * 4U));
+        return element;
+    }
+
+    /// <summary>
+    /// Each Statistics element is 1992 bytes, so the byte span is divided by that.
+    /// </summary>
+    internal static unsafe uint ibh(std.mg* vector)
+    {
+        uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 1992);
+        return result;
+    }
+
+    internal static unsafe Statistics* ibi(std.mg* vector, uint _Pos)
+    {
+        if (_Pos >= ibh(vector))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        Statistics* element = (Statistics*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 1992U));
+        return element;
+    }
+
+    /// <summary>
+    /// Each element here is 28 bytes.
+    /// </summary>
+    internal static unsafe uint ibm(std.mh* vector)
+    {
+        uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 28);
+        return result;
+    }
+
+    internal static unsafe std.al* ibn(std.mh* vector, uint _Pos)
+    {
+        if (_Pos >= ibm(vector))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        std.al* element = (std.al*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 28U));
+        return element;
+    }
+
+    internal static unsafe void ibp(std.ml* container)
+    {
+        icj((std.mw*)container);
+    }
+
+    internal static unsafe void ibq(std.mp* container)
+    {
+        icr((std.my*)container);
+    }
+
+    internal static unsafe void ibr(Statistics* stats)
+    {
+        ibt((std.kg*)((nint)stats + 944));
+    }
+
+    internal static unsafe void ibs(std.mt* container)
+    {
+        ida((std.na*)container);
+    }
+
+    internal static unsafe void ibt(std.kg* list)
+    {
+        ibx((std.kf*)list);
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.kg* ibv(std.kg* target, std.kg* source)
+    {
+        ibw((std.kf*)target, (std.kf*)source);
+        return target;
+    }
+
+    internal static unsafe std.mq* iby(std.mq* iterator)
+    {
+        return iterator;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.mq* iby(std.mq* iterator, std.mq* other)
+    {
+        return iterator;
+    }
+
+    /// <summary>
+    /// A null begin pointer means no storage, so capacity is 0. Otherwise capacity is (capacity end
+    /// - begin) / 4 pointers.
+    /// </summary>
+    internal static unsafe uint ibz(std.kh* vector)
+    {
+        int capacity;
+        if (*(int*)((nint)vector + 12) == 0)
+        {
+            capacity = 0;
+        }
+        else
+        {
+            capacity = *(int*)((nint)vector + 20) - *(int*)((nint)vector + 12) >> 2;
+        }
+
+        uint result = (uint)capacity;
+        return result;
+    }
+
+    internal static unsafe std.mu* ica(std.kh* vector, std.mu* result)
+    {
+        ien(result, *(SetBonus***)((nint)vector + 16), (std._Container_base_aux*)vector);
+        std.mu* iterator = result;
+        return iterator;
+    }
+
+    /// <summary>
+    /// Writes _Count copies of *_Val and returns the slot just past them, 4 bytes per element.
+    /// </summary>
+    internal static unsafe SetBonus** icc(std.kh* vector, SetBonus** _Ptr, uint _Count, SetBonus** _Val)
+    {
+        igo(_Ptr, _Count, _Val, (std.kj*)((nint)vector + 8));
+        SetBonus** end = (SetBonus**)((nint)_Ptr + (int)(_Count * 4U));
+        return end;
+    }
+
+    internal static unsafe std.mv* icd(std.mf* vector, std.mv* result)
+    {
+        ieq(result, *(EnhSim***)((nint)vector + 12), (std._Container_base_aux*)vector);
+        std.mv* iterator = result;
+        return iterator;
+    }
+
+    internal static unsafe std.mv* ice(std.mf* vector, std.mv* result)
+    {
+        ieq(result, *(EnhSim***)((nint)vector + 16), (std._Container_base_aux*)vector);
+        std.mv* iterator = result;
+        return iterator;
+    }
+
+    /// <summary>
+    /// All three pointers are cleared first, so the vector is left empty on every path. This
+    /// returns true for any nonzero request, including one above the ids limit, where idv runs
+    /// instead of allocating.
+    /// </summary>
+    internal static unsafe bool icg(std.mf* vector, uint _Capacity)
+    {
+        *(int*)((nint)vector + 12) = 0;
+        *(int*)((nint)vector + 16) = 0;
+        *(int*)((nint)vector + 20) = 0;
+        bool allocated;
+        if (_Capacity == 0U)
+        {
+            allocated = false;
+        }
+        else
+        {
+            if (ids(vector) < _Capacity)
+            {
+                idv();
+            }
+            else
+            {
+                *(nint*)((nint)vector + 12) = (nint)idy((std.mi*)((nint)vector + 8), _Capacity);
+                *(nint*)((nint)vector + 16) = *(nint*)((nint)vector + 12);
+                *(nint*)((nint)vector + 20) = *(nint*)((nint)vector + 12) + (int)_Capacity * 4;
+            }
+
+            allocated = true;
+        }
+
+        return allocated;
+    }
+}
