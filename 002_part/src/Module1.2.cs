@@ -31,7 +31,7 @@ internal partial class Module1
 
     internal static unsafe std.ks* hpq(std.ks* iterator)
     {
-        gzi((std._Iterator_base_aux*)iterator);
+        ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
@@ -194,7 +194,7 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        gzj((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Plist);
+        AdoptContainer((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Plist);
         return iterator;
     }
 
@@ -204,7 +204,7 @@ internal partial class Module1
     internal static unsafe void hqc(std.kf.const_iterator* iterator)
     {
         // An iterator not attached to a container is reported before any link is followed.
-        if (!gzm((std._Iterator_base_aux*)iterator))
+        if (!HasContainer((std._Iterator_base_aux*)iterator))
         {
             _invalid_parameter_noinfo();
         }
@@ -255,7 +255,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void hqd(std.kf.const_iterator* iterator)
     {
-        if (!gzm((std._Iterator_base_aux*)iterator))
+        if (!HasContainer((std._Iterator_base_aux*)iterator))
         {
             _invalid_parameter_noinfo();
         }

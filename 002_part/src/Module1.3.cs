@@ -28,7 +28,7 @@ internal partial class Module1
 
 	internal static unsafe std.kg* DoubleAllocatorAssign(std.kg* target, std.kg* source)
 	{
-		ijg((std.kf*)target, (std.kf*)source);
+		ibw((std.kf*)target, (std.kf*)source);
 		return target;
 	}
 

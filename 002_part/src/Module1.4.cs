@@ -1,0 +1,55 @@
+// The module's own constants and globals, and the Statistics members that the simulator's
+// callers use.
+internal partial class Module1
+{
+    // Expertise rating per expertise point; the window's expertise cap uses the same figure.
+    internal static readonly float drx = 8.1974973675f;
+    // Share of mp5 that hwd turns into mana per hundredth of a second: mp5 is per 5 s (500
+    // hundredths, the time unit that SetMaxWait also uses), and all of it regenerates.
+    internal static readonly float dsq = 1f;
+    // Spell crit, in hundredths of a percent, that one point of intellect gives: 1% per 166.67.
+    internal static readonly float dsy = 0.6f;
+    // Mana that one point of intellect gives.
+    internal static readonly float fcx = 15f;
+    // Melee crit, in hundredths of a percent, that one point of agility gives: 1% per 83.33.
+    internal static readonly float fnl = 1.2f;
+
+    internal static int rv;
+    internal static int rl;
+    internal static int sh;
+    internal static unsafe void* sx;
+    internal static int sy;
+    internal static unsafe std._Fac_node* us;
+    internal static unsafe delegate*<void>* sv;
+    internal static unsafe delegate*<void>* sw;
+    internal static uint su;
+    internal static bool se;
+    internal static bool sf;
+    internal static bool sg;
+    internal static bool sq;
+    internal static bool rq;
+    internal static g.Progress.State ro;
+    internal static g.Progress.State rt;
+    internal static g.Progress.State ry;
+    internal static g.Progress.State sc;
+
+    /// <summary>
+    /// DPS of a run: double 0 of a Statistics record is the damage done, double 1 the seconds
+    /// simulated.
+    /// </summary>
+    internal static unsafe double iuy(Statistics* stats)
+    {
+        double* values = (double*)stats;
+        return values[1] > 0 ? values[0] / values[1] : 0;
+    }
+
+    /// <summary>
+    /// Copy-constructs a Statistics record: its container at 944 starts empty, then every field is
+    /// assigned from _Val.
+    /// </summary>
+    internal static unsafe void ijy(Statistics* _Ptr, Statistics* _Val)
+    {
+        ConstructTree((std.kf*)((byte*)_Ptr + 944));
+        StatisticsAssign(_Ptr, _Val);
+    }
+}

@@ -1,0 +1,357 @@
+// Stand-in for the pieces of the C++ runtime, its standard library (strings, streams, trees,
+// vectors, allocators), the boost pool and the C++/CLI start-up code that Module1 calls into.
+// Each member does the work that its callers expect, on the 32-bit layouts that Module1 uses.
+using System;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+internal partial class Module1
+{
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+    internal static __enative_startup_state __native_startup_state;
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static uint __exit_list_size_app_domain;
+    static readonly object lockit = new object();
+    [ThreadStatic] static Random generator;
+
+    // Memory, C runtime and start-up.
+    internal static unsafe void* @new(uint size) => (void*)Marshal.AllocHGlobal((IntPtr)size);
+    internal static unsafe void delete(void* pointer)
+    {
+        if (pointer != null) Marshal.FreeHGlobal((IntPtr)pointer);
+    }
+    internal static unsafe void* jfr(uint bytes) => @new(bytes);
+    internal static unsafe int memmove_s(void* dest, uint destSize, void* src, uint count)
+    {
+        if (count > destSize) return 34;
+        Buffer.MemoryCopy(src, dest, destSize, count);
+        return 0;
+    }
+    internal static void abort() => Environment.Exit(3);
+    internal static void _invalid_parameter_noinfo() => throw new ArgumentException("Invalid parameter passed to a C runtime function.");
+    internal static unsafe void* _encode_pointer(void* pointer) => pointer;
+    internal static void _cexit() => Console.Out.Flush();
+    internal static unsafe int _atexit_m_appdomain(delegate*<void> pf)
+    {
+        if (__onexitbegin_app_domain == null) _initatexit_app_domain();
+        if ((byte*)(__onexitend_app_domain + 1) > (byte*)__onexitbegin_app_domain + __exit_list_size_app_domain * 4) return -1;
+        *__onexitend_app_domain++ = pf;
+        return 0;
+    }
+    internal static unsafe void _app_exit_callback() => RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+    internal static unsafe void _exit_callback() => RunExitList(ref sv, ref sw);
+    static unsafe void RunExitList(ref delegate*<void>* begin, ref delegate*<void>* end)
+    {
+        if (begin == null) return;
+        while (end > begin) (*--end)();
+        Marshal.FreeHGlobal((IntPtr)begin);
+        begin = end = null;
+    }
+    internal static bool gvl() => false;
+    internal static bool gvm() => false;
+    internal static void gvp() { }
+    internal static unsafe void gwd(g.LanguageSupport* support)
+    {
+        InitializeDefaultAppDomain(support);
+        RegisterUnloadEvents(support);
+        rv = 1;
+    }
+    internal static unsafe void gwg() => UninitializeCallback(null);
+    internal static unsafe void gwt(object value) => sx = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(value));
+    internal static unsafe object gwu() => sx == null ? null : GCHandle.FromIntPtr((IntPtr)sx).Target;
+    internal static unsafe void gwv()
+    {
+        if (sx != null) GCHandle.FromIntPtr((IntPtr)sx).Free();
+        sx = null;
+    }
+    internal static void jdl(string message, Exception inner) => throw new InvalidOperationException(message, inner);
+    internal static void jdn(Exception inner, Exception nested) => throw new AggregateException(inner, nested);
+    internal static void jdo(EventHandler handler)
+    {
+        AppDomain.CurrentDomain.DomainUnload += handler;
+        AppDomain.CurrentDomain.ProcessExit += handler;
+    }
+    internal static void jdv(int lockId) => Monitor.Enter(lockit);
+    internal static void jdw(int lockId) => Monitor.Exit(lockit);
+    internal static unsafe void gxx(std._Fac_node* node) => delete(*(void**)((nint)node + 4));
+    internal static uint gen_rand32()
+    {
+        if (generator == null) generator = new Random(Guid.NewGuid().GetHashCode());
+        return (uint)generator.Next(1 << 16) << 16 | (uint)generator.Next(1 << 16);
+    }
+
+    // Strings: buffer or pointer at 4, size at 20, capacity at 24; text of up to 15 bytes lives in
+    // the buffer.
+    internal static unsafe sbyte* jdt(std.al* s) => *(uint*)((byte*)s + 24) >= 16 ? *(sbyte**)((byte*)s + 4) : (sbyte*)((byte*)s + 4);
+    internal static unsafe void ijw(std.al* _Ptr, std.al* _Val)
+    {
+        uint size = *(uint*)((byte*)_Val + 20);
+        sbyte* text = (sbyte*)((byte*)_Ptr + 4);
+        *(uint*)((byte*)_Ptr + 24) = size < 16 ? 15u : size;
+        if (size >= 16) *(sbyte**)((byte*)_Ptr + 4) = text = (sbyte*)@new(size + 1);
+        Buffer.MemoryCopy(jdt(_Val), text, size + 1, size);
+        text[size] = 0;
+        *(uint*)((byte*)_Ptr + 20) = size;
+    }
+    internal static unsafe void jds(std.al* s)
+    {
+        if (*(uint*)((byte*)s + 24) >= 16) delete(*(void**)((byte*)s + 4));
+        *(uint*)((byte*)s + 24) = 15;
+        *(uint*)((byte*)s + 20) = 0;
+        *((byte*)s + 4) = 0;
+    }
+    internal static unsafe bool jep(std.al* _Left, std.al* _Right)
+    {
+        uint left = *(uint*)((byte*)_Left + 20), right = *(uint*)((byte*)_Right + 20);
+        byte* l = (byte*)jdt(_Left), r = (byte*)jdt(_Right);
+        for (uint i = 0; i < left && i < right; i++)
+            if (l[i] != r[i]) return l[i] < r[i];
+        return left < right;
+    }
+    internal static unsafe void jfq(std.al* _Left, std.al* _Right)
+    {
+        std.al copy;
+        Buffer.MemoryCopy(_Left, &copy, 28, 28);
+        Buffer.MemoryCopy(_Right, _Left, 28, 28);
+        Buffer.MemoryCopy(&copy, _Right, 28, 28);
+    }
+
+    // Streams: the format flags of an ios_base are at 16; output goes to the console.
+    internal static unsafe int jfm(std.ios_base* _Iosbase, int flags, int mask)
+    {
+        int old = *(int*)((byte*)_Iosbase + 16);
+        *(int*)((byte*)_Iosbase + 16) = old & ~mask | flags & mask;
+        return old;
+    }
+    internal static unsafe std.ax* hql(std.ax* _Ostr, sbyte _Ch)
+    {
+        Console.Write((char)(byte)_Ch);
+        return _Ostr;
+    }
+    internal static unsafe std.ax* hql(std.ax* _Ostr, sbyte* _Val)
+    {
+        Console.Write(new string(_Val));
+        return _Ostr;
+    }
+    internal static unsafe void jfw(std.dz* member, int refs) => *(int*)member = refs;
+    internal static unsafe void jfv(std.dz* member) => *(int*)member = 0;
+
+    // The ip tree: head node at 24, size at 28; root, leftmost and rightmost are the head's
+    // parent, left and right links.
+    internal static unsafe std.ip._Node* TreeHead(std.hz* tree) => *(std.ip._Node**)((nint)tree + 24);
+    internal static unsafe std.ip._Node** hdl(std.hz* tree) => GetParent(TreeHead(tree));
+    internal static unsafe std.ip._Node** hdh(std.hz* tree) => GetLeft(TreeHead(tree));
+    internal static unsafe std.ip._Node** hdk(std.hz* tree) => GetRight(TreeHead(tree));
+    internal static unsafe std.ip._Node* hdj(std.ip._Node* _Pnode)
+    {
+        while (*GetIsNil(*GetLeft(_Pnode)) == 0) _Pnode = *GetLeft(_Pnode);
+        return _Pnode;
+    }
+    internal static unsafe std.ip._Node* hdi(std.ip._Node* _Pnode)
+    {
+        while (*GetIsNil(*GetRight(_Pnode)) == 0) _Pnode = *GetRight(_Pnode);
+        return _Pnode;
+    }
+    internal static unsafe std.ip._Node* hdm(std.hz* tree)
+    {
+        std.ip._Node* head = (std.ip._Node*)@new((uint)sizeof(std.ip._Node));
+        *GetLeft(head) = *GetParent(head) = *GetRight(head) = head;
+        *((sbyte*)head + 68) = 1;
+        *GetIsNil(head) = 0;
+        return head;
+    }
+    internal static unsafe std.ip._Node* hcm(std.hz* tree, std.ip._Node* _Rootnode, std.ip._Node* _Wherenode)
+    {
+        if (*GetIsNil(_Rootnode) != 0) return TreeHead(tree);
+        std.ip._Node* copy = (std.ip._Node*)@new((uint)sizeof(std.ip._Node));
+        *copy = *_Rootnode;
+        ijw((std.al*)GetValue(copy), (std.al*)GetValue(_Rootnode));
+        *GetParent(copy) = _Wherenode;
+        *GetLeft(copy) = hcm(tree, *GetLeft(_Rootnode), copy);
+        *GetRight(copy) = hcm(tree, *GetRight(_Rootnode), copy);
+        return copy;
+    }
+    static unsafe void EraseTree(std.ip._Node* _Rootnode)
+    {
+        while (*GetIsNil(_Rootnode) == 0)
+        {
+            EraseTree(*GetRight(_Rootnode));
+            std.ip._Node* left = *GetLeft(_Rootnode);
+            jds((std.al*)GetValue(_Rootnode));
+            delete(_Rootnode);
+            _Rootnode = left;
+        }
+    }
+    internal static unsafe void hby(std.hz* target, std.hz* source)
+    {
+        if (target == source) return;
+        EraseTree(*hdl(target));
+        *hdl(target) = TreeHead(target);
+        CopyTree(target, source);
+    }
+    internal static unsafe void hbz(std.hz* tree)
+    {
+        EraseTree(*hdl(tree));
+        delete(TreeHead(tree));
+    }
+    internal static unsafe std.ip._Node* hdg(std.hz* tree, std.al* _Keyval)
+    {
+        std.ip._Node* node = *hdl(tree), result = TreeHead(tree);
+        while (*GetIsNil(node) == 0)
+        {
+            if (CompareKeys(null, GetNodeKey(node), _Keyval)) node = *GetRight(node);
+            else
+            {
+                result = node;
+                node = *GetLeft(node);
+            }
+        }
+        return result;
+    }
+    internal static unsafe std.hz.iterator* hdr(std.hz.iterator* iterator, std.ip._Node* _Pnode, std.hz* _Ptree)
+    {
+        ConstructIteratorBase((std._Iterator_base_aux*)iterator);
+        *(std.ip._Node**)((nint)iterator + 4) = _Pnode;
+        if (_Ptree == null) _invalid_parameter_noinfo();
+        AdoptContainer((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Ptree);
+        return iterator;
+    }
+    internal static unsafe std.ic* hdt(std.hz.const_iterator* iterator)
+    {
+        if (!HasContainer((std._Iterator_base_aux*)iterator) || *GetIsNil(GetNodePointer(iterator)) != 0) _invalid_parameter_noinfo();
+        return GetValue(GetNodePointer(iterator));
+    }
+    internal static unsafe std.al* hdo(std.ic* value) => (std.al*)value;
+    internal static unsafe void hcq(std.ir* value) => DestroyContainerBase((std._Container_base_aux*)value);
+
+    // The kf tree: the same shape with kn nodes (links from hps, hpt and hou, nil flag from hot).
+    internal static unsafe sbyte* hot(std.kn._Node* _Pnode) => (sbyte*)((nint)_Pnode + 58);
+    internal static unsafe std.kn._Node** hou(std.kn._Node* _Pnode) => (std.kn._Node**)((nint)_Pnode + 8);
+    internal static unsafe std.kn._Node* hqp(uint _Count, int unused) => (std.kn._Node*)@new(_Count * (uint)sizeof(std.kn._Node));
+    internal static unsafe void ConstructTree(std.kf* list)
+    {
+        std.kn._Node* head = hqp(1, 0);
+        *hps(head) = *hpt(head) = *hou(head) = head;
+        *hot(head) = 1;
+        *(std.kn._Node**)((nint)list + 24) = head;
+        *(int*)((nint)list + 28) = 0;
+    }
+    static unsafe std.kn._Node* CopyNodes(std.kn._Node* node, std.kn._Node* parent, std.kn._Node* head)
+    {
+        if (*hot(node) != 0) return head;
+        std.kn._Node* copy = hqp(1, 0);
+        *copy = *node;
+        *hpt(copy) = parent;
+        *hps(copy) = CopyNodes(*hps(node), copy, head);
+        *hou(copy) = CopyNodes(*hou(node), copy, head);
+        return copy;
+    }
+    static unsafe void EraseNodes(std.kn._Node* node)
+    {
+        while (*hot(node) == 0)
+        {
+            EraseNodes(*hou(node));
+            std.kn._Node* left = *hps(node);
+            delete(node);
+            node = left;
+        }
+    }
+    internal static unsafe void ibw(std.kf* target, std.kf* source)
+    {
+        if (target == source) return;
+        std.kn._Node* head = *(std.kn._Node**)((nint)target + 24);
+        EraseNodes(*hpx(target));
+        *hpx(target) = CopyNodes(*hpx(source), head, head);
+        *hpv(target) = *hot(*hpx(target)) != 0 ? head : hqg(*hpx(target));
+        *hou(head) = *hot(*hpx(target)) != 0 ? head : hqf(*hpx(target));
+        *(int*)((nint)target + 28) = *(int*)((nint)source + 28);
+    }
+    internal static unsafe void ibx(std.kf* list)
+    {
+        EraseNodes(*hpx(list));
+        delete(*(std.kn._Node**)((nint)list + 24));
+    }
+
+    // Vectors: begin at 12, end at 16, capacity end at 20, 4 bytes an element.
+    internal static unsafe uint ids(std.mf* vector) => 1073741823U;
+    internal static unsafe EnhSim** idy(std.mi* allocator, uint _Count) => (EnhSim**)@new(_Count * (uint)sizeof(EnhSim*));
+    internal static void idv() => throw new InvalidOperationException("vector<T> too long");
+    internal static unsafe void iba(std.mf* vector, uint _Newsize, nint _Val)
+    {
+        uint size = ibb(vector);
+        if (size < _Newsize)
+        {
+            if ((*(nint*)((nint)vector + 20) - *(nint*)((nint)vector + 12)) / 4 < _Newsize)
+            {
+                EnhSim** old = *(EnhSim***)((nint)vector + 12);
+                EnhSim** grown = idy((std.mi*)((nint)vector + 8), _Newsize);
+                MoveEnhSimMemmove(old, (EnhSim**)((byte*)old + size * 4), grown, null, default, default);
+                delete(old);
+                *(nint*)((nint)vector + 12) = (nint)grown;
+                *(nint*)((nint)vector + 20) = (nint)grown + (int)_Newsize * 4;
+            }
+            FillEnhSim((EnhSim**)(*(nint*)((nint)vector + 12) + (int)size * 4), _Newsize - size, (EnhSim**)&_Val, default);
+        }
+        *(nint*)((nint)vector + 16) = *(nint*)((nint)vector + 12) + (int)_Newsize * 4;
+    }
+    internal static unsafe void ien(std.mu* iterator, SetBonus** _Ptr, std._Container_base_aux* _Pvector)
+    {
+        ConstructIteratorBase((std._Iterator_base_aux*)iterator);
+        AdoptContainer((std._Iterator_base_aux*)iterator, _Pvector);
+        *(SetBonus***)((nint)iterator + 4) = _Ptr;
+    }
+    internal static unsafe void ieq(std.mv* iterator, EnhSim** _Ptr, std._Container_base_aux* _Pvector)
+    {
+        ConstructIteratorBase((std._Iterator_base_aux*)iterator);
+        AdoptContainer((std._Iterator_base_aux*)iterator, _Pvector);
+        *(EnhSim***)((nint)iterator + 4) = _Ptr;
+    }
+    internal static unsafe void igo(SetBonus** _First, uint _Count, SetBonus** _Val, std.kj* _Al) => FillSetBonus(_First, _Count, _Val, default);
+    internal static unsafe SetBonus** ike(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* _Al) => MoveSetBonusMemmove(_First, _Last, _Dest, _Al, default, default);
+    internal static unsafe EnhSim** ikf(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* _Al) => MoveEnhSimMemmove(_First, _Last, _Dest, _Al, default, default);
+    internal static unsafe Statistics* ikg(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.mm* _Al)
+    {
+        for (; _First != _Last; _First = (Statistics*)((byte*)_First + 1992), _Dest = (Statistics*)((byte*)_Dest + 1992))
+            StatisticsAllocatorConstruct(_Al, _Dest, _First);
+        return _Dest;
+    }
+    internal static unsafe void icj(std.mw* value) => DestroyContainerBase((std._Container_base_aux*)value);
+    internal static unsafe void icr(std.my* value) => DestroyContainerBase((std._Container_base_aux*)value);
+    internal static unsafe void ida(std.na* value) => DestroyContainerBase((std._Container_base_aux*)value);
+
+    // The boost pool: free list at 0, the list of blocks that imj took at 4, chunk size at 12,
+    // next block's chunk count at 16.
+    internal static unsafe void* imx(void* block, uint sz, uint partition_sz, void* end)
+    {
+        byte* last = (byte*)block + (sz - partition_sz) / partition_sz * partition_sz;
+        *NextOf(last) = end;
+        for (byte* chunk = last; chunk != block; chunk -= partition_sz)
+            *NextOf(chunk - partition_sz) = chunk;
+        return block;
+    }
+    internal static unsafe void* imj(boost.oc* pool)
+    {
+        uint partition = Math.Max(*(uint*)((byte*)pool + 12), (uint)sizeof(void*));
+        uint size = *(uint*)((byte*)pool + 16) * partition;
+        byte* block = (byte*)@new(size + (uint)sizeof(void*));
+        *(void**)block = *(void**)((byte*)pool + 4);
+        *(void**)((byte*)pool + 4) = block;
+        *(uint*)((byte*)pool + 16) *= 2;
+        AddOrderedBlock((boost.od*)pool, block + sizeof(void*), size, partition);
+        return PoolTypeMalloc((boost.od*)pool);
+    }
+    internal static unsafe void imk(boost.oc* pool)
+    {
+        for (void* block = *(void**)((byte*)pool + 4); block != null;)
+        {
+            void* next = *(void**)block;
+            delete(block);
+            block = next;
+        }
+        *(void**)((byte*)pool + 4) = null;
+        *(void**)pool = null;
+    }
+    internal static unsafe void jdu(sbyte* block) => delete(block);
+}
