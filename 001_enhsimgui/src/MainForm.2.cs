@@ -603,12 +603,6 @@ namespace enhsimgui
                 // Status of previous item
                 bool old_previous = clb_rotation_priority.CheckedItems.Contains(clb_rotation_priority.Items[selected_index - 1]);
 
-                // set previous item status
-                clb_rotation_priority.SetItemChecked(selected_index - 1, old_current);
-
-                // set item's own status
-                clb_rotation_priority.SetItemChecked(selected_index, old_previous);
-
                 // Now move the item and keep it in focus
 
                 object backup_current = clb_rotation_priority.Items[selected_index];
@@ -616,6 +610,12 @@ namespace enhsimgui
                 // Swap item position
                 clb_rotation_priority.Items[selected_index] = clb_rotation_priority.Items[selected_index - 1];
                 clb_rotation_priority.Items[selected_index - 1] = backup_current;
+
+                // set previous item status
+                clb_rotation_priority.SetItemChecked(selected_index - 1, old_current);
+
+                // set item's own status
+                clb_rotation_priority.SetItemChecked(selected_index, old_previous);
 
                 // Fix selection to the item we really want
                 // focus automatically follows selection so don't worry
@@ -638,12 +638,6 @@ namespace enhsimgui
                 // Status of next item
                 bool old_next = clb_rotation_priority.CheckedItems.Contains(clb_rotation_priority.Items[selected_index + 1]);
 
-                // set next item status
-                clb_rotation_priority.SetItemChecked(selected_index + 1, old_current);
-
-                // set item's own status
-                clb_rotation_priority.SetItemChecked(selected_index, old_next);
-
                 // Now move the item and keep it in focus
 
                 object backup_current = clb_rotation_priority.Items[selected_index];
@@ -651,6 +645,12 @@ namespace enhsimgui
                 // Swap item position
                 clb_rotation_priority.Items[selected_index] = clb_rotation_priority.Items[selected_index + 1];
                 clb_rotation_priority.Items[selected_index + 1] = backup_current;
+
+                // set next item status
+                clb_rotation_priority.SetItemChecked(selected_index + 1, old_current);
+
+                // set item's own status
+                clb_rotation_priority.SetItemChecked(selected_index, old_next);
 
                 // Fix selection to the item we really want
                 // focus automatically follows selection so don't worry
