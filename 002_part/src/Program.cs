@@ -39,7 +39,7 @@ internal static unsafe class Program
             Console.Error.WriteLine("enhsim: cannot read " + args[0]);
             return 1;
         }
-        float F(string key) => settings.TryGetValue(key, out string value) && float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out float number) ? number : 0;
+        float F(string key) => Value(settings, key);
         int I(string key) => (int)F(key);
 
         EnhSimConfig config = default;
