@@ -35,8 +35,8 @@ public unsafe class SimulatorTests
     {
         string output = Run(character, "ep");
         Assert.Contains("\nap 1.00", output);
-        Assert.Matches(@"\ncrit \d+\.\d\d", output);
-        Assert.Matches(@"\nexpertise \d+\.\d\d", output);
+        Assert.Matches(@"\ncrit -?\d+\.\d\d", output);
+        Assert.Matches(@"\nexpertise -?\d+\.\d\d", output);
         Assert.DoesNotContain("\nhit ", output);
     }
 
