@@ -163,6 +163,8 @@ internal static unsafe class Program
         var sims = new EnhSim*[threads];
         var runs = new Thread[threads];
         float share = hours / threads;
+        int min_lag = (int)Value(settings, "min_lag"), max_lag = (int)Value(settings, "max_lag");
+        bool mh_auto_attack = Value(settings, "mh_auto_attack") != 0, oh_auto_attack = Value(settings, "oh_auto_attack") != 0;
         for (int t = 0; t < threads; t++)
         {
             EnhSim* sim = sims[t] = (EnhSim*)Module1.@new((uint)sizeof(EnhSim));
@@ -205,9 +207,8 @@ internal static unsafe class Program
             Module1.hxf(sim, (int*)(b + 308));
             Module1.hxg(sim, (int*)(b + 312));
             Module1.hxs(sim, (int*)(b + 484));
-            int min_lag = (int)Value(settings, "min_lag"), max_lag = (int)Value(settings, "max_lag");
             Module1.hxu(sim, &min_lag, &max_lag);
-            Module1.hxv(sim, Value(settings, "mh_auto_attack") != 0, Value(settings, "oh_auto_attack") != 0);
+            Module1.hxv(sim, mh_auto_attack, oh_auto_attack);
             runs[t] = new Thread(() => { float run_hours = share; Module1.hnn(sim, &run_hours); });
             runs[t].Start();
         }
