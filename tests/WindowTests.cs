@@ -242,6 +242,22 @@ public class WindowTests
     }
 
     [Fact]
+    public void DonateHandsTheAddressToTheDesktopAndTheWindowStaysOpen()
+    {
+        string stubs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(WindowTests).Assembly.Location), "../../../../stubs"));
+        string log = TempFile("xdg-open.log");
+        Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+        Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+        var form = new MainForm();
+        form.Show();
+        Get<Button>(form, "donate_button").PerformClick();
+        WaitFor(log);
+        Assert.False(form.IsDisposed);
+        Assert.StartsWith("https://www.paypal.com/cgi-bin/webscr?cmd=_donations", File.ReadAllText(log));
+        form.Close();
+    }
+
+    [Fact]
     public void ExitAndTheHomePageButtons()
     {
         var form = new MainForm();

@@ -536,7 +536,16 @@ namespace enhsimgui
 
         private void donate_button_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=donations%40mail%2eexample&item_name=EnhSim&no_shipping=1&cn=Feedback&tax=0&currency_code=EUR&lc=FI&bn=PP%2dDonationsBF&charset=UTF%2d8");
+            string address = "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=donations%40mail%2eexample&item_name=EnhSim&no_shipping=1&cn=Feedback&tax=0&currency_code=EUR&lc=FI&bn=PP%2dDonationsBF&charset=UTF%2d8";
+            try
+            {
+                System.Diagnostics.Process.Start(address);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono runs no web address; hand it to the desktop's opener
+                System.Diagnostics.Process.Start("xdg-open", address);
+            }
         }
 
         private void tb_mh_expertise_rating_TextChanged(object sender, EventArgs e)
