@@ -88,25 +88,25 @@ internal static unsafe class Program
 
         int threads = combatlog ? 1 : Math.Max(1, I("threads"));
         float hours = combatlog ? F("simulation_time_combatlog") / 60 : F("simulation_time");
-        string output;
+        double dps;
         if (combatlog)
         {
             using (Module1.combatLog = new StreamWriter(args[3]))
-                output = "dps " + Simulate(c, settings, threads, hours).ToString("F2", CultureInfo.InvariantCulture);
+                dps = Simulate(c, settings, threads, hours);
             Module1.combatLog = null;
         }
         else
         {
-            double dps = Simulate(c, settings, threads, hours);
-            output = "dps " + dps.ToString("F2", CultureInfo.InvariantCulture);
-            if (ep)
-            {
-                int* range = stackalloc int[] { I("ep_ap"), I("ep_crit"), I("ep_hit"), I("ep_expertise"), I("ep_haste"), I("ep_armor_penetration"), I("ep_spellpower"), 0, I("ep_mana"), I("ep_spirit"), I("ep_mp5") };
-                float ep_dps = F("ep_dps");
-                Module1.hzn(c, I("ep_precision"), settings.TryGetValue("ep_base_stat", out string base_stat) ? base_stat != "sp" : true,
-                    range, range + 1, range + 2, range + 3, range + 4, range + 5, range + 6, &ep_dps, range + 8, range + 9, range + 10);
-                if (Module1.hxy(c)) output += EpValues(c, settings, threads, hours, dps);
-            }
+            dps = Simulate(c, settings, threads, hours);
+        }
+        string output = "dps " + dps.ToString("F2", CultureInfo.InvariantCulture);
+        if (ep)
+        {
+            int* range = stackalloc int[] { I("ep_ap"), I("ep_crit"), I("ep_hit"), I("ep_expertise"), I("ep_haste"), I("ep_armor_penetration"), I("ep_spellpower"), 0, I("ep_mana"), I("ep_spirit"), I("ep_mp5") };
+            float ep_dps = F("ep_dps");
+            Module1.hzn(c, I("ep_precision"), settings.TryGetValue("ep_base_stat", out string base_stat) ? base_stat != "sp" : true,
+                range, range + 1, range + 2, range + 3, range + 4, range + 5, range + 6, &ep_dps, range + 8, range + 9, range + 10);
+            if (Module1.hxy(c)) output += EpValues(c, settings, threads, hours, dps);
         }
         File.WriteAllText(args[1], output + Environment.NewLine);
         return 0;
