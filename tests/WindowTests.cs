@@ -66,6 +66,10 @@ public class WindowTests
         Assert.Equal(new[] { "EP hit goes past cap with OH.", "EP hit goes past cap with spells." }, Info(form));
         Get<TextBox>(form, "tb_mh_hit").Text = "27";
         Assert.Equal(new[] { "MH, OH and spell hit are over the cap. EP hit will be skipped." }, Info(form));
+        // The food's 20 rating is 0.76% spell hit only: 15.76% and 1.14% EP stay under 17%.
+        Get<TextBox>(form, "tb_spell_hit").Text = "14";
+        Get<ComboBox>(form, "cb_food").SelectedItem = "spice_hot_talbuk";
+        Assert.Equal(new[] { "EP hit goes past cap with MH.", "EP hit goes past cap with OH." }, Info(form));
     }
 
     [Fact]
@@ -264,6 +268,9 @@ public class WindowTests
         form.Show();
         for (int button = 1; button <= 5; button++)
             Call(form, "toolStripButton" + button + "_Click", null, EventArgs.Empty);
+        // A finished download reports -1 as its progress.
+        Call(form, "webBrowser1_ProgressChanged", null, new WebBrowserProgressChangedEventArgs(-1, 10000));
+        Assert.False(Get<ToolStripProgressBar>(form, "browserProgressBar").Available);
         Call(form, "exitToolStripMenuItem_Click", null, EventArgs.Empty);
         Assert.True(form.IsDisposed);
     }

@@ -108,8 +108,8 @@ namespace enhsimgui
             melee_hit = melee_hit + (melee_hit_added + hit_weapons_added_computed * hit_per_dual_wield_point);
             oh_hit = oh_hit + (melee_hit_added + hit_weapons_added_computed * hit_per_dual_wield_point);
             // Spell hit takes the elemental precision value directly, with no per-point
-            // multiplier.
-            spell_hit = spell_hit + (melee_hit_added + spell_hit_added + elemental_precision_added);
+            // multiplier, and the food's spell hit, not its melee hit.
+            spell_hit = spell_hit + (spell_hit_added + elemental_precision_added);
 
             // Warn if EP hit goes past the cap
             if (melee_hit + ep_hit_melee > hit_needed_total)
@@ -725,8 +725,9 @@ namespace enhsimgui
                 browserProgressBar.Maximum = (int)e.MaximumProgress;
             }
 
-            // The bar is hidden once loading is complete and shown while any progress remains.
-            if (e.CurrentProgress == e.MaximumProgress)
+            // The bar is hidden once loading is complete (a finished download reports -1) and
+            // shown while any progress remains.
+            if (e.CurrentProgress == e.MaximumProgress || e.CurrentProgress < 0)
             {
                 browserProgressBar.Visible = false;
             }
@@ -736,7 +737,7 @@ namespace enhsimgui
             }
 
             // The value is set after the maximum so it stays within the bar's range.
-            browserProgressBar.Value = (int)e.CurrentProgress;
+            browserProgressBar.Value = (int)Math.Max(e.CurrentProgress, 0);
             browserStatusLabel.Text = webBrowser1.StatusText;
         }
 
