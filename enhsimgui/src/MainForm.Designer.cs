@@ -1229,9 +1229,9 @@ namespace enhsimgui
             this.cb_attack_power_buff_multiplier.AutoSize = true;
             this.cb_attack_power_buff_multiplier.Location = new System.Drawing.Point(17, 142);
             this.cb_attack_power_buff_multiplier.Name = "cb_attack_power_buff_multiplier";
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
+            this.InitializeCharacterBossAndProcs();
+            this.InitializeRotationTalentsAndBuffs();
+            this.InitializeEpAndHomePage();
         }
     }
 }

@@ -1,1108 +1,794 @@
 using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Resources;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace enhsimgui
 {
-	public partial class MainForm : System.Windows.Forms.Form
-	{
-		/// <summary>
-		/// Sets layout, default values and choice lists for gear, rotation, talent and buff
-		/// controls.
-		/// </summary>
-		private void InitializeComponentPart3()
-		{
-			this.label19.Size = new System.Drawing.Size(61, 13);
-			this.label19.TabIndex = 39;
-			this.label19.Text = "oh enchant";
-			this.label21.AutoSize = true;
-			this.label21.Location = new System.Drawing.Point(15, 140);
-			this.label21.Name = "label21";
-			this.label21.Size = new System.Drawing.Size(45, 13);
-			this.label21.TabIndex = 41;
-			this.label21.Text = "trinket 1";
-			this.label25.AutoSize = true;
-			this.label25.Location = new System.Drawing.Point(15, 266);
-			this.label25.Name = "label25";
-			this.label25.Size = new System.Drawing.Size(50, 13);
-			this.label25.TabIndex = 49;
-			this.label25.Text = "metagem";
-			this.cb_metagem.FormattingEnabled = true;
-			this.cb_metagem.Items.AddRange(new object[]
-			{
-				"-",
-				"relentless_earthstorm_diamond",
-				"thundering_skyfire_diamond",
-				"chaotic_skyfire_diamond",
-				"chaotic_skyflare_diamond",
-				"ember_skyflare_diamond",
-				"relentless_earthsiege_diamond"
-			});
-			this.cb_metagem.Location = new System.Drawing.Point(101, 263);
-			this.cb_metagem.Name = "cb_metagem";
-			this.cb_metagem.Size = new System.Drawing.Size(165, 21);
-			this.cb_metagem.TabIndex = 48;
-			this.cb_metagem.Text = "-";
-			this.cb_trinket1.FormattingEnabled = true;
-			this.cb_trinket1.Items.AddRange(new object[]
-			{
-				"-",
-				"darkmoon_card_crusade",
-				"fury_of_the_five_flights",
-				"grim_toll",
-				"loathebs_shadow",
-				"mirror_of_truth",
-				"the_skull_of_guldan",
-				"meteorite_whetstone",
-				"embrace_of_the_spider",
-				"dying_curse",
-				"illustration_of_the_dragon_soul",
-				"sundial_of_the_exiled",
-				"forge_ember",
-				"incisor_fragment",
-				"mark_of_the_war_prisoner",
-				"sphere_of_red_dragons_blood",
-				"tome_of_arcane_phenomena",
-				"mark_of_norgannon",
-				"fezziks_pocketwatch",
-				"thorny_rose_brooch",
-				"rune_of_finite_variation",
-				"bandits_insignia",
-				"darkmoon_card_greatness",
-				"pendulum_of_telluric_currents",
-				"vestige_of_haldor",
-				"twilight_serpent",
-				"thunder_capacitor",
-				"tears_of_bitter_anguish",
-				"pyrite_infuser",
-				"wrathstone"
-			});
-			this.cb_trinket1.Location = new System.Drawing.Point(101, 137);
-			this.cb_trinket1.Name = "cb_trinket1";
-			this.cb_trinket1.Size = new System.Drawing.Size(165, 21);
-			this.cb_trinket1.TabIndex = 40;
-			this.cb_trinket1.Text = "-";
-			this.RotationAndMisc.BackColor = System.Drawing.SystemColors.Control;
-			this.RotationAndMisc.Controls.Add(this.groupBox5);
-			this.RotationAndMisc.Controls.Add(this.groupBox1);
-			this.RotationAndMisc.Location = new System.Drawing.Point(4, 22);
-			this.RotationAndMisc.Name = "RotationAndMisc";
-			this.RotationAndMisc.Padding = new System.Windows.Forms.Padding(3);
-			this.RotationAndMisc.Size = new System.Drawing.Size(534, 535);
-			this.RotationAndMisc.TabIndex = 1;
-			this.RotationAndMisc.Text = "Rotation and Misc";
-			this.groupBox5.Controls.Add(this.label112);
-			this.groupBox5.Controls.Add(this.tb_use_mana_potion_if_mana_left);
-			this.groupBox5.Controls.Add(this.label111);
-			this.groupBox5.Controls.Add(this.tb_cast_sr_only_if_mana_left);
-			this.groupBox5.Controls.Add(this.cb_cast_ll_only_if_wf_on_cd);
-			this.groupBox5.Controls.Add(this.label105);
-			this.groupBox5.Controls.Add(this.cb_oh_auto_attack);
-			this.groupBox5.Controls.Add(this.label104);
-			this.groupBox5.Controls.Add(this.cb_mh_auto_attack);
-			this.groupBox5.Controls.Add(this.label103);
-			this.groupBox5.Controls.Add(this.nud_cast_ls_only_if_charges_left);
-			this.groupBox5.Controls.Add(this.label76);
-			this.groupBox5.Controls.Add(this.cb_sync_bloodlust_with_trinkets);
-			this.groupBox5.Controls.Add(this.label89);
-			this.groupBox5.Controls.Add(this.nud_bloodlust_casters);
-			this.groupBox5.Controls.Add(this.label88);
-			this.groupBox5.Controls.Add(this.nud_cast_fs_only_if_dots_left);
-			this.groupBox5.Controls.Add(this.nud_cast_lvb_only_if_fsdots_left);
-			this.groupBox5.Controls.Add(this.cb_cast_lvb_only_if_fs_active);
-			this.groupBox5.Controls.Add(this.label80);
-			this.groupBox5.Controls.Add(this.label79);
-			this.groupBox5.Controls.Add(this.tb_wait_mw_if_lvb_cd_left);
-			this.groupBox5.Controls.Add(this.label78);
-			this.groupBox5.Controls.Add(this.label77);
-			this.groupBox5.Controls.Add(this.label30);
-			this.groupBox5.Controls.Add(this.tb_cast_lvb_only_if_ed_left);
-			this.groupBox5.Controls.Add(this.tb_wait_ss_with_wf_cd);
-			this.groupBox5.Controls.Add(this.label41);
-			this.groupBox5.Location = new System.Drawing.Point(15, 14);
-			this.groupBox5.Name = "groupBox5";
-			this.groupBox5.Size = new System.Drawing.Size(239, 424);
-			this.groupBox5.TabIndex = 5;
-			this.groupBox5.TabStop = false;
-			this.groupBox5.Text = "Rotation and Misc";
-			this.tb_use_mana_potion_if_mana_left.Location = new System.Drawing.Point(173, 258);
-			this.tb_use_mana_potion_if_mana_left.Name = "tb_use_mana_potion_if_mana_left";
-			this.tb_use_mana_potion_if_mana_left.Size = new System.Drawing.Size(38, 20);
-			this.tb_use_mana_potion_if_mana_left.TabIndex = 118;
-			this.tb_use_mana_potion_if_mana_left.Text = "3000";
-			this.tb_cast_sr_only_if_mana_left.Location = new System.Drawing.Point(173, 238);
-			this.tb_cast_sr_only_if_mana_left.Name = "tb_cast_sr_only_if_mana_left";
-			this.tb_cast_sr_only_if_mana_left.Size = new System.Drawing.Size(38, 20);
-			this.tb_cast_sr_only_if_mana_left.TabIndex = 116;
-			this.tb_cast_sr_only_if_mana_left.Text = "750";
-			this.cb_cast_ll_only_if_wf_on_cd.AutoSize = true;
-			this.cb_cast_ll_only_if_wf_on_cd.Checked = true;
-			this.cb_cast_ll_only_if_wf_on_cd.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.cb_cast_ll_only_if_wf_on_cd.Location = new System.Drawing.Point(173, 83);
-			this.cb_cast_ll_only_if_wf_on_cd.Name = "cb_cast_ll_only_if_wf_on_cd";
-			this.cb_cast_ll_only_if_wf_on_cd.Size = new System.Drawing.Size(15, 14);
-			this.cb_cast_ll_only_if_wf_on_cd.TabIndex = 114;
-			this.cb_cast_ll_only_if_wf_on_cd.UseVisualStyleBackColor = true;
-			this.label105.AutoSize = true;
-			this.label105.Location = new System.Drawing.Point(15, 83);
-			this.label105.Name = "label105";
-			this.label105.Size = new System.Drawing.Size(122, 13);
-			this.label105.TabIndex = 115;
-			this.label105.Text = "cast LL only if WF on cd";
-			this.cb_oh_auto_attack.AutoSize = true;
-			this.cb_oh_auto_attack.Checked = true;
-			this.cb_oh_auto_attack.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.cb_oh_auto_attack.Location = new System.Drawing.Point(173, 43);
-			this.cb_oh_auto_attack.Name = "cb_oh_auto_attack";
-			this.cb_oh_auto_attack.Size = new System.Drawing.Size(15, 14);
-			this.cb_oh_auto_attack.TabIndex = 112;
-			this.cb_oh_auto_attack.UseVisualStyleBackColor = true;
-			this.label104.AutoSize = true;
-			this.label104.Location = new System.Drawing.Point(15, 43);
-			this.label104.Name = "label104";
-			this.label104.Size = new System.Drawing.Size(76, 13);
-			this.label104.TabIndex = 113;
-			this.label104.Text = "oh auto attack";
-			this.cb_mh_auto_attack.AutoSize = true;
-			this.cb_mh_auto_attack.Checked = true;
-			this.cb_mh_auto_attack.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.cb_mh_auto_attack.Location = new System.Drawing.Point(173, 24);
-			this.cb_mh_auto_attack.Name = "cb_mh_auto_attack";
-			this.cb_mh_auto_attack.Size = new System.Drawing.Size(15, 14);
-			this.cb_mh_auto_attack.TabIndex = 110;
-			this.cb_mh_auto_attack.UseVisualStyleBackColor = true;
-			this.label103.AutoSize = true;
-			this.label103.Location = new System.Drawing.Point(15, 24);
-			this.label103.Name = "label103";
-			this.label103.Size = new System.Drawing.Size(78, 13);
-			this.label103.TabIndex = 111;
-			this.label103.Text = "mh auto attack";
-			this.nud_cast_ls_only_if_charges_left.Location = new System.Drawing.Point(173, 218);
-			this.nud_cast_ls_only_if_charges_left.Maximum = new decimal(new int[]
-			{
-				9,
-				0,
-				0,
-				0
-			});
-			this.nud_cast_ls_only_if_charges_left.Name = "nud_cast_ls_only_if_charges_left";
-			this.nud_cast_ls_only_if_charges_left.Size = new System.Drawing.Size(38, 20);
-			this.nud_cast_ls_only_if_charges_left.TabIndex = 108;
-			this.cb_sync_bloodlust_with_trinkets.AutoSize = true;
-			this.cb_sync_bloodlust_with_trinkets.Checked = true;
-			this.cb_sync_bloodlust_with_trinkets.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.cb_sync_bloodlust_with_trinkets.Location = new System.Drawing.Point(173, 123);
-			this.cb_sync_bloodlust_with_trinkets.Name = "cb_sync_bloodlust_with_trinkets";
-			this.cb_sync_bloodlust_with_trinkets.Size = new System.Drawing.Size(15, 14);
-			this.cb_sync_bloodlust_with_trinkets.TabIndex = 106;
-			this.cb_sync_bloodlust_with_trinkets.UseVisualStyleBackColor = true;
-			this.label89.AutoSize = true;
-			this.label89.Location = new System.Drawing.Point(15, 123);
-			this.label89.Name = "label89";
-			this.label89.Size = new System.Drawing.Size(133, 13);
-			this.label89.TabIndex = 107;
-			this.label89.Text = "sync bloodlust with trinkets";
-			this.nud_bloodlust_casters.Location = new System.Drawing.Point(173, 100);
-			this.nud_bloodlust_casters.Maximum = new decimal(new int[]
-			{
-				1,
-				0,
-				0,
-				0
-			});
-			this.nud_bloodlust_casters.Name = "nud_bloodlust_casters";
-			this.nud_bloodlust_casters.Size = new System.Drawing.Size(38, 20);
-			this.nud_bloodlust_casters.TabIndex = 104;
-			this.nud_bloodlust_casters.Value = new decimal(new int[]
-			{
-				1,
-				0,
-				0,
-				0
-			});
-			this.label88.AutoSize = true;
-			this.label88.Location = new System.Drawing.Point(15, 102);
-			this.label88.Name = "label88";
-			this.label88.Size = new System.Drawing.Size(86, 13);
-			this.label88.TabIndex = 105;
-			this.label88.Text = "bloodlust casters";
-			this.nud_cast_fs_only_if_dots_left.Location = new System.Drawing.Point(173, 198);
-			this.nud_cast_fs_only_if_dots_left.Maximum = new decimal(new int[]
-			{
-				6,
-				0,
-				0,
-				0
-			});
-			this.nud_cast_fs_only_if_dots_left.Name = "nud_cast_fs_only_if_dots_left";
-			this.nud_cast_fs_only_if_dots_left.Size = new System.Drawing.Size(38, 20);
-			this.nud_cast_fs_only_if_dots_left.TabIndex = 11;
-			this.nud_cast_lvb_only_if_fsdots_left.Location = new System.Drawing.Point(173, 159);
-			this.nud_cast_lvb_only_if_fsdots_left.Maximum = new decimal(new int[]
-			{
-				6,
-				0,
-				0,
-				0
-			});
-			this.nud_cast_lvb_only_if_fsdots_left.Minimum = new decimal(new int[]
-			{
-				1,
-				0,
-				0,
-				0
-			});
-			this.nud_cast_lvb_only_if_fsdots_left.Name = "nud_cast_lvb_only_if_fsdots_left";
-			this.nud_cast_lvb_only_if_fsdots_left.Size = new System.Drawing.Size(38, 20);
-			this.nud_cast_lvb_only_if_fsdots_left.TabIndex = 8;
-			this.nud_cast_lvb_only_if_fsdots_left.Value = new decimal(new int[]
-			{
-				4,
-				0,
-				0,
-				0
-			});
-			this.cb_cast_lvb_only_if_fs_active.AutoSize = true;
-			this.cb_cast_lvb_only_if_fs_active.Checked = true;
-			this.cb_cast_lvb_only_if_fs_active.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.cb_cast_lvb_only_if_fs_active.Location = new System.Drawing.Point(173, 180);
-			this.cb_cast_lvb_only_if_fs_active.Name = "cb_cast_lvb_only_if_fs_active";
-			this.cb_cast_lvb_only_if_fs_active.Size = new System.Drawing.Size(15, 14);
-			this.cb_cast_lvb_only_if_fs_active.TabIndex = 9;
-			this.cb_cast_lvb_only_if_fs_active.UseVisualStyleBackColor = true;
-			this.tb_wait_mw_if_lvb_cd_left.Enabled = false;
-			this.tb_wait_mw_if_lvb_cd_left.Location = new System.Drawing.Point(173, 333);
-			this.tb_wait_mw_if_lvb_cd_left.Name = "tb_wait_mw_if_lvb_cd_left";
-			this.tb_wait_mw_if_lvb_cd_left.Size = new System.Drawing.Size(38, 20);
-			this.tb_wait_mw_if_lvb_cd_left.TabIndex = 10;
-			this.tb_wait_mw_if_lvb_cd_left.Text = "0.0";
-			this.tb_wait_mw_if_lvb_cd_left.Visible = false;
-			this.label78.AutoSize = true;
-			this.label78.Location = new System.Drawing.Point(15, 180);
-			this.label78.Name = "label78";
-			this.label78.Size = new System.Drawing.Size(127, 13);
-			this.label78.TabIndex = 99;
-			this.label78.Text = "cast LvB only if FS active";
-			this.tb_cast_lvb_only_if_ed_left.Location = new System.Drawing.Point(173, 139);
-			this.tb_cast_lvb_only_if_ed_left.Name = "tb_cast_lvb_only_if_ed_left";
-			this.tb_cast_lvb_only_if_ed_left.Size = new System.Drawing.Size(38, 20);
-			this.tb_cast_lvb_only_if_ed_left.TabIndex = 7;
-			this.tb_cast_lvb_only_if_ed_left.Text = "15.0";
-			this.tb_wait_ss_with_wf_cd.Location = new System.Drawing.Point(173, 60);
-			this.tb_wait_ss_with_wf_cd.Name = "tb_wait_ss_with_wf_cd";
-			this.tb_wait_ss_with_wf_cd.Size = new System.Drawing.Size(38, 20);
-			this.tb_wait_ss_with_wf_cd.TabIndex = 5;
-			this.tb_wait_ss_with_wf_cd.Text = "0.00";
-			this.Talents.BackColor = System.Drawing.SystemColors.Control;
-			this.Talents.Controls.Add(this.groupBox15);
-			this.Talents.Controls.Add(this.groupBox14);
-			this.Talents.Location = new System.Drawing.Point(4, 22);
-			this.Talents.Name = "Talents";
-			this.Talents.Size = new System.Drawing.Size(534, 535);
-			this.Talents.TabIndex = 2;
-			this.Talents.Text = "Talents";
-			this.groupBox15.Controls.Add(this.cb_shamanism);
-			this.groupBox15.Controls.Add(this.label157);
-			this.groupBox15.Controls.Add(this.label113);
-			this.groupBox15.Controls.Add(this.cb_unrelenting_storm);
-			this.groupBox15.Controls.Add(this.cb_convection);
-			this.groupBox15.Controls.Add(this.label56);
-			this.groupBox15.Controls.Add(this.cb_lightning_mastery);
-			this.groupBox15.Controls.Add(this.label55);
-			this.groupBox15.Controls.Add(this.label93);
-			this.groupBox15.Controls.Add(this.label54);
-			this.groupBox15.Controls.Add(this.cb_elemental_oath);
-			this.groupBox15.Controls.Add(this.label53);
-			this.groupBox15.Controls.Add(this.label98);
-			this.groupBox15.Controls.Add(this.label52);
-			this.groupBox15.Controls.Add(this.cb_lightning_overload);
-			this.groupBox15.Controls.Add(this.cb_concussion);
-			this.groupBox15.Controls.Add(this.cb_storm_earth_and_fire);
-			this.groupBox15.Controls.Add(this.cb_call_of_thunder);
-			this.groupBox15.Controls.Add(this.label99);
-			this.groupBox15.Controls.Add(this.label81);
-			this.groupBox15.Controls.Add(this.cb_lava_flows);
-			this.groupBox15.Controls.Add(this.cb_call_of_flame);
-			this.groupBox15.Controls.Add(this.label100);
-			this.groupBox15.Controls.Add(this.cb_elemental_devastation);
-			this.groupBox15.Controls.Add(this.label101);
-			this.groupBox15.Controls.Add(this.cb_elemental_precision);
-			this.groupBox15.Controls.Add(this.cb_reverberation);
-			this.groupBox15.Controls.Add(this.cb_elemental_fury);
-			this.groupBox15.Controls.Add(this.label29);
-			this.groupBox15.Controls.Add(this.label84);
-			this.groupBox15.Controls.Add(this.cb_elemental_focus);
-			this.groupBox15.Controls.Add(this.label85);
-			this.groupBox15.Location = new System.Drawing.Point(222, 11);
-			this.groupBox15.Name = "groupBox15";
-			this.groupBox15.Size = new System.Drawing.Size(180, 376);
-			this.groupBox15.TabIndex = 146;
-			this.groupBox15.TabStop = false;
-			this.groupBox15.Text = "Elemental";
-			this.cb_shamanism.FormattingEnabled = true;
-			this.cb_shamanism.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_shamanism.Location = new System.Drawing.Point(131, 335);
-			this.cb_shamanism.Name = "cb_shamanism";
-			this.cb_shamanism.Size = new System.Drawing.Size(34, 21);
-			this.cb_shamanism.TabIndex = 147;
-			this.cb_shamanism.Text = "0";
-			this.label157.AutoSize = true;
-			this.label157.Location = new System.Drawing.Point(15, 338);
-			this.label157.Name = "label157";
-			this.label157.Size = new System.Drawing.Size(59, 13);
-			this.label157.TabIndex = 148;
-			this.label157.Text = "shamanism";
-			this.label113.AutoSize = true;
-			this.label113.Location = new System.Drawing.Point(15, 191);
-			this.label113.Name = "label113";
-			this.label113.Size = new System.Drawing.Size(87, 13);
-			this.label113.TabIndex = 146;
-			this.label113.Text = "unrelenting storm";
-			this.cb_unrelenting_storm.FormattingEnabled = true;
-			this.cb_unrelenting_storm.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_unrelenting_storm.Location = new System.Drawing.Point(131, 188);
-			this.cb_unrelenting_storm.Name = "cb_unrelenting_storm";
-			this.cb_unrelenting_storm.Size = new System.Drawing.Size(34, 21);
-			this.cb_unrelenting_storm.TabIndex = 145;
-			this.cb_unrelenting_storm.Text = "0";
-			this.cb_convection.FormattingEnabled = true;
-			this.cb_convection.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_convection.Location = new System.Drawing.Point(131, 20);
-			this.cb_convection.Name = "cb_convection";
-			this.cb_convection.Size = new System.Drawing.Size(34, 21);
-			this.cb_convection.TabIndex = 14;
-			this.cb_convection.Text = "0";
-			this.label56.AutoSize = true;
-			this.label56.Location = new System.Drawing.Point(15, 44);
-			this.label56.Name = "label56";
-			this.label56.Size = new System.Drawing.Size(61, 13);
-			this.label56.TabIndex = 112;
-			this.label56.Text = "concussion";
-			this.cb_lightning_mastery.FormattingEnabled = true;
-			this.cb_lightning_mastery.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_lightning_mastery.Location = new System.Drawing.Point(131, 230);
-			this.cb_lightning_mastery.Name = "cb_lightning_mastery";
-			this.cb_lightning_mastery.Size = new System.Drawing.Size(34, 21);
-			this.cb_lightning_mastery.TabIndex = 135;
-			this.cb_lightning_mastery.Text = "0";
-			this.label55.AutoSize = true;
-			this.label55.Location = new System.Drawing.Point(15, 65);
-			this.label55.Name = "label55";
-			this.label55.Size = new System.Drawing.Size(63, 13);
-			this.label55.TabIndex = 114;
-			this.label55.Text = "call of flame";
-			this.label93.AutoSize = true;
-			this.label93.Location = new System.Drawing.Point(15, 234);
-			this.label93.Name = "label93";
-			this.label93.Size = new System.Drawing.Size(85, 13);
-			this.label93.TabIndex = 144;
-			this.label93.Text = "lightning mastery";
-			this.label54.AutoSize = true;
-			this.label54.Location = new System.Drawing.Point(15, 86);
-			this.label54.Name = "label54";
-			this.label54.Size = new System.Drawing.Size(110, 13);
-			this.label54.TabIndex = 116;
-			this.label54.Text = "elemental devastation";
-			this.cb_elemental_oath.FormattingEnabled = true;
-			this.cb_elemental_oath.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2"
-			});
-			this.cb_elemental_oath.Location = new System.Drawing.Point(131, 251);
-			this.cb_elemental_oath.Name = "cb_elemental_oath";
-			this.cb_elemental_oath.Size = new System.Drawing.Size(34, 21);
-			this.cb_elemental_oath.TabIndex = 136;
-			this.cb_elemental_oath.Text = "0";
-			this.label53.AutoSize = true;
-			this.label53.Location = new System.Drawing.Point(15, 149);
-			this.label53.Name = "label53";
-			this.label53.Size = new System.Drawing.Size(72, 13);
-			this.label53.TabIndex = 118;
-			this.label53.Text = "elemental fury";
-			this.label98.AutoSize = true;
-			this.label98.Location = new System.Drawing.Point(15, 254);
-			this.label98.Name = "label98";
-			this.label98.Size = new System.Drawing.Size(76, 13);
-			this.label98.TabIndex = 143;
-			this.label98.Text = "elemental oath";
-			this.label52.AutoSize = true;
-			this.label52.Location = new System.Drawing.Point(15, 212);
-			this.label52.Name = "label52";
-			this.label52.Size = new System.Drawing.Size(97, 13);
-			this.label52.TabIndex = 120;
-			this.label52.Text = "elemental precision";
-			this.cb_lightning_overload.FormattingEnabled = true;
-			this.cb_lightning_overload.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_lightning_overload.Location = new System.Drawing.Point(131, 272);
-			this.cb_lightning_overload.Name = "cb_lightning_overload";
-			this.cb_lightning_overload.Size = new System.Drawing.Size(34, 21);
-			this.cb_lightning_overload.TabIndex = 137;
-			this.cb_lightning_overload.Text = "0";
-			this.cb_concussion.FormattingEnabled = true;
-			this.cb_concussion.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_concussion.Location = new System.Drawing.Point(131, 41);
-			this.cb_concussion.Name = "cb_concussion";
-			this.cb_concussion.Size = new System.Drawing.Size(34, 21);
-			this.cb_concussion.TabIndex = 15;
-			this.cb_concussion.Text = "5";
-			this.cb_storm_earth_and_fire.FormattingEnabled = true;
-			this.cb_storm_earth_and_fire.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_storm_earth_and_fire.Location = new System.Drawing.Point(131, 314);
-			this.cb_storm_earth_and_fire.Name = "cb_storm_earth_and_fire";
-			this.cb_storm_earth_and_fire.Size = new System.Drawing.Size(34, 21);
-			this.cb_storm_earth_and_fire.TabIndex = 139;
-			this.cb_storm_earth_and_fire.Text = "0";
-			this.cb_call_of_thunder.FormattingEnabled = true;
-			this.cb_call_of_thunder.Items.AddRange(new object[]
-			{
-				"0",
-				"1"
-			});
-			this.cb_call_of_thunder.Location = new System.Drawing.Point(131, 167);
-			this.cb_call_of_thunder.Name = "cb_call_of_thunder";
-			this.cb_call_of_thunder.Size = new System.Drawing.Size(34, 21);
-			this.cb_call_of_thunder.TabIndex = 21;
-			this.cb_call_of_thunder.Text = "0";
-			this.label99.AutoSize = true;
-			this.label99.Location = new System.Drawing.Point(15, 296);
-			this.label99.Name = "label99";
-			this.label99.Size = new System.Drawing.Size(54, 13);
-			this.label99.TabIndex = 142;
-			this.label99.Text = "lava flows";
-			this.label81.AutoSize = true;
-			this.label81.Location = new System.Drawing.Point(15, 170);
-			this.label81.Name = "label81";
-			this.label81.Size = new System.Drawing.Size(74, 13);
-			this.label81.TabIndex = 122;
-			this.label81.Text = "call of thunder";
-			this.cb_lava_flows.FormattingEnabled = true;
-			this.cb_lava_flows.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_lava_flows.Location = new System.Drawing.Point(131, 293);
-			this.cb_lava_flows.Name = "cb_lava_flows";
-			this.cb_lava_flows.Size = new System.Drawing.Size(34, 21);
-			this.cb_lava_flows.TabIndex = 138;
-			this.cb_lava_flows.Text = "0";
-			this.cb_call_of_flame.FormattingEnabled = true;
-			this.cb_call_of_flame.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_call_of_flame.Location = new System.Drawing.Point(131, 62);
-			this.cb_call_of_flame.Name = "cb_call_of_flame";
-			this.cb_call_of_flame.Size = new System.Drawing.Size(34, 21);
-			this.cb_call_of_flame.TabIndex = 16;
-			this.cb_call_of_flame.Text = "0";
-			this.label100.AutoSize = true;
-			this.label100.Location = new System.Drawing.Point(15, 317);
-			this.label100.Name = "label100";
-			this.label100.Size = new System.Drawing.Size(100, 13);
-			this.label100.TabIndex = 141;
-			this.label100.Text = "storm, earth and fire";
-			this.cb_elemental_devastation.FormattingEnabled = true;
-			this.cb_elemental_devastation.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_elemental_devastation.Location = new System.Drawing.Point(131, 83);
-			this.cb_elemental_devastation.Name = "cb_elemental_devastation";
-			this.cb_elemental_devastation.Size = new System.Drawing.Size(34, 21);
-			this.cb_elemental_devastation.TabIndex = 17;
-			this.cb_elemental_devastation.Text = "3";
-			this.label101.AutoSize = true;
-			this.label101.Location = new System.Drawing.Point(15, 275);
-			this.label101.Name = "label101";
-			this.label101.Size = new System.Drawing.Size(90, 13);
-			this.label101.TabIndex = 140;
-			this.label101.Text = "lightning overload";
-			this.cb_elemental_precision.FormattingEnabled = true;
-			this.cb_elemental_precision.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_elemental_precision.Location = new System.Drawing.Point(131, 209);
-			this.cb_elemental_precision.Name = "cb_elemental_precision";
-			this.cb_elemental_precision.Size = new System.Drawing.Size(34, 21);
-			this.cb_elemental_precision.TabIndex = 22;
-			this.cb_elemental_precision.Text = "0";
-			this.cb_elemental_precision.SelectedIndexChanged += new System.EventHandler(this.cb_elemental_precision_SelectedIndexChanged);
-			this.cb_reverberation.FormattingEnabled = true;
-			this.cb_reverberation.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_reverberation.Location = new System.Drawing.Point(131, 104);
-			this.cb_reverberation.Name = "cb_reverberation";
-			this.cb_reverberation.Size = new System.Drawing.Size(34, 21);
-			this.cb_reverberation.TabIndex = 18;
-			this.cb_reverberation.Text = "0";
-			this.cb_elemental_fury.FormattingEnabled = true;
-			this.cb_elemental_fury.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_elemental_fury.Location = new System.Drawing.Point(131, 146);
-			this.cb_elemental_fury.Name = "cb_elemental_fury";
-			this.cb_elemental_fury.Size = new System.Drawing.Size(34, 21);
-			this.cb_elemental_fury.TabIndex = 20;
-			this.cb_elemental_fury.Text = "0";
-			this.label29.AutoSize = true;
-			this.label29.Location = new System.Drawing.Point(15, 107);
-			this.label29.Name = "label29";
-			this.label29.Size = new System.Drawing.Size(69, 13);
-			this.label29.TabIndex = 130;
-			this.label29.Text = "reverberation";
-			this.label84.AutoSize = true;
-			this.label84.Location = new System.Drawing.Point(15, 23);
-			this.label84.Name = "label84";
-			this.label84.Size = new System.Drawing.Size(60, 13);
-			this.label84.TabIndex = 126;
-			this.label84.Text = "convection";
-			this.cb_elemental_focus.FormattingEnabled = true;
-			this.cb_elemental_focus.Items.AddRange(new object[]
-			{
-				"0",
-				"1"
-			});
-			this.cb_elemental_focus.Location = new System.Drawing.Point(131, 125);
-			this.cb_elemental_focus.Name = "cb_elemental_focus";
-			this.cb_elemental_focus.Size = new System.Drawing.Size(34, 21);
-			this.cb_elemental_focus.TabIndex = 19;
-			this.cb_elemental_focus.Text = "1";
-			this.label85.AutoSize = true;
-			this.label85.Location = new System.Drawing.Point(15, 128);
-			this.label85.Name = "label85";
-			this.label85.Size = new System.Drawing.Size(81, 13);
-			this.label85.TabIndex = 128;
-			this.label85.Text = "elemental focus";
-			this.groupBox14.Controls.Add(this.cb_ancestral_knowledge);
-			this.groupBox14.Controls.Add(this.label47);
-			this.groupBox14.Controls.Add(this.label58);
-			this.groupBox14.Controls.Add(this.label48);
-			this.groupBox14.Controls.Add(this.label57);
-			this.groupBox14.Controls.Add(this.label49);
-			this.groupBox14.Controls.Add(this.label50);
-			this.groupBox14.Controls.Add(this.label46);
-			this.groupBox14.Controls.Add(this.label44);
-			this.groupBox14.Controls.Add(this.label43);
-			this.groupBox14.Controls.Add(this.cb_flurry);
-			this.groupBox14.Controls.Add(this.cb_maelstrom_weapon);
-			this.groupBox14.Controls.Add(this.cb_weapon_mastery);
-			this.groupBox14.Controls.Add(this.label40);
-			this.groupBox14.Controls.Add(this.cb_unleashed_rage);
-			this.groupBox14.Controls.Add(this.cb_improved_stormstrike);
-			this.groupBox14.Controls.Add(this.cb_elemental_weapons);
-			this.groupBox14.Controls.Add(this.label39);
-			this.groupBox14.Controls.Add(this.cb_mental_dexterity);
-			this.groupBox14.Controls.Add(this.cb_dual_wield_specialization);
-			this.groupBox14.Controls.Add(this.cb_improved_shields);
-			this.groupBox14.Controls.Add(this.cb_static_shock);
-			this.groupBox14.Controls.Add(this.label83);
-			this.groupBox14.Controls.Add(this.cb_shamanistic_focus);
-			this.groupBox14.Controls.Add(this.cb_mental_quickness);
-			this.groupBox14.Controls.Add(this.label45);
-			this.groupBox14.Location = new System.Drawing.Point(16, 11);
-			this.groupBox14.Name = "groupBox14";
-			this.groupBox14.Size = new System.Drawing.Size(191, 376);
-			this.groupBox14.TabIndex = 145;
-			this.groupBox14.TabStop = false;
-			this.groupBox14.Text = "Enhancement";
-			this.cb_ancestral_knowledge.FormattingEnabled = true;
-			this.cb_ancestral_knowledge.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_ancestral_knowledge.Location = new System.Drawing.Point(141, 20);
-			this.cb_ancestral_knowledge.Name = "cb_ancestral_knowledge";
-			this.cb_ancestral_knowledge.Size = new System.Drawing.Size(34, 21);
-			this.cb_ancestral_knowledge.TabIndex = 1;
-			this.cb_ancestral_knowledge.Text = "5";
-			this.label47.AutoSize = true;
-			this.label47.Location = new System.Drawing.Point(15, 149);
-			this.label47.Name = "label47";
-			this.label47.Size = new System.Drawing.Size(80, 13);
-			this.label47.TabIndex = 106;
-			this.label47.Text = "unleashed rage";
-			this.label58.AutoSize = true;
-			this.label58.Location = new System.Drawing.Point(15, 44);
-			this.label58.Name = "label58";
-			this.label58.Size = new System.Drawing.Size(85, 13);
-			this.label58.TabIndex = 108;
-			this.label58.Text = "improved shields";
-			this.label48.AutoSize = true;
-			this.label48.Location = new System.Drawing.Point(15, 191);
-			this.label48.Name = "label48";
-			this.label48.Size = new System.Drawing.Size(120, 13);
-			this.label48.TabIndex = 104;
-			this.label48.Text = "dual wield specialization";
-			this.label57.AutoSize = true;
-			this.label57.Location = new System.Drawing.Point(15, 255);
-			this.label57.Name = "label57";
-			this.label57.Size = new System.Drawing.Size(64, 13);
-			this.label57.TabIndex = 110;
-			this.label57.Text = "static shock";
-			this.label49.AutoSize = true;
-			this.label49.Location = new System.Drawing.Point(15, 170);
-			this.label49.Name = "label49";
-			this.label49.Size = new System.Drawing.Size(84, 13);
-			this.label49.TabIndex = 102;
-			this.label49.Text = "weapon mastery";
-			this.label50.AutoSize = true;
-			this.label50.Location = new System.Drawing.Point(15, 65);
-			this.label50.Name = "label50";
-			this.label50.Size = new System.Drawing.Size(80, 13);
-			this.label50.TabIndex = 100;
-			this.label50.Text = "mental dexterity";
-			this.label46.AutoSize = true;
-			this.label46.Location = new System.Drawing.Point(15, 128);
-			this.label46.Name = "label46";
-			this.label46.Size = new System.Drawing.Size(98, 13);
-			this.label46.TabIndex = 96;
-			this.label46.Text = "elemental weapons";
-			this.label44.AutoSize = true;
-			this.label44.Location = new System.Drawing.Point(15, 23);
-			this.label44.Name = "label44";
-			this.label44.Size = new System.Drawing.Size(105, 13);
-			this.label44.TabIndex = 94;
-			this.label44.Text = "ancestral knowledge";
-			this.label43.AutoSize = true;
-			this.label43.Location = new System.Drawing.Point(15, 107);
-			this.label43.Name = "label43";
-			this.label43.Size = new System.Drawing.Size(29, 13);
-			this.label43.TabIndex = 92;
-			this.label43.Text = "flurry";
-			this.cb_flurry.FormattingEnabled = true;
-			this.cb_flurry.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_flurry.Location = new System.Drawing.Point(141, 104);
-			this.cb_flurry.Name = "cb_flurry";
-			this.cb_flurry.Size = new System.Drawing.Size(34, 21);
-			this.cb_flurry.TabIndex = 5;
-			this.cb_flurry.Text = "5";
-			this.cb_maelstrom_weapon.FormattingEnabled = true;
-			this.cb_maelstrom_weapon.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3",
-				"4",
-				"5"
-			});
-			this.cb_maelstrom_weapon.Location = new System.Drawing.Point(141, 272);
-			this.cb_maelstrom_weapon.Name = "cb_maelstrom_weapon";
-			this.cb_maelstrom_weapon.Size = new System.Drawing.Size(34, 21);
-			this.cb_maelstrom_weapon.TabIndex = 13;
-			this.cb_maelstrom_weapon.Text = "5";
-			this.cb_weapon_mastery.FormattingEnabled = true;
-			this.cb_weapon_mastery.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_weapon_mastery.Location = new System.Drawing.Point(141, 167);
-			this.cb_weapon_mastery.Name = "cb_weapon_mastery";
-			this.cb_weapon_mastery.Size = new System.Drawing.Size(34, 21);
-			this.cb_weapon_mastery.TabIndex = 8;
-			this.cb_weapon_mastery.Text = "3";
-			this.label40.AutoSize = true;
-			this.label40.Location = new System.Drawing.Point(15, 275);
-			this.label40.Name = "label40";
-			this.label40.Size = new System.Drawing.Size(95, 13);
-			this.label40.TabIndex = 134;
-			this.label40.Text = "maelstrom weapon";
-			this.cb_unleashed_rage.FormattingEnabled = true;
-			this.cb_unleashed_rage.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_unleashed_rage.Location = new System.Drawing.Point(141, 146);
-			this.cb_unleashed_rage.Name = "cb_unleashed_rage";
-			this.cb_unleashed_rage.Size = new System.Drawing.Size(34, 21);
-			this.cb_unleashed_rage.TabIndex = 7;
-			this.cb_unleashed_rage.Text = "3";
-			this.cb_unleashed_rage.SelectedIndexChanged += new System.EventHandler(this.cb_unleashed_rage_SelectedIndexChanged);
-			this.cb_improved_stormstrike.FormattingEnabled = true;
-			this.cb_improved_stormstrike.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2"
-			});
-			this.cb_improved_stormstrike.Location = new System.Drawing.Point(141, 230);
-			this.cb_improved_stormstrike.Name = "cb_improved_stormstrike";
-			this.cb_improved_stormstrike.Size = new System.Drawing.Size(34, 21);
-			this.cb_improved_stormstrike.TabIndex = 11;
-			this.cb_improved_stormstrike.Text = "2";
-			this.cb_elemental_weapons.FormattingEnabled = true;
-			this.cb_elemental_weapons.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_elemental_weapons.Location = new System.Drawing.Point(141, 125);
-			this.cb_elemental_weapons.Name = "cb_elemental_weapons";
-			this.cb_elemental_weapons.Size = new System.Drawing.Size(34, 21);
-			this.cb_elemental_weapons.TabIndex = 6;
-			this.cb_elemental_weapons.Text = "3";
-			this.label39.AutoSize = true;
-			this.label39.Location = new System.Drawing.Point(15, 233);
-			this.label39.Name = "label39";
-			this.label39.Size = new System.Drawing.Size(103, 13);
-			this.label39.TabIndex = 132;
-			this.label39.Text = "improved stormstrike";
-			this.cb_mental_dexterity.FormattingEnabled = true;
-			this.cb_mental_dexterity.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_mental_dexterity.Location = new System.Drawing.Point(141, 62);
-			this.cb_mental_dexterity.Name = "cb_mental_dexterity";
-			this.cb_mental_dexterity.Size = new System.Drawing.Size(34, 21);
-			this.cb_mental_dexterity.TabIndex = 3;
-			this.cb_mental_dexterity.Text = "3";
-			this.cb_dual_wield_specialization.FormattingEnabled = true;
-			this.cb_dual_wield_specialization.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_dual_wield_specialization.Location = new System.Drawing.Point(141, 188);
-			this.cb_dual_wield_specialization.Name = "cb_dual_wield_specialization";
-			this.cb_dual_wield_specialization.Size = new System.Drawing.Size(34, 21);
-			this.cb_dual_wield_specialization.TabIndex = 9;
-			this.cb_dual_wield_specialization.Text = "3";
-			this.cb_dual_wield_specialization.SelectedIndexChanged += new System.EventHandler(this.cb_dual_wield_specialization_SelectedIndexChanged);
-			this.cb_improved_shields.FormattingEnabled = true;
-			this.cb_improved_shields.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_improved_shields.Location = new System.Drawing.Point(141, 41);
-			this.cb_improved_shields.Name = "cb_improved_shields";
-			this.cb_improved_shields.Size = new System.Drawing.Size(34, 21);
-			this.cb_improved_shields.TabIndex = 2;
-			this.cb_improved_shields.Text = "0";
-			this.cb_static_shock.FormattingEnabled = true;
-			this.cb_static_shock.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_static_shock.Location = new System.Drawing.Point(141, 251);
-			this.cb_static_shock.Name = "cb_static_shock";
-			this.cb_static_shock.Size = new System.Drawing.Size(34, 21);
-			this.cb_static_shock.TabIndex = 12;
-			this.cb_static_shock.Text = "3";
-			this.label83.AutoSize = true;
-			this.label83.Location = new System.Drawing.Point(15, 86);
-			this.label83.Name = "label83";
-			this.label83.Size = new System.Drawing.Size(91, 13);
-			this.label83.TabIndex = 124;
-			this.label83.Text = "shamanistic focus";
-			this.cb_shamanistic_focus.FormattingEnabled = true;
-			this.cb_shamanistic_focus.Items.AddRange(new object[]
-			{
-				"0",
-				"1"
-			});
-			this.cb_shamanistic_focus.Location = new System.Drawing.Point(141, 83);
-			this.cb_shamanistic_focus.Name = "cb_shamanistic_focus";
-			this.cb_shamanistic_focus.Size = new System.Drawing.Size(34, 21);
-			this.cb_shamanistic_focus.TabIndex = 4;
-			this.cb_shamanistic_focus.Text = "1";
-			this.cb_mental_quickness.FormattingEnabled = true;
-			this.cb_mental_quickness.Items.AddRange(new object[]
-			{
-				"0",
-				"1",
-				"2",
-				"3"
-			});
-			this.cb_mental_quickness.Location = new System.Drawing.Point(141, 209);
-			this.cb_mental_quickness.Name = "cb_mental_quickness";
-			this.cb_mental_quickness.Size = new System.Drawing.Size(34, 21);
-			this.cb_mental_quickness.TabIndex = 10;
-			this.cb_mental_quickness.Text = "3";
-			this.label45.AutoSize = true;
-			this.label45.Location = new System.Drawing.Point(15, 212);
-			this.label45.Name = "label45";
-			this.label45.Size = new System.Drawing.Size(89, 13);
-			this.label45.TabIndex = 98;
-			this.label45.Text = "mental quickness";
-			this.ConsumablesAndBuffs.BackColor = System.Drawing.SystemColors.Control;
-			this.ConsumablesAndBuffs.Controls.Add(this.cb_judgement_of_wisdom);
-			this.ConsumablesAndBuffs.Controls.Add(this.label118);
-			this.ConsumablesAndBuffs.Controls.Add(this.cb_blessing_of_wisdom);
-			this.ConsumablesAndBuffs.Controls.Add(this.label117);
-			this.ConsumablesAndBuffs.Controls.Add(this.cb_mana_spring_totem);
-			this.ConsumablesAndBuffs.Controls.Add(this.label116);
-			this.ConsumablesAndBuffs.Controls.Add(this.cb_water_shield);
-			this.ConsumablesAndBuffs.Controls.Add(this.label115);
-			this.ConsumablesAndBuffs.Controls.Add(this.cb_replenishment);
-			this.ConsumablesAndBuffs.Controls.Add(this.label114);
-			this.ConsumablesAndBuffs.Controls.Add(this.groupBox7);
-			this.ConsumablesAndBuffs.Controls.Add(this.groupBox10);
-			this.ConsumablesAndBuffs.Location = new System.Drawing.Point(4, 22);
-			this.ConsumablesAndBuffs.Name = "ConsumablesAndBuffs";
-			this.ConsumablesAndBuffs.Size = new System.Drawing.Size(534, 535);
-			this.ConsumablesAndBuffs.TabIndex = 3;
-			this.ConsumablesAndBuffs.Text = "Consumables and Buffs";
-			this.cb_judgement_of_wisdom.AutoSize = true;
-			this.cb_judgement_of_wisdom.Location = new System.Drawing.Point(411, 253);
-			this.cb_judgement_of_wisdom.Name = "cb_judgement_of_wisdom";
-			this.cb_judgement_of_wisdom.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.cb_judgement_of_wisdom.Size = new System.Drawing.Size(15, 14);
-			this.cb_judgement_of_wisdom.TabIndex = 118;
-			this.cb_judgement_of_wisdom.UseVisualStyleBackColor = true;
-			this.label118.AutoSize = true;
-			this.label118.Location = new System.Drawing.Point(279, 253);
-			this.label118.Name = "label118";
-			this.label118.Size = new System.Drawing.Size(106, 13);
-			this.label118.TabIndex = 119;
-			this.label118.Text = "judgement of wisdom";
-			this.cb_blessing_of_wisdom.AutoSize = true;
-			this.cb_blessing_of_wisdom.Location = new System.Drawing.Point(411, 233);
-			this.cb_blessing_of_wisdom.Name = "cb_blessing_of_wisdom";
-			this.cb_blessing_of_wisdom.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.cb_blessing_of_wisdom.Size = new System.Drawing.Size(15, 14);
-			this.cb_blessing_of_wisdom.TabIndex = 116;
-			this.cb_blessing_of_wisdom.UseVisualStyleBackColor = true;
-			this.label117.AutoSize = true;
-			this.label117.Location = new System.Drawing.Point(279, 233);
-			this.label117.Name = "label117";
-			this.label117.Size = new System.Drawing.Size(95, 13);
-			this.label117.TabIndex = 117;
-			this.label117.Text = "blessing of wisdom";
-			this.cb_mana_spring_totem.AutoSize = true;
-			this.cb_mana_spring_totem.Location = new System.Drawing.Point(411, 213);
-			this.cb_mana_spring_totem.Name = "cb_mana_spring_totem";
-			this.cb_mana_spring_totem.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.cb_mana_spring_totem.Size = new System.Drawing.Size(15, 14);
-			this.cb_mana_spring_totem.TabIndex = 114;
-			this.cb_mana_spring_totem.UseVisualStyleBackColor = true;
-			this.label116.AutoSize = true;
-			this.label116.Location = new System.Drawing.Point(279, 213);
-			this.label116.Name = "label116";
-			this.label116.Size = new System.Drawing.Size(93, 13);
-			this.label116.TabIndex = 115;
-			this.label116.Text = "mana spring totem";
-			this.cb_water_shield.AutoSize = true;
-			this.cb_water_shield.Location = new System.Drawing.Point(411, 193);
-			this.cb_water_shield.Name = "cb_water_shield";
-			this.cb_water_shield.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.cb_water_shield.Size = new System.Drawing.Size(15, 14);
-			this.cb_water_shield.TabIndex = 112;
-			this.cb_water_shield.UseVisualStyleBackColor = true;
-			this.cb_water_shield.CheckedChanged += new System.EventHandler(this.cb_water_shield_CheckedChanged);
-			this.label115.AutoSize = true;
-			this.label115.Location = new System.Drawing.Point(279, 193);
-			this.label115.Name = "label115";
-			this.label115.Size = new System.Drawing.Size(63, 13);
-			this.label115.TabIndex = 113;
-			this.label115.Text = "water shield";
-			this.cb_replenishment.AutoSize = true;
-			this.cb_replenishment.Location = new System.Drawing.Point(411, 173);
-			this.cb_replenishment.Name = "cb_replenishment";
-			this.cb_replenishment.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.cb_replenishment.Size = new System.Drawing.Size(15, 14);
-			this.cb_replenishment.TabIndex = 110;
-			this.cb_replenishment.UseVisualStyleBackColor = true;
-			this.label114.AutoSize = true;
-			this.label114.Location = new System.Drawing.Point(279, 173);
-			this.label114.Name = "label114";
-			this.label114.Size = new System.Drawing.Size(72, 13);
-			this.label114.TabIndex = 111;
-			this.label114.Text = "replenishment";
-			this.groupBox10.Controls.Add(this.label163);
-			this.groupBox10.Controls.Add(this.label162);
-			this.groupBox10.Controls.Add(this.label146);
-			this.groupBox10.Controls.Add(this.label145);
-			this.groupBox10.Controls.Add(this.label144);
-			this.groupBox10.Controls.Add(this.label143);
-			this.groupBox10.Controls.Add(this.label142);
-			this.groupBox10.Controls.Add(this.label141);
-			this.groupBox10.Controls.Add(this.label140);
-			this.groupBox10.Controls.Add(this.label139);
-			this.groupBox10.Controls.Add(this.label138);
-			this.groupBox10.Controls.Add(this.label137);
-			this.groupBox10.Controls.Add(this.label136);
-			this.groupBox10.Controls.Add(this.label135);
-			this.groupBox10.Controls.Add(this.label134);
-			this.groupBox10.Controls.Add(this.cb_intellect_buff);
-			this.groupBox10.Controls.Add(this.tb_intellect_buff);
-			this.groupBox10.Controls.Add(this.cb_agi_and_strength_buff);
-			this.groupBox10.Controls.Add(this.tb_agi_and_strength_buff);
-			this.groupBox10.Controls.Add(this.cb_stat_add_buff);
-			this.groupBox10.Controls.Add(this.tb_stat_add_buff);
-			this.groupBox10.Controls.Add(this.cb_stat_multiplier);
-			this.groupBox10.Controls.Add(this.tb_stat_multiplier);
-			this.groupBox10.Controls.Add(this.cb_crit_chance_debuff);
-			this.groupBox10.Controls.Add(this.tb_crit_chance_debuff);
-			this.groupBox10.Controls.Add(this.cb_percentage_damage_increase);
-			this.groupBox10.Controls.Add(this.tb_percentage_damage_increase);
-			this.groupBox10.Controls.Add(this.cb_haste_buff);
-			this.groupBox10.Controls.Add(this.tb_haste_buff);
-			this.groupBox10.Controls.Add(this.cb_spell_hit_chance_debuff);
-			this.groupBox10.Controls.Add(this.tb_spell_hit_chance_debuff);
-			this.groupBox10.Controls.Add(this.cb_spellpower_buff);
-			this.groupBox10.Controls.Add(this.tb_spellpower_buff);
-			this.groupBox10.Controls.Add(this.cb_spell_damage_debuff);
-			this.groupBox10.Controls.Add(this.tb_spell_damage_debuff);
-			this.groupBox10.Controls.Add(this.cb_spell_crit_chance_debuff);
-			this.groupBox10.Controls.Add(this.tb_spell_crit_chance_debuff);
-			this.groupBox10.Controls.Add(this.cb_spell_crit_chance_buff);
-			this.groupBox10.Controls.Add(this.tb_spell_crit_chance_buff);
-			this.groupBox10.Controls.Add(this.cb_spell_haste_buff);
-			this.groupBox10.Controls.Add(this.tb_spell_haste_buff);
-			this.groupBox10.Controls.Add(this.cb_attack_power_buff_multiplier);
-			this.groupBox10.Controls.Add(this.tb_attack_power_buff_multiplier);
-			this.groupBox10.Controls.Add(this.cb_attack_power_buff_flat);
-			this.groupBox10.Controls.Add(this.tb_attack_power_buff_flat);
-			this.groupBox10.Controls.Add(this.cb_melee_crit_chance_buff);
-			this.groupBox10.Controls.Add(this.tb_melee_crit_chance_buff);
-			this.groupBox10.Controls.Add(this.cb_melee_haste_buff);
-			this.groupBox10.Controls.Add(this.tb_melee_haste_buff);
-			this.groupBox10.Controls.Add(this.cb_physical_vulnerability_debuff);
-			this.groupBox10.Controls.Add(this.tb_physical_vulnerability_debuff);
-			this.groupBox10.Controls.Add(this.cb_armor_debuff_minor);
-			this.groupBox10.Controls.Add(this.tb_armor_debuff_minor);
-			this.groupBox10.Controls.Add(this.cb_armor_debuff_major);
-			this.groupBox10.Controls.Add(this.tb_armor_debuff_major);
-			this.groupBox10.Location = new System.Drawing.Point(13, 10);
-			this.groupBox10.Name = "groupBox10";
-			this.groupBox10.Size = new System.Drawing.Size(254, 436);
-			this.groupBox10.TabIndex = 6;
-			this.groupBox10.TabStop = false;
-			this.groupBox10.Text = "Buffs";
-			this.label163.AutoSize = true;
-			this.label163.Location = new System.Drawing.Point(228, 22);
-			this.label163.Margin = new System.Windows.Forms.Padding(0);
-			this.label163.Name = "label163";
-			this.label163.Size = new System.Drawing.Size(15, 13);
-			this.label163.TabIndex = 187;
-			this.label163.Text = "%";
-			this.label162.AutoSize = true;
-			this.label162.Location = new System.Drawing.Point(228, 42);
-			this.label162.Margin = new System.Windows.Forms.Padding(0);
-			this.label162.Name = "label162";
-			this.label162.Size = new System.Drawing.Size(15, 13);
-			this.label162.TabIndex = 186;
-			this.label162.Text = "%";
-			this.label146.AutoSize = true;
-			this.label146.Location = new System.Drawing.Point(228, 342);
-			this.label146.Margin = new System.Windows.Forms.Padding(0);
-			this.label146.Name = "label146";
-			this.label146.Size = new System.Drawing.Size(15, 13);
-		}
-	}
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// Rebuilds the info list box from the first info_list_count slots of info_list. The cap
+        /// checks clear a slot by setting it to "", and empty slots are not listed, so only active
+        /// warnings show.
+        /// </summary>
+        private void updateInfoList()
+        {
+            lb_info.Items.Clear();
+
+            for (int i=0; i < this.info_list_count; ++i )
+            {
+                if (!String.IsNullOrEmpty(this.info_list[i].ToString()))
+                {
+                    lb_info.Items.Add(this.info_list[i].ToString());
+                }
+            }
+        }
+    
+        private void calculateHitCap()
+        {
+            // The draenei bonus is in percent and goes to melee, off-hand and spell hit alike.
+            decimal hit_race_added = 1; // 1 hit for draenei
+            decimal hit_per_dual_wield_point = 2; // 2 hit per dual wield specialization point
+            decimal melee_hit, oh_hit, spell_hit, miss, spell_miss;
+            decimal hit_weapons_added_computed;
+            decimal elemental_precision_added;
+            decimal hit_spice_added;
+            decimal hit_toping_debuff_added;
+            decimal melee_hit_added = 0;
+            decimal spell_hit_added = 0;
+            decimal hit_needed_total, spell_hit_needed_total;
+            decimal ep_hit, ep_hit_melee, ep_hit_spell;
+            decimal experimental_ep, experimental_ep_spell;
+            bool ep_2_hit_melee_is_over_cap = false;
+            bool ep_2_hit_oh_is_over_cap = false;
+            bool ep_2_hit_spell_is_over_cap = false;
+
+            // Both constants are rating per 1% hit, so dividing rating by them gives percent, the
+            // same unit as the text boxes and the racial bonus.
+            experimental_ep = 32.78998947m; // hit rating for 1% melee hit
+            experimental_ep_spell = 26.23199272m; // hit rating for 1% spell hit
+
+            // Figure out current hit rating
+            decimal.TryParse(tb_mh_hit.Text, out melee_hit);
+            decimal.TryParse(tb_oh_hit.Text, out oh_hit);
+            decimal.TryParse(tb_spell_hit.Text, out spell_hit);
+
+            // Draenei hit
+            if (cb_race.Text == "draenei")
+            {
+                melee_hit = melee_hit + hit_race_added;
+                oh_hit = oh_hit + hit_race_added;
+                spell_hit = spell_hit + hit_race_added;
+            }
+
+            // Talents
+            decimal.TryParse(cb_dual_wield_specialization.Text, out hit_weapons_added_computed); // Weapon hit
+            decimal.TryParse(cb_elemental_precision.Text, out elemental_precision_added); // added to spell hit
+
+            // Hit rating from EP
+            decimal.TryParse(tb_ep_hit.Text, out ep_hit);
+            // EP hit is entered as rating and converted to percent separately for melee and
+            // spells. For example, 100 rating is 100 / 32.78998947 ≈ 3.05% melee and 100 /
+            // 26.23199272 ≈ 3.81% spell.
+            ep_hit_melee = ep_hit / experimental_ep;
+            ep_hit_spell = ep_hit / experimental_ep_spell;
+
+            // Enemy miss chance
+            decimal.TryParse(tb_miss.Text, out miss); // miss chance from enemy
+            decimal.TryParse(tb_spell_miss.Text, out spell_miss); // spell miss chance from enemy
+
+            // Add food/debuff added hit
+            if (cb_food.Text.Equals("spice_hot_talbuk"))
+            {
+                // The food gives 20 rating, which is about 0.61% melee hit here.
+                hit_spice_added = 20 / experimental_ep;
+                melee_hit_added = melee_hit_added + hit_spice_added;
+
+                // The same 20 rating is about 0.76% spell hit, because spell rating per percent is
+                // lower.
+                hit_spice_added = 20 / experimental_ep_spell;
+                spell_hit_added = spell_hit_added + hit_spice_added;
+            }
+
+            if (cb_spell_hit_chance_debuff.Checked)
+            {
+                // The debuff value is read only while its checkbox is ticked, and it counts toward
+                // spell hit only.
+                decimal.TryParse(tb_spell_hit_chance_debuff.Text, out hit_toping_debuff_added);
+                spell_hit_added = spell_hit_added + hit_toping_debuff_added;
+            }
+
+            // Calculate needed hit
+            hit_needed_total = miss + 19;
+            spell_hit_needed_total = spell_miss;
+
+            // Each dual wield specialization point adds 2 hit to both hands. For example, 3 points
+            // add 6, on top of any food hit.
+            melee_hit = melee_hit + (melee_hit_added + hit_weapons_added_computed * hit_per_dual_wield_point);
+            oh_hit = oh_hit + (melee_hit_added + hit_weapons_added_computed * hit_per_dual_wield_point);
+            // Spell hit takes the elemental precision value directly, with no per-point
+            // multiplier, and the food's spell hit, not its melee hit.
+            spell_hit = spell_hit + (spell_hit_added + elemental_precision_added);
+
+            // Warn if EP hit goes past the cap
+            if (melee_hit + ep_hit_melee > hit_needed_total)
+            {
+                ep_2_hit_melee_is_over_cap = true;
+            }
+
+            if (oh_hit + ep_hit_melee > hit_needed_total)
+            {
+                ep_2_hit_oh_is_over_cap = true;
+            }
+
+            if (spell_hit + ep_hit_spell > spell_hit_needed_total)
+            {
+                ep_2_hit_spell_is_over_cap = true;
+            }
+
+            if (ep_2_hit_melee_is_over_cap)
+            {
+                info_list[0] = "EP hit goes past cap with MH.";
+            }
+            else
+            {
+                info_list[0] = "";
+            }
+
+            if (ep_2_hit_oh_is_over_cap)
+            {
+                info_list[1] = "EP hit goes past cap with OH.";
+            }
+            else
+            {
+                info_list[1] = "";
+            }
+
+            if (ep_2_hit_spell_is_over_cap)
+            {
+                info_list[2] = "EP hit goes past cap with spells.";
+            }
+            else
+            {
+                info_list[2] = "";
+            }
+
+            // This check must stay after the per-hand EP checks because it overwrites slots 0 to
+            // 2. When MH, OH and spell hit each reach their cap on their own, one combined message
+            // replaces the three EP warnings.
+            if ( melee_hit >= hit_needed_total && oh_hit >= hit_needed_total && spell_hit >= spell_hit_needed_total )
+            {
+                info_list[0] = "MH, OH and spell hit are over the cap. EP hit will be skipped.";
+                info_list[1] = "";
+                info_list[2] = "";
+            }
+
+            this.updateInfoList();
+
+        }
+
+        private void calculateExpertiseCap()
+        {
+            // Figure out total expertise values, buffs we have, talents and miss chance
+            bool mh_bad = false;
+            bool oh_bad = false;
+            decimal orc_added_depends;
+            int orc_added = 3; // 3 expertise per unleashed rage point
+            int orc_axe_added = 5; // 5 expertise will come from orc axe specialization
+            decimal mh_expertise_rating, oh_expertise_rating, experimental_ep, unleashed_rage;
+            decimal racial_axe_and_buff_added;
+
+            experimental_ep = 8.1974973675m; // expertise rating per expertise point
+
+            decimal.TryParse(tb_mh_expertise_rating.Text, out mh_expertise_rating);
+            decimal.TryParse(tb_oh_expertise_rating.Text, out oh_expertise_rating);
+            decimal.TryParse(cb_unleashed_rage.Text, out unleashed_rage);
+
+            // Each unleashed rage point is 3 expertise, converted to rating. For example, 2 points
+            // give 6 × 8.1974973675 ≈ 49.18 rating, added to both hands.
+            orc_added_depends = unleashed_rage * orc_added;
+            racial_axe_and_buff_added = orc_added_depends * experimental_ep; // unleashed rage
+            mh_expertise_rating = mh_expertise_rating + racial_axe_and_buff_added;
+            oh_expertise_rating = oh_expertise_rating + racial_axe_and_buff_added;
+
+            // The axe bonus applies per hand, and only when the race is orc and that hand's weapon
+            // is an axe. The same variable is reused, so its earlier value does not carry over.
+            if (cb_race.Text == "orc" && cb_mh_weapon.Text == "axe")
+            {
+                racial_axe_and_buff_added = orc_axe_added * experimental_ep;
+
+                mh_expertise_rating = mh_expertise_rating + racial_axe_and_buff_added;
+            }
+
+            if (cb_race.Text == "orc" && cb_oh_weapon.Text == "axe")
+            {
+                racial_axe_and_buff_added = orc_axe_added * experimental_ep;
+
+                oh_expertise_rating = oh_expertise_rating + racial_axe_and_buff_added;
+            }
+
+            decimal ep_expertise_talent_added;
+            decimal.TryParse(tb_ep_expertise.Text, out ep_expertise_talent_added);
+            // EP expertise is entered in expertise points and converted to rating so it can be
+            // compared with the cap.
+            ep_expertise_talent_added = ep_expertise_talent_added * experimental_ep;
+
+            // needed expertise
+            decimal needed_expertise;
+            decimal.TryParse(tb_dodge.Text, out needed_expertise);
+            // Dodge percent is turned into expertise rating: each expertise point covers 0.25%,
+            // then it is scaled by the rating per point and rounded up. For example, 6.5% gives
+            // 6.5 / 0.25 = 26 points, and 26 × 8.1974973675 ≈ 213.13, which rounds up to 214.
+            needed_expertise = Math.Ceiling((needed_expertise / 0.25m) * experimental_ep);
+
+            // Compare expertise added
+            if (mh_expertise_rating + ep_expertise_talent_added > needed_expertise)
+            {
+                mh_bad = true;
+            }
+
+            if (oh_expertise_rating + ep_expertise_talent_added > needed_expertise)
+            {
+                oh_bad = true;
+            }
+
+            if (mh_bad)
+            {
+                info_list[3] = "EP expertise goes past cap with MH.";
+            }
+            else
+            {
+                info_list[3] = "";
+            }
+
+            if (oh_bad)
+            {
+                info_list[4] = "EP expertise goes past cap with OH.";
+            }
+            else
+            {
+                info_list[4] = "";
+            }
+
+
+            // This runs after the per-hand checks and overwrites slots 3 and 4 when both hands
+            // already reach the cap without EP.
+            if (mh_expertise_rating >= needed_expertise && oh_expertise_rating >= needed_expertise)
+            {
+                info_list[3] = "MH and OH expertise are over the cap. EP expertise will be skipped.";
+                info_list[4] = "";
+            }
+
+            this.updateInfoList();
+        }
+
+        /// <summary>
+        /// Slot 5 is set or cleared on every call, so the warning goes away as soon as either
+        /// shield is dropped.
+        /// </summary>
+        private void elementalShieldChanged()
+        {
+            // Only a checked "LS" entry in the rotation list counts; an unchecked one does not
+            // trigger the warning.
+            if ( clb_rotation_priority.CheckedItems.Contains("LS") && cb_water_shield.Checked)
+            {
+                info_list[5] = "Both Lightning Shield and Water Shield are in use.";
+
+                this.updateInfoList();
+            }
+            else
+            {
+                info_list[5] = "";
+
+                this.updateInfoList();
+            }
+        }
+
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private unsafe void MainForm_Load(object sender, EventArgs e)
+        {
+            // Each tab is selected once in turn. The last assignment wins, so Boss is the tab
+            // shown after load.
+            tabControl2.SelectedTab = tabControl2.TabPages[tabControl2.TabPages.IndexOfKey("ProcsAndStuff")];
+            tabControl2.SelectedTab = tabControl2.TabPages[tabControl2.TabPages.IndexOfKey("RotationAndMisc")];
+            tabControl2.SelectedTab = tabControl2.TabPages[tabControl2.TabPages.IndexOfKey("Talents")];
+            tabControl2.SelectedTab = tabControl2.TabPages[tabControl2.TabPages.IndexOfKey("ConsumablesAndBuffs")];
+            tabControl2.SelectedTab = tabControl2.TabPages[tabControl2.TabPages.IndexOfKey("EP")];
+            tabControl2.SelectedTab = tabControl2.TabPages[tabControl2.TabPages.IndexOfKey("Boss")];
+
+            // load registry keys for directory and filenames
+            object enhsim_file = Application.UserAppDataRegistry.GetValue("enhsim_file");
+            // null check, no registry initially
+            if (enhsim_file != null)
+            {
+                this.tb_enhsim_file.Text = enhsim_file.ToString();
+            }
+
+            // open last used config file automatically by its filename on start
+            object last_config = Application.UserAppDataRegistry.GetValue("last_config");
+            // null check
+            if (last_config != null)
+            {
+                string last_config_converted = last_config.ToString();
+
+                this.config_string = last_config_converted;
+
+                // If reading the stored config fails, the name is cleared. That keeps the title
+                // unchanged, and closing will not write the failed path back as last_config.
+                if (!this.readConfigFile(this.StringToChar(last_config_converted)))
+                {
+                    this.config_string = "";
+                }
+                else
+                {
+                    this.Text = "EnhSimGui - " + this.config_string;
+                }
+            }
+
+            object output = Application.UserAppDataRegistry.GetValue("output");
+            // null check, no registry initially
+            if (output != null)
+            {
+                this.tb_output.Text = output.ToString();
+            }
+
+            object log = Application.UserAppDataRegistry.GetValue("log");
+            // null check, no registry initially
+            if (log != null)
+            {
+                this.tb_log.Text = log.ToString();
+            }
+        }
+
+        /// <summary>
+        /// These paths are written on every close, including when they are empty.
+        /// </summary>
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // save registry keys for directory and filenames
+            Application.UserAppDataRegistry.SetValue("enhsim_file", this.tb_enhsim_file.Text);
+
+            // save the last config filename
+            if (!String.IsNullOrEmpty(this.config_string))
+            {
+                Application.UserAppDataRegistry.SetValue("last_config", this.config_string);
+            }
+
+            Application.UserAppDataRegistry.SetValue("output", this.tb_output.Text);
+            Application.UserAppDataRegistry.SetValue("log", this.tb_log.Text);
+        }
+
+        private void tb_agility_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void cb_armor_debuff_major_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_armor_debuff_major.Enabled = cb_armor_debuff_major.Checked;
+        }
+
+        private void cb_armor_debuff_minor_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_armor_debuff_minor.Enabled = cb_armor_debuff_minor.Checked;
+        }
+
+        private void cb_physical_vulnerability_debuff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_physical_vulnerability_debuff.Enabled = cb_physical_vulnerability_debuff.Checked;
+        }
+
+        private void cb_melee_haste_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_melee_haste_buff.Enabled = cb_melee_haste_buff.Checked;
+        }
+
+        private void cb_melee_crit_chance_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_melee_crit_chance_buff.Enabled = cb_melee_crit_chance_buff.Checked;
+        }
+
+        private void cb_attack_power_buff_flat_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_attack_power_buff_flat.Enabled = cb_attack_power_buff_flat.Checked;
+        }
+
+        private void cb_attack_power_buff_multiplier_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_attack_power_buff_multiplier.Enabled = cb_attack_power_buff_multiplier.Checked;
+        }
+
+        private void cb_spell_haste_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_spell_haste_buff.Enabled = cb_spell_haste_buff.Checked;
+        }
+
+        private void cb_spell_crit_chance_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_spell_crit_chance_buff.Enabled = cb_spell_crit_chance_buff.Checked;
+        }
+
+        private void cb_spell_crit_chance_debuff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_spell_crit_chance_debuff.Enabled = cb_spell_crit_chance_debuff.Checked;
+        }
+
+        private void cb_spell_damage_debuff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_spell_damage_debuff.Enabled = cb_spell_damage_debuff.Checked;
+        }
+
+        private void cb_spellpower_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_spellpower_buff.Enabled = cb_spellpower_buff.Checked;
+        }
+
+        private void cb_spell_hit_chance_debuff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_spell_hit_chance_debuff.Enabled = cb_spell_hit_chance_debuff.Checked;
+            calculateHitCap();
+        }
+
+        private void cb_haste_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_haste_buff.Enabled = cb_haste_buff.Checked;
+        }
+
+        private void cb_percentage_damage_increase_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_percentage_damage_increase.Enabled = cb_percentage_damage_increase.Checked;
+        }
+
+        private void cb_crit_chance_debuff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_crit_chance_debuff.Enabled = cb_crit_chance_debuff.Checked;
+        }
+
+        private void cb_stat_multiplier_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_stat_multiplier.Enabled = cb_stat_multiplier.Checked;
+        }
+
+        private void cb_stat_add_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_stat_add_buff.Enabled = cb_stat_add_buff.Checked;
+        }
+
+        private void cb_agi_and_strength_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_agi_and_strength_buff.Enabled = cb_agi_and_strength_buff.Checked;
+        }
+
+        private void cb_intellect_buff_CheckedChanged(object sender, EventArgs e)
+        {
+            tb_intellect_buff.Enabled = cb_intellect_buff.Checked;
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+            openFileDialog2.ShowDialog();
+
+            // After a cancel, FileName keeps any earlier choice, so only a never-set empty name is
+            // filtered out.
+            if (!String.IsNullOrEmpty(openFileDialog2.FileName))
+            {
+                this.tb_enhsim_file.Text = openFileDialog2.FileName;
+            }
+        }
+
+        private unsafe void openFileDialog1_FileOk(object sender, CancelEventArgs e)
+        {
+            string converted_dialog_string = openFileDialog1.FileName;
+
+            this.config_string = converted_dialog_string;
+
+            // The title is updated even if reading fails, unlike the load at start-up.
+            this.readConfigFile(this.StringToChar(converted_dialog_string));
+
+            this.Text = "EnhSimGui - " + this.config_string;
+        }
+
+        private void loadToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            openFileDialog1.ShowDialog();
+        }
+
+        private unsafe void saveFileDialog1_FileOk(object sender, CancelEventArgs e)
+        {
+            string converted_dialog_string = saveFileDialog1.FileName;
+
+            this.config_string = converted_dialog_string;
+
+            // config_string is set before writing, so later plain Saves go to this path.
+            this.writeConfigFile(this.StringToChar(converted_dialog_string));
+
+            this.Text = "EnhSimGui - " + this.config_string;
+        }
+
+        private unsafe void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // With no current file, Save behaves like Save As; the dialog's FileOk handler records
+            // the chosen name.
+            if (String.IsNullOrEmpty(this.config_string))
+            {
+                saveFileDialog1.ShowDialog();
+            }
+            else
+            {
+                this.writeConfigFile(this.StringToChar(this.config_string));
+            }
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            saveFileDialog1.ShowDialog();
+        }
+
+        private void cb_elemental_precision_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.calculateHitCap();
+        }
+
+        private void donate_button_Click(object sender, EventArgs e)
+        {
+            string address = "https://www.paypal.com/cgi-bin/webscr?cmd=_donations&business=donations%40mail%2eexample&item_name=EnhSim&no_shipping=1&cn=Feedback&tax=0&currency_code=EUR&lc=FI&bn=PP%2dDonationsBF&charset=UTF%2d8";
+            try
+            {
+                System.Diagnostics.Process.Start(address);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Mono runs no web address; hand it to the desktop's opener
+                System.Diagnostics.Process.Start("xdg-open", address);
+            }
+        }
+
+        private void tb_mh_expertise_rating_TextChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        private void tb_oh_expertise_rating_TextChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        private void tb_ep_expertise_TextChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        private void tb_mh_hit_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void tb_oh_hit_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void tb_spell_hit_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void tb_miss_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void tb_spell_miss_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void tb_ep_hit_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void tb_dodge_TextChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            // SelectedIndex is -1 when nothing is selected, and the check below also rejects that.
+            int selected_index = clb_rotation_priority.SelectedIndex;
+
+            // cannot re-order first
+            if (selected_index > 0)
+            {
+                // status of current item
+                bool old_current = clb_rotation_priority.CheckedItems.Contains(clb_rotation_priority.Items[selected_index]);
+
+                // Status of previous item
+                bool old_previous = clb_rotation_priority.CheckedItems.Contains(clb_rotation_priority.Items[selected_index - 1]);
+
+                // Now move the item and keep it in focus
+
+                object backup_current = clb_rotation_priority.Items[selected_index];
+
+                // Swap item position
+                clb_rotation_priority.Items[selected_index] = clb_rotation_priority.Items[selected_index - 1];
+                clb_rotation_priority.Items[selected_index - 1] = backup_current;
+
+                // set previous item status
+                clb_rotation_priority.SetItemChecked(selected_index - 1, old_current);
+
+                // set item's own status
+                clb_rotation_priority.SetItemChecked(selected_index, old_previous);
+
+                // Fix selection to the item we really want
+                // focus automatically follows selection so don't worry
+                clb_rotation_priority.SelectedIndex = selected_index - 1;
+            }
+        }
+
+
+
+        private void button6_Click(object sender, EventArgs e)
+        {
+            int selected_index = clb_rotation_priority.SelectedIndex;
+
+            // cannot re-order last
+            if (selected_index >= 0 && selected_index < (clb_rotation_priority.Items.Count - 1))
+            {
+                // status of current item
+                bool old_current = clb_rotation_priority.CheckedItems.Contains(clb_rotation_priority.Items[selected_index]);
+
+                // Status of next item
+                bool old_next = clb_rotation_priority.CheckedItems.Contains(clb_rotation_priority.Items[selected_index + 1]);
+
+                // Now move the item and keep it in focus
+
+                object backup_current = clb_rotation_priority.Items[selected_index];
+
+                // Swap item position
+                clb_rotation_priority.Items[selected_index] = clb_rotation_priority.Items[selected_index + 1];
+                clb_rotation_priority.Items[selected_index + 1] = backup_current;
+
+                // set next item status
+                clb_rotation_priority.SetItemChecked(selected_index + 1, old_current);
+
+                // set item's own status
+                clb_rotation_priority.SetItemChecked(selected_index, old_next);
+
+                // Fix selection to the item we really want
+                // focus automatically follows selection so don't worry
+                clb_rotation_priority.SelectedIndex = selected_index + 1;
+            }
+        }
+
+        /// <summary>
+        /// Food feeds the hit check; the expertise check is run as well.
+        /// </summary>
+        private void cb_food_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+            calculateExpertiseCap();
+        }
+
+        private void tb_spell_hit_chance_debuff_TextChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void cb_dual_wield_specialization_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            calculateHitCap();
+        }
+
+        private void cb_race_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Race matters to both checks: orc to expertise, draenei to hit.
+            calculateExpertiseCap(); // orc
+            calculateHitCap(); // draenei
+        }
+
+        private void cb_mh_weapon_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        private void cb_oh_weapon_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        /// <summary>
+        /// Mouse up is used so the warning is re-checked after a click may have ticked or unticked
+        /// LS.
+        /// </summary>
+        private void clb_rotation_priority_MouseUp(object sender, MouseEventArgs e)
+        {
+            elementalShieldChanged();
+        }
+
+        private void cb_water_shield_CheckedChanged(object sender, EventArgs e)
+        {
+            elementalShieldChanged();
+        }
+
+        private void webBrowser1_ProgressChanged(object sender, WebBrowserProgressChangedEventArgs e)
+        {
+            // MaximumProgress is a long; the bar takes int, so the value is cast.
+            if (browserProgressBar.Maximum != e.MaximumProgress)
+            {
+                browserProgressBar.Maximum = (int)e.MaximumProgress;
+            }
+
+            // The bar is hidden once loading is complete (a finished download reports -1) and
+            // shown while any progress remains.
+            if (e.CurrentProgress == e.MaximumProgress || e.CurrentProgress < 0)
+            {
+                browserProgressBar.Visible = false;
+            }
+            else
+            {
+                browserProgressBar.Visible = true;
+            }
+
+            // The value is set after the maximum so it stays within the bar's range.
+            browserProgressBar.Value = (int)Math.Max(e.CurrentProgress, 0);
+            browserStatusLabel.Text = webBrowser1.StatusText;
+        }
+
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            webBrowser1.GoBack();
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            webBrowser1.GoForward();
+        }
+
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            webBrowser1.Refresh();
+        }
+
+        private void toolStripButton4_Click(object sender, EventArgs e)
+        {
+            webBrowser1.Stop();
+        }
+
+        private void toolStripButton5_Click(object sender, EventArgs e)
+        {
+            webBrowser1.Navigate("http://simulator-wiki.example");
+        }
+
+        private void cb_unleashed_rage_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            calculateExpertiseCap();
+        }
+
+        private void button7_Click(object sender, EventArgs e)
+        {
+            // The clipboard parsing is done in importFromClipboard.
+            this.importFromClipboard();
+        }
+
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+
+        }
+ 
+    }
+   
+
 }

@@ -12,7 +12,7 @@ namespace enhsimgui {
         /// Erforderliche Methode für die Designerunterstützung.
         /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
         /// </summary>
-        private void InitializeComponentPart4() {
+        private void InitializeEpAndHomePage() {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
             this.label146.TabIndex = 185;
             this.label146.Text = "%";

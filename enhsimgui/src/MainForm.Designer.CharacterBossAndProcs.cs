@@ -27,9 +27,9 @@ namespace enhsimgui
 
         /// <summary>
         /// Sets up the main tabs, the character box, the Boss and Procs and Stuff pages, the buff
-        /// check boxes that Part 1 leaves and the file dialogs.
+        /// check boxes that InitializeComponent leaves and the file dialogs.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeCharacterBossAndProcs()
         {
             this.cb_attack_power_buff_multiplier.Size = new System.Drawing.Size(160, 17);
             this.cb_attack_power_buff_multiplier.TabIndex = 146;
