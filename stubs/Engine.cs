@@ -1,7 +1,7 @@
-// Stand-in for the simulator's combat engine (the engine itself is not in this project). hnn
-// rolls every melee swing of both hands for the hours given, from the fields that the EnhSim
-// setters filled, and keeps the damage and time in the simulation's Statistics record, which
-// iuy turns into DPS.
+// Stand-in for the simulator's combat engine (the engine itself is not in this project).
+// RunSimulation rolls every melee swing of both hands for the hours given, from the fields that the
+// EnhSim setters filled, and keeps the damage and time in the simulation's Statistics record, which
+// GetDps turns into DPS.
 using System.IO;
 
 internal partial class Module1
@@ -9,7 +9,7 @@ internal partial class Module1
     // Set by the simulator's start for a combat log run: every swing is written here.
     internal static TextWriter combatLog;
 
-    internal static unsafe void hnn(EnhSim* sim, float* hours)
+    internal static unsafe void RunSimulation(EnhSim* sim, float* hours)
     {
         byte* s = (byte*)sim;
         double* stats = (double*)&sim->statistics;
@@ -29,9 +29,10 @@ internal partial class Module1
             double ap = *(int*)(s + 672) / 14.0 * *(double*)(s + 328 + o);
             // Chances in hundredths of a percent. The setters give no boss chances, so the engine
             // uses a level 83 boss's: 8% miss (27% for dual wield swings), 6.5% dodge and 24%
-            // glancing, less the hand's hit and its expertise (drx rating a point, 0.25% a point).
+            // glancing, less the hand's hit and its expertise (expertiseRatingPerPoint rating a
+            // point, 0.25% a point).
             int miss = System.Math.Max(0, 2700 - *(int*)(s + 360 + o));
-            int dodged = System.Math.Max(0, 650 - (int)(*(float*)(s + 364 + o) / drx * 25));
+            int dodged = System.Math.Max(0, 650 - (int)(*(float*)(s + 364 + o) / expertiseRatingPerPoint * 25));
             int glance = 2400;
             int crit = *(int*)(s + 348 + o);
             int max = 10000;
@@ -53,7 +54,7 @@ internal partial class Module1
         stats[1] += end;
     }
 
-    internal static unsafe void hln(EnhSim* sim)
+    internal static unsafe void EnhSimDestructor(EnhSim* sim)
     {
         sim->statistics = default(Statistics);
     }

@@ -78,7 +78,7 @@ public unsafe class SimulatorTests
     }
 
     [Fact]
-    public void IawTakesTheDerivedStatsOutInItsOrder()
+    public void SubtractDerivedStatsTakesThemOutInItsOrder()
     {
         EnhSimConfig config = default;
         byte* c = (byte*)&config;
@@ -91,7 +91,7 @@ public unsafe class SimulatorTests
         *(int*)(c + 204) = 10; // strength
         *(int*)(c + 208) = 50; // agility
         *(int*)(c + 144) = 2000; // mh crit
-        Module1.iaw(&config);
+        Module1.SubtractDerivedStats(&config);
         Assert.Equal(400, *(int*)(c + 284)); // from ap before ap is reduced
         Assert.Equal(1000 - 100 - 10 - 50, *(int*)(c + 164));
         Assert.Equal(50, *(int*)(c + 212)); // divided after the unscaled value was used
@@ -99,19 +99,19 @@ public unsafe class SimulatorTests
     }
 
     [Fact]
-    public void HznFillsTheEpFieldsAndSetsItsFlagLast()
+    public void SetEpRangesFillsTheEpFieldsAndSetsItsFlagLast()
     {
         EnhSimConfig config = default;
         byte* c = (byte*)&config;
         int ap = 200, crit = 30, hit = 0, expertise = 4, haste = 30, arp = 30, sp = 150, mana = 250, spirit = 150, mp5 = 20;
         float dps = 7.5f;
-        Assert.False(Module1.hxy(&config));
-        Module1.hzn(&config, 3, true, &ap, &crit, &hit, &expertise, &haste, &arp, &sp, &dps, &mana, &spirit, &mp5);
-        Assert.True(Module1.hxy(&config));
+        Assert.False(Module1.HasEpRanges(&config));
+        Module1.SetEpRanges(&config, 3, true, &ap, &crit, &hit, &expertise, &haste, &arp, &sp, &dps, &mana, &spirit, &mp5);
+        Assert.True(Module1.HasEpRanges(&config));
         Assert.False(Module1.hxz(&config));
         Assert.Equal(3, *(int*)(c + 8));
         Assert.Equal(200, *(int*)(c + 16));
-        Assert.Equal(4 * Module1.drx, *(float*)(c + 28), 3);
+        Assert.Equal(4 * Module1.expertiseRatingPerPoint, *(float*)(c + 28), 3);
         Assert.Equal(7.5f, *(float*)(c + 44));
         Assert.Equal(20, *(int*)(c + 56));
     }
@@ -133,11 +133,11 @@ public unsafe class SimulatorTests
         byte* s = (byte*)&sim;
         float armorp = 0.25f;
         int mp5 = 100, ap = 3000;
-        Module1.hvw(&sim, &armorp);
-        Module1.hwd(&sim, &mp5);
-        Module1.hvx(&sim, &ap);
+        Module1.SetArmorPenetration(&sim, &armorp);
+        Module1.SetMp5(&sim, &mp5);
+        Module1.SetAp(&sim, &ap);
         Assert.Equal(0.75f, *(float*)(s + 540));
-        Assert.Equal(100 * Module1.dsq / 500, *(float*)(s + 880), 5);
+        Assert.Equal(100 * Module1.mp5RegenerationShare / 500, *(float*)(s + 880), 5);
         Assert.Equal(3000, *(int*)(s + 672));
         Assert.Equal(3000, *(int*)(s + 676));
     }

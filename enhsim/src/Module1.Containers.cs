@@ -44,7 +44,7 @@ internal partial class Module1
 
 	internal static unsafe void StatisticsAllocatorConstruct(std.mm* allocator, Statistics* _Ptr, Statistics* _Val)
 	{
-		ijy(_Ptr, _Val);
+		StatisticsCopyConstruct(_Ptr, _Val);
 	}
 
 	internal static unsafe void StatisticsAllocatorDestroy(std.mm* allocator, Statistics* _Ptr)
@@ -173,7 +173,7 @@ internal partial class Module1
 
 	internal static unsafe void* StatisticsDeletingDestructor(Statistics* statistics, uint flags)
 	{
-		ibr(statistics);
+		StatisticsDestructor(statistics);
 		if ((flags & 1u) != 0u)
 		{
 			@delete(statistics);

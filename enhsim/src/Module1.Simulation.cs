@@ -397,7 +397,7 @@ internal partial class Module1
     /// The chance goes to offset 60 first, and each later write copies the slot just written. All
     /// four slots, 48 to 60, end equal, so the order of the writes matters.
     /// </summary>
-    internal static unsafe void hrq(ItemProc* proc, uint* proc_chance)
+    internal static unsafe void SetProcChance(ItemProc* proc, uint* proc_chance)
     {
         *(int*)((nint)proc + 60) = *(int*)proc_chance;
         *(int*)((nint)proc + 56) = *(int*)((nint)proc + 60);
@@ -409,7 +409,7 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void hrt(BuffItemProc* proc, int* procs)
+    internal static unsafe void SetProcs(BuffItemProc* proc, int* procs)
     {
         *(int*)((nint)proc + 80) = *procs;
     }
@@ -422,62 +422,62 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void hvk(EnhSim* sim, double* mh_speed)
+    internal static unsafe void SetMhSpeed(EnhSim* sim, double* mh_speed)
     {
         *(double*)((nint)sim + 328) = *mh_speed;
     }
 
-    internal static unsafe void hvl(EnhSim* sim, double* oh_speed)
+    internal static unsafe void SetOhSpeed(EnhSim* sim, double* oh_speed)
     {
         *(double*)((nint)sim + 448) = *oh_speed;
     }
 
-    internal static unsafe void hvm(EnhSim* sim, float* mh_dps)
+    internal static unsafe void SetMhDps(EnhSim* sim, float* mh_dps)
     {
         *(float*)((nint)sim + 344) = *mh_dps;
     }
 
-    internal static unsafe void hvn(EnhSim* sim, float* oh_dps)
+    internal static unsafe void SetOhDps(EnhSim* sim, float* oh_dps)
     {
         *(float*)((nint)sim + 464) = *oh_dps;
     }
 
-    internal static unsafe void hvo(EnhSim* sim, float* haste)
+    internal static unsafe void SetHaste(EnhSim* sim, float* haste)
     {
         *(float*)((nint)sim + 636) = *haste;
     }
 
-    internal static unsafe void hvp(EnhSim* sim, float* haste)
+    internal static unsafe void SetSpellHaste(EnhSim* sim, float* haste)
     {
         *(float*)((nint)sim + 640) = *haste;
     }
 
-    internal static unsafe void hvq(EnhSim* sim, float* crit_multiplier)
+    internal static unsafe void SetCritMultiplier(EnhSim* sim, float* crit_multiplier)
     {
         *(float*)((nint)sim + 736) = *crit_multiplier;
     }
 
-    internal static unsafe void hvr(EnhSim* sim, int* mh_crit)
+    internal static unsafe void SetMhCrit(EnhSim* sim, int* mh_crit)
     {
         *(int*)((nint)sim + 348) = *mh_crit;
     }
 
-    internal static unsafe void hvs(EnhSim* sim, int* oh_crit)
+    internal static unsafe void SetOhCrit(EnhSim* sim, int* oh_crit)
     {
         *(int*)((nint)sim + 468) = *oh_crit;
     }
 
-    internal static unsafe void hvt(EnhSim* sim, int* mh_hit)
+    internal static unsafe void SetMhHit(EnhSim* sim, int* mh_hit)
     {
         *(int*)((nint)sim + 360) = *mh_hit;
     }
 
-    internal static unsafe void hvu(EnhSim* sim, int* oh_hit)
+    internal static unsafe void SetOhHit(EnhSim* sim, int* oh_hit)
     {
         *(int*)((nint)sim + 480) = *oh_hit;
     }
 
-    internal static unsafe void hvv(EnhSim* sim, int* hit)
+    internal static unsafe void SetHit(EnhSim* sim, int* hit)
     {
         *(int*)((nint)sim + 528) = *hit;
     }
@@ -486,7 +486,7 @@ internal partial class Module1
     /// Stores the share of armor that remains, not the penetration. For example, armorp 0.25 is
     /// stored as 0.75.
     /// </summary>
-    internal static unsafe void hvw(EnhSim* sim, float* armorp)
+    internal static unsafe void SetArmorPenetration(EnhSim* sim, float* armorp)
     {
         *(float*)((nint)sim + 540) = (float)(1.00000000000000 - *armorp);
     }
@@ -494,40 +494,40 @@ internal partial class Module1
     /// <summary>
     /// Attack power is written to both 676 and 672. The second write reads back the first.
     /// </summary>
-    internal static unsafe void hvx(EnhSim* sim, int* ap)
+    internal static unsafe void SetAp(EnhSim* sim, int* ap)
     {
         *(int*)((nint)sim + 676) = *ap;
         *(int*)((nint)sim + 672) = *(int*)((nint)sim + 676);
     }
 
-    internal static unsafe void hvy(EnhSim* sim, int* str)
+    internal static unsafe void SetStr(EnhSim* sim, int* str)
     {
         *(int*)((nint)sim + 680) = *str;
     }
 
-    internal static unsafe void hvz(EnhSim* sim, int* agi)
+    internal static unsafe void SetAgi(EnhSim* sim, int* agi)
     {
         *(int*)((nint)sim + 688) = *agi;
     }
 
-    internal static unsafe void hwa(EnhSim* sim, int* intt)
+    internal static unsafe void SetInt(EnhSim* sim, int* intt)
     {
         *(int*)((nint)sim + 696) = *intt;
     }
 
-    internal static unsafe void hwb(EnhSim* sim, int* spi)
+    internal static unsafe void SetSpi(EnhSim* sim, int* spi)
     {
         *(int*)((nint)sim + 704) = *spi;
     }
 
-    internal static unsafe void hwc(EnhSim* sim, float* mana)
+    internal static unsafe void SetMana(EnhSim* sim, float* mana)
     {
         *(float*)((nint)sim + 868) = *mana;
     }
 
-    internal static unsafe void hwd(EnhSim* sim, int* mp5)
+    internal static unsafe void SetMp5(EnhSim* sim, int* mp5)
     {
-        *(float*)((nint)sim + 880) = (float)(*mp5 * dsq / 500.0);
+        *(float*)((nint)sim + 880) = (float)(*mp5 * mp5RegenerationShare / 500.0);
     }
 
     internal static unsafe void hwf(EnhSim* sim, float* multiplier)
@@ -550,142 +550,142 @@ internal partial class Module1
         *(float*)((nint)sim + 728) = *multiplier;
     }
 
-    internal static unsafe void hwj(EnhSim* sim, float* mh_expertise_rating)
+    internal static unsafe void SetMhExpertiseRating(EnhSim* sim, float* mh_expertise_rating)
     {
         *(float*)((nint)sim + 364) = *mh_expertise_rating;
     }
 
-    internal static unsafe void hwk(EnhSim* sim, float* oh_expertise_rating)
+    internal static unsafe void SetOhExpertiseRating(EnhSim* sim, float* oh_expertise_rating)
     {
         *(float*)((nint)sim + 484) = *oh_expertise_rating;
     }
 
-    internal static unsafe void hwp(EnhSim* sim, float* armor)
+    internal static unsafe void SetMhArmor(EnhSim* sim, float* armor)
     {
         *(float*)((nint)sim + 548) = *armor;
     }
 
-    internal static unsafe void hwq(EnhSim* sim, float* armor)
+    internal static unsafe void SetOhArmor(EnhSim* sim, float* armor)
     {
         *(float*)((nint)sim + 552) = *armor;
     }
 
-    internal static unsafe void hwr(EnhSim* sim, int* spell_miss)
+    internal static unsafe void SetSpellMiss(EnhSim* sim, int* spell_miss)
     {
         *(int*)((nint)sim + 572) = *spell_miss;
     }
 
-    internal static unsafe void hws(EnhSim* sim, int* nature_res)
+    internal static unsafe void SetNatureResistance(EnhSim* sim, int* nature_res)
     {
         *(int*)((nint)sim + 584) = *nature_res;
     }
 
-    internal static unsafe void hwt(EnhSim* sim, int* fire_res)
+    internal static unsafe void SetFireResistance(EnhSim* sim, int* fire_res)
     {
         *(int*)((nint)sim + 588) = *fire_res;
     }
 
-    internal static unsafe void hwu(EnhSim* sim, int* frost_res)
+    internal static unsafe void SetFrostResistance(EnhSim* sim, int* frost_res)
     {
         *(int*)((nint)sim + 592) = *frost_res;
     }
 
-    internal static unsafe void hwv(EnhSim* sim, int* arcane_res)
+    internal static unsafe void SetArcaneResistance(EnhSim* sim, int* arcane_res)
     {
         *(int*)((nint)sim + 596) = *arcane_res;
     }
 
-    internal static unsafe void hww(EnhSim* sim, int* shadow_res)
+    internal static unsafe void SetShadowResistance(EnhSim* sim, int* shadow_res)
     {
         *(int*)((nint)sim + 600) = *shadow_res;
     }
 
-    internal static unsafe void hwx(EnhSim* sim, float ap_to_spellpower)
+    internal static unsafe void SetApToSpellpower(EnhSim* sim, float ap_to_spellpower)
     {
         *(float*)((nint)sim + 740) = ap_to_spellpower;
     }
 
-    internal static unsafe void hwy(EnhSim* sim, float int_to_ap)
+    internal static unsafe void SetIntToAp(EnhSim* sim, float int_to_ap)
     {
         *(float*)((nint)sim + 744) = int_to_ap;
     }
 
-    internal static unsafe void hwz(EnhSim* sim, int* spellpower)
+    internal static unsafe void SetSpellpower(EnhSim* sim, int* spellpower)
     {
         *(int*)((nint)sim + 748) = *spellpower;
     }
 
-    internal static unsafe void hxa(EnhSim* sim, int* nature_crit)
+    internal static unsafe void SetNatureCrit(EnhSim* sim, int* nature_crit)
     {
         *(int*)((nint)sim + 756) = *nature_crit;
     }
 
-    internal static unsafe void hxb(EnhSim* sim, int* fire_crit)
+    internal static unsafe void SetFireCrit(EnhSim* sim, int* fire_crit)
     {
         *(int*)((nint)sim + 764) = *fire_crit;
     }
 
-    internal static unsafe void hxc(EnhSim* sim, int* frost_crit)
+    internal static unsafe void SetFrostCrit(EnhSim* sim, int* frost_crit)
     {
         *(int*)((nint)sim + 772) = *frost_crit;
     }
 
-    internal static unsafe void hxd(EnhSim* sim, int* arcane_crit)
+    internal static unsafe void SetArcaneCrit(EnhSim* sim, int* arcane_crit)
     {
         *(int*)((nint)sim + 780) = *arcane_crit;
     }
 
-    internal static unsafe void hxe(EnhSim* sim, int* shadow_crit)
+    internal static unsafe void SetShadowCrit(EnhSim* sim, int* shadow_crit)
     {
         *(int*)((nint)sim + 788) = *shadow_crit;
     }
 
-    internal static unsafe void hxf(EnhSim* sim, int* spell_hit)
+    internal static unsafe void SetSpellHit(EnhSim* sim, int* spell_hit)
     {
         *(int*)((nint)sim + 796) = *spell_hit;
     }
 
-    internal static unsafe void hxg(EnhSim* sim, int* spell_hit_totem)
+    internal static unsafe void SetSpellHitTotem(EnhSim* sim, int* spell_hit_totem)
     {
         *(int*)((nint)sim + 800) = *spell_hit_totem;
     }
 
-    internal static unsafe void hxh(EnhSim* sim, float* nature_damage_multiplier)
+    internal static unsafe void SetNatureDamageMultiplier(EnhSim* sim, float* nature_damage_multiplier)
     {
         *(float*)((nint)sim + 804) = *nature_damage_multiplier;
     }
 
-    internal static unsafe void hxi(EnhSim* sim, float* fire_damage_multiplier)
+    internal static unsafe void SetFireDamageMultiplier(EnhSim* sim, float* fire_damage_multiplier)
     {
         *(float*)((nint)sim + 808) = *fire_damage_multiplier;
     }
 
-    internal static unsafe void hxj(EnhSim* sim, float* frost_damage_multiplier)
+    internal static unsafe void SetFrostDamageMultiplier(EnhSim* sim, float* frost_damage_multiplier)
     {
         *(float*)((nint)sim + 812) = *frost_damage_multiplier;
     }
 
-    internal static unsafe void hxk(EnhSim* sim, float* arcane_damage_multiplier)
+    internal static unsafe void SetArcaneDamageMultiplier(EnhSim* sim, float* arcane_damage_multiplier)
     {
         *(float*)((nint)sim + 816) = *arcane_damage_multiplier;
     }
 
-    internal static unsafe void hxl(EnhSim* sim, float* shadow_damage_multiplier)
+    internal static unsafe void SetShadowDamageMultiplier(EnhSim* sim, float* shadow_damage_multiplier)
     {
         *(float*)((nint)sim + 820) = *shadow_damage_multiplier;
     }
 
-    internal static unsafe void hxm(EnhSim* sim, float* spell_crit_multiplier)
+    internal static unsafe void SetSpellCritMultiplier(EnhSim* sim, float* spell_crit_multiplier)
     {
         *(float*)((nint)sim + 824) = *spell_crit_multiplier;
     }
 
-    internal static unsafe void hxn(EnhSim* sim, float* spell_crit_bonus)
+    internal static unsafe void SetSpellCritBonus(EnhSim* sim, float* spell_crit_bonus)
     {
         *(float*)((nint)sim + 832) = *spell_crit_bonus;
     }
 
-    internal static unsafe void hxo(EnhSim* sim, float* fire_totem_multiplier)
+    internal static unsafe void SetFireTotemMultiplier(EnhSim* sim, float* fire_totem_multiplier)
     {
         *(float*)((nint)sim + 836) = *fire_totem_multiplier;
     }
@@ -708,7 +708,7 @@ internal partial class Module1
     /// <summary>
     /// The whole-number wait is widened to a double field.
     /// </summary>
-    internal static unsafe void hxs(EnhSim* sim, int* max_wait)
+    internal static unsafe void SetMaxWait(EnhSim* sim, int* max_wait)
     {
         *(double*)((nint)sim + 976) = *max_wait;
     }
@@ -718,7 +718,7 @@ internal partial class Module1
     /// bytes, so 3 gives 12. Larger counts, and negative ones (which become huge when cast to
     /// uint), request uint.MaxValue bytes so the product cannot wrap to a small size.
     /// </summary>
-    internal static unsafe void hxt(EnhSim* sim, int* count)
+    internal static unsafe void AllocateCastables(EnhSim* sim, int* count)
     {
         uint requested = (uint)*count;
         uint bytes;
@@ -739,22 +739,22 @@ internal partial class Module1
     /// <summary>
     /// Min goes to offset 280 and max to 284. Nothing here checks that min &lt;= max.
     /// </summary>
-    internal static unsafe void hxu(EnhSim* sim, int* min, int* max)
+    internal static unsafe void SetLag(EnhSim* sim, int* min, int* max)
     {
         *(int*)((nint)sim + 280) = *min;
         *(int*)((nint)sim + 284) = *max;
     }
 
-    internal static unsafe void hxv(EnhSim* sim, bool mh_attack, bool oh_attack)
+    internal static unsafe void SetAutoAttack(EnhSim* sim, bool mh_attack, bool oh_attack)
     {
         *(bool*)((nint)sim + 404) = mh_attack;
         *(bool*)((nint)sim + 524) = oh_attack;
     }
 
     /// <summary>
-    /// Byte 0 of the config is the flag set by hzn.
+    /// Byte 0 of the config is the flag set by SetEpRanges.
     /// </summary>
-    internal static unsafe bool hxy(EnhSimConfig* config)
+    internal static unsafe bool HasEpRanges(EnhSimConfig* config)
     {
         bool result = *(byte*)config != 0;
         return result;
@@ -825,7 +825,7 @@ internal partial class Module1
     /// <summary>
     /// Layout is config pointer, then hours, then an int counter that starts at 0.
     /// </summary>
-    internal static unsafe GraphThread* hzb(GraphThread* thread, EnhSimConfig* enhsimconfig, float* hours)
+    internal static unsafe GraphThread* ConstructGraphThread(GraphThread* thread, EnhSimConfig* enhsimconfig, float* hours)
     {
         *(EnhSimConfig**)thread = enhsimconfig;
         *(float*)((nint)thread + 4) = *hours;
@@ -923,7 +923,7 @@ internal partial class Module1
         return hasValue;
     }
 
-    internal static unsafe EPThread* hzd(EPThread* thread, EnhSimConfig* enhsimconfig, float* hours)
+    internal static unsafe EPThread* ConstructEPThread(EPThread* thread, EnhSimConfig* enhsimconfig, float* hours)
     {
         *(EnhSimConfig**)thread = enhsimconfig;
         *(float*)((nint)thread + 4) = *hours;
@@ -934,7 +934,7 @@ internal partial class Module1
     /// <summary>
     /// Layout is config pointer, then simulation pointer, then hours.
     /// </summary>
-    internal static unsafe SimulationThread* hzf(SimulationThread* thread, EnhSimConfig* enhsimconfig, EnhSim* enhsim, float* hours)
+    internal static unsafe SimulationThread* ConstructSimulationThread(SimulationThread* thread, EnhSimConfig* enhsimconfig, EnhSim* enhsim, float* hours)
     {
         *(EnhSimConfig**)thread = enhsimconfig;
         *(EnhSim**)((nint)thread + 4) = enhsim;
@@ -946,18 +946,18 @@ internal partial class Module1
     /// The pointer passed points at the hours stored inside the thread object, so that object must
     /// stay alive for the whole call.
     /// </summary>
-    internal static unsafe void hzg(SimulationThread* thread)
+    internal static unsafe void RunSimulationThread(SimulationThread* thread)
     {
-        hnn(*(EnhSim**)((nint)thread + 4), (float*)((nint)thread + 8));
+        RunSimulation(*(EnhSim**)((nint)thread + 4), (float*)((nint)thread + 8));
     }
 
     /// <summary>
-    /// hln always runs. Only bit 0 of flags frees the memory, and other bits are ignored. The
-    /// returned pointer is the same address either way.
+    /// EnhSimDestructor always runs. Only bit 0 of flags frees the memory, and other bits are
+    /// ignored. The returned pointer is the same address either way.
     /// </summary>
-    internal static unsafe void* hzk(EnhSim* sim, uint flags)
+    internal static unsafe void* EnhSimDeletingDestructor(EnhSim* sim, uint flags)
     {
-        hln(sim);
+        EnhSimDestructor(sim);
         if ((flags & 1U) != 0U)
         {
             delete((void*)sim);
@@ -969,16 +969,16 @@ internal partial class Module1
 
     /// <summary>
     /// Fills the stat block at offsets 8 to 56, then sets byte 0 last, after every field is filled.
-    /// Expertise is scaled by drx before being stored as a float.
+    /// Expertise is scaled by expertiseRatingPerPoint before being stored as a float.
     /// </summary>
-    internal static unsafe void hzn(EnhSimConfig* config, int precision, bool ep_ap_base, int* ap, int* crit_rating, int* hit_rating, int* expertise, int* haste_rating, int* armor_penetration, int* spellpower, float* dps, int* mana, int* spirit, int* mp5)
+    internal static unsafe void SetEpRanges(EnhSimConfig* config, int precision, bool ep_ap_base, int* ap, int* crit_rating, int* hit_rating, int* expertise, int* haste_rating, int* armor_penetration, int* spellpower, float* dps, int* mana, int* spirit, int* mp5)
     {
         *(int*)((nint)config + 8) = precision;
         *(bool*)((nint)config + 12) = ep_ap_base;
         *(int*)((nint)config + 16) = *ap;
         *(int*)((nint)config + 20) = *crit_rating;
         *(int*)((nint)config + 24) = *hit_rating;
-        *(float*)((nint)config + 28) = (float)((double)(float)(*expertise) * (double)drx);
+        *(float*)((nint)config + 28) = (float)((double)(float)(*expertise) * (double)expertiseRatingPerPoint);
         *(int*)((nint)config + 32) = *haste_rating;
         *(int*)((nint)config + 36) = *armor_penetration;
         *(int*)((nint)config + 40) = *spellpower;
@@ -990,8 +990,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same fields and layout as hzn. The only difference is that byte 1 is set, and hxz reads that
-    /// flag rather than hxy's.
+    /// Same fields and layout as SetEpRanges. The only difference is that byte 1 is set, and hxz
+    /// reads that flag rather than the one that HasEpRanges reads.
     /// </summary>
     internal static unsafe void hzo(EnhSimConfig* config, int precision, bool ep_ap_base, int* ap, int* crit_rating, int* hit_rating, int* expertise, int* haste_rating, int* armor_penetration, int* spellpower, float* dps, int* mana, int* spirit, int* mp5)
     {
@@ -1000,7 +1000,7 @@ internal partial class Module1
         *(int*)((nint)config + 16) = *ap;
         *(int*)((nint)config + 20) = *crit_rating;
         *(int*)((nint)config + 24) = *hit_rating;
-        *(float*)((nint)config + 28) = (float)((double)(float)(*expertise) * (double)drx);
+        *(float*)((nint)config + 28) = (float)((double)(float)(*expertise) * (double)expertiseRatingPerPoint);
         *(int*)((nint)config + 32) = *haste_rating;
         *(int*)((nint)config + 36) = *armor_penetration;
         *(int*)((nint)config + 40) = *spellpower;
@@ -1015,20 +1015,20 @@ internal partial class Module1
     /// Gives every simulation in the vector 64 bytes into the config its own new castable array of
     /// the same count.
     /// </summary>
-    internal static unsafe void hzq(EnhSimConfig* config, int* count)
+    internal static unsafe void AllocateCastables(EnhSimConfig* config, int* count)
     {
         for (uint i = 0U; i < ibb((std.mf*)((nint)config + 64)); i = i + 1U)
         {
-            hxt(*ibc((std.mf*)((nint)config + 64), i), count);
+            AllocateCastables(*ibc((std.mf*)((nint)config + 64), i), count);
         }
     }
 
     /// <summary>
     /// Reads the first Statistics entry. An empty vector is reported by ibi.
     /// </summary>
-    internal static unsafe double iar(EnhSimConfig* config)
+    internal static unsafe double GetDps(EnhSimConfig* config)
     {
-        double result = iuy(ibi((std.mg*)((nint)config + 88), 0U));
+        double result = GetDps(ibi((std.mg*)((nint)config + 88), 0U));
         return result;
     }
 
@@ -1038,21 +1038,21 @@ internal partial class Module1
     /// 232 afterwards. The later subtractions from 164 and from 144/148 use the values at 204 and
     /// 208. Each product is truncated toward zero by the int cast.
     /// </summary>
-    internal static unsafe void iaw(EnhSimConfig* config)
+    internal static unsafe void SubtractDerivedStats(EnhSimConfig* config)
     {
         *(int*)((nint)config + 284) = *(int*)((nint)config + 284) - (int)((double)(*(float*)((nint)config + 240)) * (double)(float)(*(int*)((nint)config + 164)));
         *(int*)((nint)config + 164) = *(int*)((nint)config + 164) - (int)((double)(*(float*)((nint)config + 220)) * (double)(float)(*(int*)((nint)config + 212)));
-        *(int*)((nint)config + 288) = *(int*)((nint)config + 288) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
-        *(int*)((nint)config + 292) = *(int*)((nint)config + 292) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
-        *(int*)((nint)config + 296) = *(int*)((nint)config + 296) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
-        *(int*)((nint)config + 300) = *(int*)((nint)config + 300) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
-        *(int*)((nint)config + 304) = *(int*)((nint)config + 304) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)dsy);
-        *(float*)((nint)config + 200) = (float)(*(float*)((nint)config + 200) - (double)(float)(*(int*)((nint)config + 212)) * (double)fcx);
+        *(int*)((nint)config + 288) = *(int*)((nint)config + 288) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)spellCritPerIntellect);
+        *(int*)((nint)config + 292) = *(int*)((nint)config + 292) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)spellCritPerIntellect);
+        *(int*)((nint)config + 296) = *(int*)((nint)config + 296) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)spellCritPerIntellect);
+        *(int*)((nint)config + 300) = *(int*)((nint)config + 300) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)spellCritPerIntellect);
+        *(int*)((nint)config + 304) = *(int*)((nint)config + 304) - (int)((double)(float)(*(int*)((nint)config + 212)) * (double)spellCritPerIntellect);
+        *(float*)((nint)config + 200) = (float)(*(float*)((nint)config + 200) - (double)(float)(*(int*)((nint)config + 212)) * (double)manaPerIntellect);
         *(int*)((nint)config + 212) = (int)((double)(float)(*(int*)((nint)config + 212)) / (double)(*(float*)((nint)config + 232)));
         *(int*)((nint)config + 164) = *(int*)((nint)config + 164) - *(int*)((nint)config + 204);
         *(int*)((nint)config + 164) = *(int*)((nint)config + 164) - *(int*)((nint)config + 208);
-        *(int*)((nint)config + 144) = *(int*)((nint)config + 144) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)fnl);
-        *(int*)((nint)config + 148) = *(int*)((nint)config + 148) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)fnl);
+        *(int*)((nint)config + 144) = *(int*)((nint)config + 144) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)critPerAgility);
+        *(int*)((nint)config + 148) = *(int*)((nint)config + 148) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)critPerAgility);
     }
 
     internal static unsafe void iba(std.mf* vector, uint _Newsize)
@@ -1133,7 +1133,7 @@ internal partial class Module1
         icr((std.my*)container);
     }
 
-    internal static unsafe void ibr(Statistics* stats)
+    internal static unsafe void StatisticsDestructor(Statistics* stats)
     {
         ibt((std.kg*)((nint)stats + 944));
     }

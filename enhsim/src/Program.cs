@@ -5,9 +5,10 @@ using System.IO;
 using System.Threading;
 
 /// <summary>
-/// The simulator's start: enhsim CONFIG OUTPUT [ep | combatlog LOG]. It fills an EnhSimConfig
-/// from the config file, sets up one EnhSim a thread from it and runs each through hnn, the run
-/// step that hzg makes (called here directly, see NOTES on the 64-bit layout).
+/// The simulator's start: enhsim CONFIG OUTPUT [ep | combatlog LOG]. It fills an EnhSimConfig from
+/// the config file, sets up one EnhSim a thread from it and runs each through RunSimulation, the
+/// run step that RunSimulationThread makes (called here directly: Module1 lays its thread objects
+/// out for a 32-bit process).
 /// </summary>
 internal static unsafe class Program
 {
@@ -81,10 +82,11 @@ internal static unsafe class Program
         f = F("spell_crit"); Module1.AddSpellCrit(c, &f);
         f = F("spell_hit"); Module1.AddSpellHit(c, &f);
         f = F("wait_ss_with_wf_cd"); Module1.SetMaxWait(c, &f);
-        // iaw divides intellect by the stat multiplier at 232 to take buffs out of the character
-        // sheet's value; the stat multiplier buff is the only one that the window gives.
+        // SubtractDerivedStats divides intellect by the stat multiplier at 232 to take buffs out of
+        // the character sheet's value; the stat multiplier buff is the only one that the window
+        // gives.
         *(float*)((byte*)c + 232) = 1 + F("stat_multiplier") / 100;
-        Module1.iaw(c);
+        Module1.SubtractDerivedStats(c);
 
         int threads = combatlog ? 1 : Math.Max(1, I("threads"));
         float hours = combatlog ? F("simulation_time_combatlog") / 60 : F("simulation_time");
@@ -104,17 +106,18 @@ internal static unsafe class Program
         {
             int* range = stackalloc int[] { I("ep_ap"), I("ep_crit"), I("ep_hit"), I("ep_expertise"), I("ep_haste"), I("ep_armor_penetration"), I("ep_spellpower"), 0, I("ep_mana"), I("ep_spirit"), I("ep_mp5") };
             float ep_dps = F("ep_dps");
-            Module1.hzn(c, I("ep_precision"), settings.TryGetValue("ep_base_stat", out string base_stat) ? base_stat != "sp" : true,
+            Module1.SetEpRanges(c, I("ep_precision"), settings.TryGetValue("ep_base_stat", out string base_stat) ? base_stat != "sp" : true,
                 range, range + 1, range + 2, range + 3, range + 4, range + 5, range + 6, &ep_dps, range + 8, range + 9, range + 10);
-            if (Module1.hxy(c)) output += EpValues(c, settings, threads, hours, dps);
+            if (Module1.HasEpRanges(c)) output += EpValues(c, settings, threads, hours, dps);
         }
         File.WriteAllText(args[1], output + Environment.NewLine);
         return 0;
     }
 
     /// <summary>
-    /// Simulates each stat whose EP range (hzn's fields at 16 to 56) is not 0 again, raised by that
-    /// range, and gives its DPS gain per point over the base stat's, with the precision at 8.
+    /// Simulates each stat whose EP range (the fields at 16 to 56 that SetEpRanges fills) is not 0
+    /// again, raised by that range, and gives its DPS gain per point over the base stat's, with the
+    /// precision at 8.
     /// </summary>
     static string EpValues(EnhSimConfig* c, Dictionary<string, string> settings, int threads, float hours, double dps)
     {
@@ -154,8 +157,8 @@ internal static unsafe class Program
     }
 
     /// <summary>
-    /// Sets up one EnhSim a thread through its setters and runs hnn on each for its share of the
-    /// hours; gives the mean DPS.
+    /// Sets up one EnhSim a thread through its setters and runs RunSimulation on each for its share
+    /// of the hours; gives the mean DPS.
     /// </summary>
     static double Simulate(EnhSimConfig* c, Dictionary<string, string> settings, int threads, float hours)
     {
@@ -169,55 +172,55 @@ internal static unsafe class Program
         {
             EnhSim* sim = sims[t] = (EnhSim*)Module1.@new((uint)sizeof(EnhSim));
             *sim = default;
-            Module1.hvk(sim, (double*)(b + 128));
-            Module1.hvl(sim, (double*)(b + 136));
-            Module1.hvm(sim, (float*)(b + 116));
-            Module1.hvn(sim, (float*)(b + 120));
-            Module1.hvo(sim, (float*)(b + 168));
-            Module1.hvp(sim, (float*)(b + 172));
-            Module1.hvr(sim, (int*)(b + 144));
-            Module1.hvs(sim, (int*)(b + 148));
-            Module1.hvt(sim, (int*)(b + 152));
-            Module1.hvu(sim, (int*)(b + 156));
-            Module1.hvv(sim, (int*)(b + 160));
-            Module1.hvw(sim, (float*)(b + 184));
-            Module1.hvx(sim, (int*)(b + 164));
-            Module1.hvy(sim, (int*)(b + 204));
-            Module1.hvz(sim, (int*)(b + 208));
-            Module1.hwa(sim, (int*)(b + 212));
-            Module1.hwb(sim, (int*)(b + 216));
-            Module1.hwc(sim, (float*)(b + 200));
-            Module1.hwd(sim, (int*)(b + 196));
-            Module1.hwj(sim, (float*)(b + 176));
-            Module1.hwk(sim, (float*)(b + 180));
-            Module1.hwp(sim, (float*)(b + 188));
-            Module1.hwq(sim, (float*)(b + 192));
-            Module1.hwr(sim, (int*)(b + 256));
-            Module1.hws(sim, (int*)(b + 264));
-            Module1.hwt(sim, (int*)(b + 268));
-            Module1.hwu(sim, (int*)(b + 272));
-            Module1.hwv(sim, (int*)(b + 276));
-            Module1.hww(sim, (int*)(b + 280));
-            Module1.hwz(sim, (int*)(b + 284));
-            Module1.hxa(sim, (int*)(b + 288));
-            Module1.hxb(sim, (int*)(b + 292));
-            Module1.hxc(sim, (int*)(b + 296));
-            Module1.hxd(sim, (int*)(b + 300));
-            Module1.hxe(sim, (int*)(b + 304));
-            Module1.hxf(sim, (int*)(b + 308));
-            Module1.hxg(sim, (int*)(b + 312));
-            Module1.hxs(sim, (int*)(b + 484));
-            Module1.hxu(sim, &min_lag, &max_lag);
-            Module1.hxv(sim, mh_auto_attack, oh_auto_attack);
-            runs[t] = new Thread(() => { float run_hours = share; Module1.hnn(sim, &run_hours); });
+            Module1.SetMhSpeed(sim, (double*)(b + 128));
+            Module1.SetOhSpeed(sim, (double*)(b + 136));
+            Module1.SetMhDps(sim, (float*)(b + 116));
+            Module1.SetOhDps(sim, (float*)(b + 120));
+            Module1.SetHaste(sim, (float*)(b + 168));
+            Module1.SetSpellHaste(sim, (float*)(b + 172));
+            Module1.SetMhCrit(sim, (int*)(b + 144));
+            Module1.SetOhCrit(sim, (int*)(b + 148));
+            Module1.SetMhHit(sim, (int*)(b + 152));
+            Module1.SetOhHit(sim, (int*)(b + 156));
+            Module1.SetHit(sim, (int*)(b + 160));
+            Module1.SetArmorPenetration(sim, (float*)(b + 184));
+            Module1.SetAp(sim, (int*)(b + 164));
+            Module1.SetStr(sim, (int*)(b + 204));
+            Module1.SetAgi(sim, (int*)(b + 208));
+            Module1.SetInt(sim, (int*)(b + 212));
+            Module1.SetSpi(sim, (int*)(b + 216));
+            Module1.SetMana(sim, (float*)(b + 200));
+            Module1.SetMp5(sim, (int*)(b + 196));
+            Module1.SetMhExpertiseRating(sim, (float*)(b + 176));
+            Module1.SetOhExpertiseRating(sim, (float*)(b + 180));
+            Module1.SetMhArmor(sim, (float*)(b + 188));
+            Module1.SetOhArmor(sim, (float*)(b + 192));
+            Module1.SetSpellMiss(sim, (int*)(b + 256));
+            Module1.SetNatureResistance(sim, (int*)(b + 264));
+            Module1.SetFireResistance(sim, (int*)(b + 268));
+            Module1.SetFrostResistance(sim, (int*)(b + 272));
+            Module1.SetArcaneResistance(sim, (int*)(b + 276));
+            Module1.SetShadowResistance(sim, (int*)(b + 280));
+            Module1.SetSpellpower(sim, (int*)(b + 284));
+            Module1.SetNatureCrit(sim, (int*)(b + 288));
+            Module1.SetFireCrit(sim, (int*)(b + 292));
+            Module1.SetFrostCrit(sim, (int*)(b + 296));
+            Module1.SetArcaneCrit(sim, (int*)(b + 300));
+            Module1.SetShadowCrit(sim, (int*)(b + 304));
+            Module1.SetSpellHit(sim, (int*)(b + 308));
+            Module1.SetSpellHitTotem(sim, (int*)(b + 312));
+            Module1.SetMaxWait(sim, (int*)(b + 484));
+            Module1.SetLag(sim, &min_lag, &max_lag);
+            Module1.SetAutoAttack(sim, mh_auto_attack, oh_auto_attack);
+            runs[t] = new Thread(() => { float run_hours = share; Module1.RunSimulation(sim, &run_hours); });
             runs[t].Start();
         }
         double dps = 0;
         for (int t = 0; t < threads; t++)
         {
             runs[t].Join();
-            dps += Module1.iuy(&sims[t]->statistics) / threads;
-            Module1.hzk(sims[t], 1);
+            dps += Module1.GetDps(&sims[t]->statistics) / threads;
+            Module1.EnhSimDeletingDestructor(sims[t], 1);
         }
         return dps;
     }
