@@ -22,7 +22,7 @@ internal partial class Module1
     {
         if (pointer != null) Marshal.FreeHGlobal((IntPtr)pointer);
     }
-    internal static unsafe void* jfr(uint bytes) => @new(bytes);
+    internal static unsafe void* NewArray(uint bytes) => @new(bytes);
     internal static unsafe int memmove_s(void* dest, uint destSize, void* src, uint count)
     {
         if (count > destSize) return 34;
@@ -41,7 +41,7 @@ internal partial class Module1
         return 0;
     }
     internal static unsafe void _app_exit_callback() => RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
-    internal static unsafe void _exit_callback() => RunExitList(ref sv, ref sw);
+    internal static unsafe void _exit_callback() => RunExitList(ref __onexitbegin_m, ref __onexitend_m);
     static unsafe void RunExitList(ref delegate*<void>* begin, ref delegate*<void>* end)
     {
         if (begin == null) return;
@@ -52,30 +52,30 @@ internal partial class Module1
     internal static bool gvl() => false;
     internal static bool gvm() => false;
     internal static void gvp() { }
-    internal static unsafe void gwd(g.LanguageSupport* support)
+    internal static unsafe void RunInitializationSteps(CrtImplementationDetails.LanguageSupport* support)
     {
         InitializeDefaultAppDomain(support);
         RegisterUnloadEvents(support);
-        rv = 1;
+        moduleInitialized = 1;
     }
-    internal static unsafe void gwg() => UninitializeCallback(null);
-    internal static unsafe void gwt(object value) => sx = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(value));
-    internal static unsafe object gwu() => sx == null ? null : GCHandle.FromIntPtr((IntPtr)sx).Target;
-    internal static unsafe void gwv()
+    internal static unsafe void Uninitialize() => UninitializeCallback(null);
+    internal static unsafe void AllocateLockHandle(object value) => lockHandle = (void*)GCHandle.ToIntPtr(GCHandle.Alloc(value));
+    internal static unsafe object GetLockObject() => lockHandle == null ? null : GCHandle.FromIntPtr((IntPtr)lockHandle).Target;
+    internal static unsafe void FreeLockHandle()
     {
-        if (sx != null) GCHandle.FromIntPtr((IntPtr)sx).Free();
-        sx = null;
+        if (lockHandle != null) GCHandle.FromIntPtr((IntPtr)lockHandle).Free();
+        lockHandle = null;
     }
-    internal static void jdl(string message, Exception inner) => throw new InvalidOperationException(message, inner);
-    internal static void jdn(Exception inner, Exception nested) => throw new AggregateException(inner, nested);
-    internal static void jdo(EventHandler handler)
+    internal static void ThrowModuleLoadException(string message, Exception inner) => throw new InvalidOperationException(message, inner);
+    internal static void ThrowNestedModuleLoadException(Exception inner, Exception nested) => throw new AggregateException(inner, nested);
+    internal static void RegisterModuleUninitializer(EventHandler handler)
     {
         AppDomain.CurrentDomain.DomainUnload += handler;
         AppDomain.CurrentDomain.ProcessExit += handler;
     }
-    internal static void jdv(int lockId) => Monitor.Enter(lockit);
-    internal static void jdw(int lockId) => Monitor.Exit(lockit);
-    internal static unsafe void gxx(std._Fac_node* node) => delete(*(void**)((nint)node + 4));
+    internal static void EnterLockit(int lockId) => Monitor.Enter(lockit);
+    internal static void ExitLockit(int lockId) => Monitor.Exit(lockit);
+    internal static unsafe void FacNodeDestructor(std._Fac_node* node) => delete(*(void**)((nint)node + 4));
     internal static uint gen_rand32()
     {
         if (generator == null) generator = new Random(Guid.NewGuid().GetHashCode());
@@ -353,5 +353,5 @@ internal partial class Module1
         *(void**)((byte*)pool + 4) = null;
         *(void**)pool = null;
     }
-    internal static unsafe void jdu(sbyte* block) => delete(block);
+    internal static unsafe void FreeBlock(sbyte* block) => delete(block);
 }

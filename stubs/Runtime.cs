@@ -89,7 +89,7 @@ namespace boost
     }
 }
 
-namespace g
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct LanguageSupport { }
     internal class ThisModule { }
@@ -99,6 +99,6 @@ namespace g
     }
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct k { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct gcroot { }
 
 internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }

@@ -321,7 +321,7 @@ internal partial class Module1
 
 	internal static unsafe void PoolFree(sbyte* block)
 	{
-		jdu(block);
+		FreeBlock(block);
 	}
 
 	internal static unsafe void LinkedEventQueueDestroy(LinkedEventQueue* queue)

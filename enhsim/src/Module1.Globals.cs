@@ -14,24 +14,24 @@ internal partial class Module1
     // Melee crit, in hundredths of a percent, that one point of agility gives: 1% per 83.33.
     internal static readonly float critPerAgility = 1.2f;
 
-    internal static int rv;
-    internal static int rl;
-    internal static int sh;
-    internal static unsafe void* sx;
-    internal static int sy;
-    internal static unsafe std._Fac_node* us;
-    internal static unsafe delegate*<void>* sv;
-    internal static unsafe delegate*<void>* sw;
-    internal static uint su;
+    internal static int moduleInitialized;
+    internal static int moduleUninitialized;
+    internal static int userCount;
+    internal static unsafe void* lockHandle;
+    internal static int lockReferences;
+    internal static unsafe std._Fac_node* facetHead;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
+    internal static uint __exit_list_size_m;
     internal static bool se;
-    internal static bool sf;
+    internal static bool uninitializationNeeded;
     internal static bool sg;
-    internal static bool sq;
-    internal static bool rq;
-    internal static g.Progress.State ro;
-    internal static g.Progress.State rt;
-    internal static g.Progress.State ry;
-    internal static g.Progress.State sc;
+    internal static bool cRuntimeStartedHere;
+    internal static bool startupFlag;
+    internal static CrtImplementationDetails.Progress.State fourthProgressState;
+    internal static CrtImplementationDetails.Progress.State secondProgressState;
+    internal static CrtImplementationDetails.Progress.State firstProgressState;
+    internal static CrtImplementationDetails.Progress.State thirdProgressState;
 
     /// <summary>
     /// DPS of a run: double 0 of a Statistics record is the damage done, double 1 the seconds

@@ -731,7 +731,7 @@ internal partial class Module1
             bytes = uint.MaxValue;
         }
 
-        Castable** castables = (Castable**)jfr(bytes);
+        Castable** castables = (Castable**)NewArray(bytes);
         *(Castable***)((nint)sim + 8) = castables;
         *(int*)((nint)sim + 4) = *count;
     }

@@ -77,56 +77,57 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsUninitialization() {
-        return sf;
+        return uninitializationNeeded;
     }
     internal static void ResetInitializedFlag() {
-        rv = 0;
+        moduleInitialized = 0;
     }
     internal static void ResetUninitializedFlag() {
-        rl = 0;
+        moduleUninitialized = 0;
     }
     internal static void ResetStartupFlag() {
-        rq = false;
+        startupFlag = false;
     }
     internal static void ResetFirstProgressState() {
-        ry = default(g.Progress.State);
+        firstProgressState = default(CrtImplementationDetails.Progress.State);
     }
     internal static void ResetSecondProgressState() {
-        rt = default(g.Progress.State);
+        secondProgressState = default(CrtImplementationDetails.Progress.State);
     }
     internal static void ResetThirdProgressState() {
-        sc = default(g.Progress.State);
+        thirdProgressState = default(CrtImplementationDetails.Progress.State);
     }
     internal static void ResetFourthProgressState() {
-        ro = default(g.Progress.State);
+        fourthProgressState = default(CrtImplementationDetails.Progress.State);
     }
     /// <summary>
     /// The message is stored before the step runs, so a failure during it is reported with this
     /// text.
     /// </summary>
-    internal static unsafe void InitializeDefaultAppDomain(g.LanguageSupport* support) {
-        SetHandleTarget((k*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* support) {
+        SetHandleTarget((gcroot*)support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         gvp();
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadEvents(g.LanguageSupport* support) {
-        SetHandleTarget((k*)support, "The C++ module failed to load during registration for the unload events.\n");
-        jdo(new System.EventHandler(DomainUnload));
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* support) {
+        SetHandleTarget((gcroot*)support, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
     }
     internal static void RunAppExitCallback() {
         _app_exit_callback();
     }
     /// <summary>
-    /// se is cleared first. The C runtime is torn down only if sq says it was started here, and the
-    /// startup state is reset afterwards so a later start sees it as fresh. sg is cleared last.
+    /// se is cleared first. The C runtime is torn down only if cRuntimeStartedHere says it was
+    /// started here, and the startup state is reset afterwards so a later start sees it as fresh.
+    /// sg is cleared last.
     /// </summary>
     internal static unsafe int UninitializeCallback(void* cookie) {
         _exit_callback();
         se = false;
-        if (sq) {
+        if (cRuntimeStartedHere) {
             _cexit();
             __native_startup_state = default(__enative_startup_state);
-            sq = false;
+            cRuntimeStartedHere = false;
         }
         sg = false;
         return 0;
@@ -134,75 +135,76 @@ internal partial class Module1 {
     [System.Runtime.ConstrainedExecution.PrePrepareMethod]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     internal static void DomainUnload(object source, System.EventArgs arguments) {
-        // Runs only after initialization (rv != 0). The exchange on rl lets just the first unload
-        // event through, even if several arrive.
-        if (rv != 0 && System.Threading.Interlocked.Exchange(ref rl, 1) == 0) {
-            // sh counts users. Only the one that brings it to zero runs the final gwg step, after
+        // Runs only after initialization (moduleInitialized != 0). The exchange on
+        // moduleUninitialized lets just the first unload event through, even if several arrive.
+        if (moduleInitialized != 0 && System.Threading.Interlocked.Exchange(ref moduleUninitialized, 1) == 0) {
+            // Only the user that brings userCount to zero runs the final Uninitialize step, after
             // the exit callbacks.
-            bool lastUser = System.Threading.Interlocked.Decrement(ref sh) == 0;
+            bool lastUser = System.Threading.Interlocked.Decrement(ref userCount) == 0;
             _app_exit_callback();
             if (lastUser) {
-                gwg();
+                Uninitialize();
             }
         }
     }
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void Cleanup(g.LanguageSupport* support, System.Exception innerException) {
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* support, System.Exception innerException) {
         try {
-            // Mirrors DomainUnload: exit callbacks always run, and gwg only for the last user. A
-            // failure here is passed to jdn together with the exception that caused the cleanup.
-            bool lastUser = System.Threading.Interlocked.Decrement(ref sh) == 0;
+            // Mirrors DomainUnload: exit callbacks always run, and Uninitialize only for the last
+            // user. A failure here is passed to ThrowNestedModuleLoadException together with the
+            // exception that caused the cleanup.
+            bool lastUser = System.Threading.Interlocked.Decrement(ref userCount) == 0;
             RunAppExitCallback();
             if (lastUser) {
-                gwg();
+                Uninitialize();
             }
         } catch (System.Exception exception) {
-            jdn(innerException, exception);
+            ThrowNestedModuleLoadException(innerException, exception);
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static unsafe void Initialize(g.LanguageSupport* support) {
+    internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* support) {
         bool referenced = false;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
-            SetHandleTarget((k*)support, "The C++ module failed to load.\n");
+            SetHandleTarget((gcroot*)support, "The C++ module failed to load.\n");
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
             // The increment sits in a finally block of a constrained region, so a thread abort
             // cannot land between the increment and setting referenced. Cleanup then undoes
             // exactly the references that were taken.
             try {
             } finally {
-                System.Threading.Interlocked.Increment(ref sh);
+                System.Threading.Interlocked.Increment(ref userCount);
                 referenced = true;
             }
-            gwd(support);
+            RunInitializationSteps(support);
         } catch (System.Exception exception) {
-            // Cleanup runs only if the reference was taken, so sh is never decremented without a
-            // matching increment.
+            // Cleanup runs only if the reference was taken, so userCount is never decremented
+            // without a matching increment.
             if (referenced) {
                 Cleanup(support, exception);
             }
             // Reports the message of the step that failed, as stored in the handle.
-            jdl(GetHandleTarget((k*)support), exception);
+            ThrowModuleLoadException(GetHandleTarget((gcroot*)support), exception);
         }
     }
-    internal static unsafe g.LanguageSupport* ConstructLanguageSupport(g.LanguageSupport* support) {
-        AllocateHandle((k*)support);
+    internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* support) {
+        AllocateHandle((gcroot*)support);
         return support;
     }
-    internal static unsafe void DestroyLanguageSupport(g.LanguageSupport* support) {
-        FreeHandle((k*)support);
+    internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* support) {
+        FreeHandle((gcroot*)support);
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe k* AllocateHandle(k* holder) {
+    internal static unsafe gcroot* AllocateHandle(gcroot* holder) {
         System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc((object)null);
         *(void**)holder = handle.ToPointer();
         return holder;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeHandle(k* holder) {
+    internal static unsafe void FreeHandle(gcroot* holder) {
         // The handle is read back from the first 4 bytes of the holder. FreeHandle clears them
         // after freeing.
         nint pointer = new System.IntPtr(*(int*)holder);
@@ -211,35 +213,35 @@ internal partial class Module1 {
         *(int*)holder = 0;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe k* SetHandleTarget(k* holder, string t) {
+    internal static unsafe gcroot* SetHandleTarget(gcroot* holder, string t) {
         nint pointer = new System.IntPtr(*(int*)holder);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         handle.Target = (object)t;
         return holder;
     }
-    internal static unsafe string GetHandleTarget(k* holder) {
+    internal static unsafe string GetHandleTarget(gcroot* holder) {
         nint pointer = new System.IntPtr(*(int*)holder);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
         return (string)handle.Target;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe System.ValueType GetLockHandle() {
-        if (sx != null) {
-            nint pointer = new System.IntPtr(sx);
+        if (lockHandle != null) {
+            nint pointer = new System.IntPtr(lockHandle);
             return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void SetLockObject(object value) {
-        sx = null;
-        gwt(value);
+        lockHandle = null;
+        AllocateLockHandle(value);
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized() {
         int initialized;
-        if (gwu() == null) {
+        if (GetLockObject() == null) {
             initialized = 0;
         } else {
             initialized = 1;
@@ -249,31 +251,31 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void AddLockReference() {
         // The first reference creates the lock object and restarts the count at zero. Each later
-        // call only increments sy.
+        // call only increments lockReferences.
         if (!IsLockInitialized()) {
             object lockObject = new object();
-            sx = null;
-            gwt(lockObject);
-            sy = 0;
+            lockHandle = null;
+            AllocateLockHandle(lockObject);
+            lockReferences = 0;
         }
-        sy = sy + 1;
+        lockReferences = lockReferences + 1;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static void RemoveLockReference() {
-        // When the count reaches zero, gwv runs. Calls must be balanced with AddLockReference or
-        // InitializeLock.
-        sy = sy - 1;
-        if (sy == 0) {
-            gwv();
+        // When the count reaches zero, FreeLockHandle runs. Calls must be balanced with
+        // AddLockReference or InitializeLock.
+        lockReferences = lockReferences - 1;
+        if (lockReferences == 0) {
+            FreeLockHandle();
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static void EnterLock() {
-        System.Threading.Monitor.Enter(gwu());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static void ExitLock() {
-        System.Threading.Monitor.Exit(gwu());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -282,7 +284,7 @@ internal partial class Module1 {
         // Returns false without blocking when no lock object exists yet. TryExitLock mirrors this,
         // so callers should pair the results.
         if (IsLockInitialized()) {
-            System.Threading.Monitor.Enter(gwu());
+            System.Threading.Monitor.Enter(GetLockObject());
             entered = true;
         }
         return entered;
@@ -292,7 +294,7 @@ internal partial class Module1 {
     internal static bool TryExitLock() {
         bool exited = false;
         if (IsLockInitialized()) {
-            System.Threading.Monitor.Exit(gwu());
+            System.Threading.Monitor.Exit(GetLockObject());
             exited = true;
         }
         return exited;
@@ -307,9 +309,9 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static void ReleaseLock() {
-        sy = sy - 1;
-        if (sy == 0) {
-            gwv();
+        lockReferences = lockReferences - 1;
+        if (lockReferences == 0) {
+            FreeLockHandle();
         }
     }
     [System.Diagnostics.DebuggerStepThrough]
@@ -317,12 +319,12 @@ internal partial class Module1 {
         bool expected = true;
         int result = 0;
         if (InitializeLock() == expected) {
-            // 128 bytes hold 32 function-pointer slots of 4 bytes, hence su = 32. Begin and end
-            // start equal, so the list is empty. The stored pointer is encoded.
+            // 128 bytes hold 32 function-pointer slots of 4 bytes, hence __exit_list_size_m = 32.
+            // Begin and end start equal, so the list is empty. The stored pointer is encoded.
             System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            sv = (delegate*<void>*)_encode_pointer(memory.ToPointer());
-            sw = sv;
-            su = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(memory.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             result = 1;
         }
         return result;
@@ -378,25 +380,25 @@ internal partial class Module1 {
             // acquisition. The outer finally releases it only if it was actually taken.
             try {
             } finally {
-                jdv(lockId);
+                EnterLockit(lockId);
                 locked = true;
             }
             // The head is advanced before each node is deleted, so the list never points at freed
             // memory.
-            while (us != null) {
-                node = us;
-                us = *(std._Fac_node**)us;
+            while (facetHead != null) {
+                node = facetHead;
+                facetHead = *(std._Fac_node**)facetHead;
                 DeleteFacNode(node, 1u);
             }
         } finally {
             if (locked) {
-                jdw(lockId);
+                ExitLockit(lockId);
             }
         }
     }
     internal static unsafe void* DeleteFacNode(std._Fac_node* node, uint flags) {
-        gxx(node);
-        // Bit 1 of flags frees the node memory; otherwise only gxx runs.
+        FacNodeDestructor(node);
+        // Bit 1 of flags frees the node memory; otherwise only FacNodeDestructor runs.
         if ((flags & 1u) != 0u) {
             delete((void*)node);
         }
@@ -405,7 +407,7 @@ internal partial class Module1 {
     internal static unsafe void RegisterFacet(std.locale.facet* facet) {
         // The first facet registered also schedules _Fac_tidy_m at module exit, so the list is
         // freed once.
-        if (us == null) {
+        if (facetHead == null) {
             _AtModuleExit_m((delegate*<void>)(&_Fac_tidy_m));
         }
         // An 8-byte node holds the next pointer at offset 0 and the facet at offset 4. New facets
@@ -415,7 +417,7 @@ internal partial class Module1 {
         std._Fac_node* head;
         try {
             if (node != null) {
-                *(std._Fac_node**)node = us;
+                *(std._Fac_node**)node = facetHead;
                 *(std.locale.facet**)((nint)node + 4) = facet;
                 head = node;
             } else {
@@ -427,7 +429,7 @@ internal partial class Module1 {
                 delete((void*)node);
             }
         }
-        us = head;
+        facetHead = head;
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.bh* Assign(std.bh* target, std.bh* source) {
@@ -435,7 +437,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static System.ModuleHandle GetThisModuleHandle() {
-        return typeof(g.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe delegate*<void*> ResolveMethod(delegate*<void*> methodToken) {
