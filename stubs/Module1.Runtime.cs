@@ -84,53 +84,53 @@ internal partial class Module1
 
     // Strings: buffer or pointer at 4, size at 20, capacity at 24; text of up to 15 bytes lives in
     // the buffer.
-    internal static unsafe sbyte* jdt(std.al* s) => *(uint*)((byte*)s + 24) >= 16 ? *(sbyte**)((byte*)s + 4) : (sbyte*)((byte*)s + 4);
-    internal static unsafe void ijw(std.al* _Ptr, std.al* _Val)
+    internal static unsafe sbyte* CStr(std.basic_string* s) => *(uint*)((byte*)s + 24) >= 16 ? *(sbyte**)((byte*)s + 4) : (sbyte*)((byte*)s + 4);
+    internal static unsafe void StringCopyConstruct(std.basic_string* _Ptr, std.basic_string* _Val)
     {
         uint size = *(uint*)((byte*)_Val + 20);
         sbyte* text = (sbyte*)((byte*)_Ptr + 4);
         *(uint*)((byte*)_Ptr + 24) = size < 16 ? 15u : size;
         if (size >= 16) *(sbyte**)((byte*)_Ptr + 4) = text = (sbyte*)@new(size + 1);
-        Buffer.MemoryCopy(jdt(_Val), text, size + 1, size);
+        Buffer.MemoryCopy(CStr(_Val), text, size + 1, size);
         text[size] = 0;
         *(uint*)((byte*)_Ptr + 20) = size;
     }
-    internal static unsafe void jds(std.al* s)
+    internal static unsafe void StringDestructor(std.basic_string* s)
     {
         if (*(uint*)((byte*)s + 24) >= 16) delete(*(void**)((byte*)s + 4));
         *(uint*)((byte*)s + 24) = 15;
         *(uint*)((byte*)s + 20) = 0;
         *((byte*)s + 4) = 0;
     }
-    internal static unsafe bool jep(std.al* _Left, std.al* _Right)
+    internal static unsafe bool StringLess(std.basic_string* _Left, std.basic_string* _Right)
     {
         uint left = *(uint*)((byte*)_Left + 20), right = *(uint*)((byte*)_Right + 20);
-        byte* l = (byte*)jdt(_Left), r = (byte*)jdt(_Right);
+        byte* l = (byte*)CStr(_Left), r = (byte*)CStr(_Right);
         for (uint i = 0; i < left && i < right; i++)
             if (l[i] != r[i]) return l[i] < r[i];
         return left < right;
     }
-    internal static unsafe void jfq(std.al* _Left, std.al* _Right)
+    internal static unsafe void StringSwap(std.basic_string* _Left, std.basic_string* _Right)
     {
-        std.al copy;
+        std.basic_string copy;
         Buffer.MemoryCopy(_Left, &copy, 28, 28);
         Buffer.MemoryCopy(_Right, _Left, 28, 28);
         Buffer.MemoryCopy(&copy, _Right, 28, 28);
     }
 
     // Streams: the format flags of an ios_base are at 16; output goes to the console.
-    internal static unsafe int jfm(std.ios_base* _Iosbase, int flags, int mask)
+    internal static unsafe int SetFlags(std.ios_base* _Iosbase, int flags, int mask)
     {
         int old = *(int*)((byte*)_Iosbase + 16);
         *(int*)((byte*)_Iosbase + 16) = old & ~mask | flags & mask;
         return old;
     }
-    internal static unsafe std.ax* hql(std.ax* _Ostr, sbyte _Ch)
+    internal static unsafe std.basic_ostream* Write(std.basic_ostream* _Ostr, sbyte _Ch)
     {
         Console.Write((char)(byte)_Ch);
         return _Ostr;
     }
-    internal static unsafe std.ax* hql(std.ax* _Ostr, sbyte* _Val)
+    internal static unsafe std.basic_ostream* Write(std.basic_ostream* _Ostr, sbyte* _Val)
     {
         Console.Write(new string(_Val));
         return _Ostr;
@@ -141,20 +141,20 @@ internal partial class Module1
     // The ip tree: head node at 24, size at 28; root, leftmost and rightmost are the head's
     // parent, left and right links.
     internal static unsafe std.ip._Node* TreeHead(std.hz* tree) => *(std.ip._Node**)((nint)tree + 24);
-    internal static unsafe std.ip._Node** hdl(std.hz* tree) => GetParent(TreeHead(tree));
-    internal static unsafe std.ip._Node** hdh(std.hz* tree) => GetLeft(TreeHead(tree));
-    internal static unsafe std.ip._Node** hdk(std.hz* tree) => GetRight(TreeHead(tree));
-    internal static unsafe std.ip._Node* hdj(std.ip._Node* _Pnode)
+    internal static unsafe std.ip._Node** Root(std.hz* tree) => GetParent(TreeHead(tree));
+    internal static unsafe std.ip._Node** LeftMost(std.hz* tree) => GetLeft(TreeHead(tree));
+    internal static unsafe std.ip._Node** RightMost(std.hz* tree) => GetRight(TreeHead(tree));
+    internal static unsafe std.ip._Node* Min(std.ip._Node* _Pnode)
     {
         while (*GetIsNil(*GetLeft(_Pnode)) == 0) _Pnode = *GetLeft(_Pnode);
         return _Pnode;
     }
-    internal static unsafe std.ip._Node* hdi(std.ip._Node* _Pnode)
+    internal static unsafe std.ip._Node* Max(std.ip._Node* _Pnode)
     {
         while (*GetIsNil(*GetRight(_Pnode)) == 0) _Pnode = *GetRight(_Pnode);
         return _Pnode;
     }
-    internal static unsafe std.ip._Node* hdm(std.hz* tree)
+    internal static unsafe std.ip._Node* BuyHeadNode(std.hz* tree)
     {
         std.ip._Node* head = (std.ip._Node*)@new((uint)sizeof(std.ip._Node));
         *GetLeft(head) = *GetParent(head) = *GetRight(head) = head;
@@ -162,15 +162,15 @@ internal partial class Module1
         *GetIsNil(head) = 0;
         return head;
     }
-    internal static unsafe std.ip._Node* hcm(std.hz* tree, std.ip._Node* _Rootnode, std.ip._Node* _Wherenode)
+    internal static unsafe std.ip._Node* CopySubtree(std.hz* tree, std.ip._Node* _Rootnode, std.ip._Node* _Wherenode)
     {
         if (*GetIsNil(_Rootnode) != 0) return TreeHead(tree);
         std.ip._Node* copy = (std.ip._Node*)@new((uint)sizeof(std.ip._Node));
         *copy = *_Rootnode;
-        ijw((std.al*)GetValue(copy), (std.al*)GetValue(_Rootnode));
+        StringCopyConstruct((std.basic_string*)GetValue(copy), (std.basic_string*)GetValue(_Rootnode));
         *GetParent(copy) = _Wherenode;
-        *GetLeft(copy) = hcm(tree, *GetLeft(_Rootnode), copy);
-        *GetRight(copy) = hcm(tree, *GetRight(_Rootnode), copy);
+        *GetLeft(copy) = CopySubtree(tree, *GetLeft(_Rootnode), copy);
+        *GetRight(copy) = CopySubtree(tree, *GetRight(_Rootnode), copy);
         return copy;
     }
     static unsafe void EraseTree(std.ip._Node* _Rootnode)
@@ -179,26 +179,26 @@ internal partial class Module1
         {
             EraseTree(*GetRight(_Rootnode));
             std.ip._Node* left = *GetLeft(_Rootnode);
-            jds((std.al*)GetValue(_Rootnode));
+            StringDestructor((std.basic_string*)GetValue(_Rootnode));
             delete(_Rootnode);
             _Rootnode = left;
         }
     }
-    internal static unsafe void hby(std.hz* target, std.hz* source)
+    internal static unsafe void AssignTree(std.hz* target, std.hz* source)
     {
         if (target == source) return;
-        EraseTree(*hdl(target));
-        *hdl(target) = TreeHead(target);
+        EraseTree(*Root(target));
+        *Root(target) = TreeHead(target);
         CopyTree(target, source);
     }
-    internal static unsafe void hbz(std.hz* tree)
+    internal static unsafe void DestroyTree(std.hz* tree)
     {
-        EraseTree(*hdl(tree));
+        EraseTree(*Root(tree));
         delete(TreeHead(tree));
     }
-    internal static unsafe std.ip._Node* hdg(std.hz* tree, std.al* _Keyval)
+    internal static unsafe std.ip._Node* LowerBoundNode(std.hz* tree, std.basic_string* _Keyval)
     {
-        std.ip._Node* node = *hdl(tree), result = TreeHead(tree);
+        std.ip._Node* node = *Root(tree), result = TreeHead(tree);
         while (*GetIsNil(node) == 0)
         {
             if (CompareKeys(null, GetNodeKey(node), _Keyval)) node = *GetRight(node);
@@ -210,7 +210,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe std.hz.iterator* hdr(std.hz.iterator* iterator, std.ip._Node* _Pnode, std.hz* _Ptree)
+    internal static unsafe std.hz.iterator* ConstructTreeIterator(std.hz.iterator* iterator, std.ip._Node* _Pnode, std.hz* _Ptree)
     {
         ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         *(std.ip._Node**)((nint)iterator + 4) = _Pnode;
@@ -218,75 +218,75 @@ internal partial class Module1
         AdoptContainer((std._Iterator_base_aux*)iterator, (std._Container_base_aux*)_Ptree);
         return iterator;
     }
-    internal static unsafe std.ic* hdt(std.hz.const_iterator* iterator)
+    internal static unsafe std.ic* Dereference(std.hz.const_iterator* iterator)
     {
         if (!HasContainer((std._Iterator_base_aux*)iterator) || *GetIsNil(GetNodePointer(iterator)) != 0) _invalid_parameter_noinfo();
         return GetValue(GetNodePointer(iterator));
     }
-    internal static unsafe std.al* hdo(std.ic* value) => (std.al*)value;
-    internal static unsafe void hcq(std.ir* value) => DestroyContainerBase((std._Container_base_aux*)value);
+    internal static unsafe std.basic_string* GetKey(std.ic* value) => (std.basic_string*)value;
+    internal static unsafe void DestroyIr(std.ir* value) => DestroyContainerBase((std._Container_base_aux*)value);
 
-    // The kf tree: the same shape with kn nodes (links from hps, hpt and hou, nil flag from hot).
-    internal static unsafe sbyte* hot(std.kn._Node* _Pnode) => (sbyte*)((nint)_Pnode + 58);
-    internal static unsafe std.kn._Node** hou(std.kn._Node* _Pnode) => (std.kn._Node**)((nint)_Pnode + 8);
-    internal static unsafe std.kn._Node* hqp(uint _Count, int unused) => (std.kn._Node*)@new(_Count * (uint)sizeof(std.kn._Node));
+    // The kf tree: the same shape with kn nodes (left, parent and right links, and a nil flag).
+    internal static unsafe sbyte* GetIsNil(std.kn._Node* _Pnode) => (sbyte*)((nint)_Pnode + 58);
+    internal static unsafe std.kn._Node** GetRight(std.kn._Node* _Pnode) => (std.kn._Node**)((nint)_Pnode + 8);
+    internal static unsafe std.kn._Node* AllocateNodes(uint _Count, int unused) => (std.kn._Node*)@new(_Count * (uint)sizeof(std.kn._Node));
     internal static unsafe void ConstructTree(std.kf* list)
     {
-        std.kn._Node* head = hqp(1, 0);
-        *hps(head) = *hpt(head) = *hou(head) = head;
-        *hot(head) = 1;
+        std.kn._Node* head = AllocateNodes(1, 0);
+        *GetLeft(head) = *GetParent(head) = *GetRight(head) = head;
+        *GetIsNil(head) = 1;
         *(std.kn._Node**)((nint)list + 24) = head;
         *(int*)((nint)list + 28) = 0;
     }
     static unsafe std.kn._Node* CopyNodes(std.kn._Node* node, std.kn._Node* parent, std.kn._Node* head)
     {
-        if (*hot(node) != 0) return head;
-        std.kn._Node* copy = hqp(1, 0);
+        if (*GetIsNil(node) != 0) return head;
+        std.kn._Node* copy = AllocateNodes(1, 0);
         *copy = *node;
-        *hpt(copy) = parent;
-        *hps(copy) = CopyNodes(*hps(node), copy, head);
-        *hou(copy) = CopyNodes(*hou(node), copy, head);
+        *GetParent(copy) = parent;
+        *GetLeft(copy) = CopyNodes(*GetLeft(node), copy, head);
+        *GetRight(copy) = CopyNodes(*GetRight(node), copy, head);
         return copy;
     }
     static unsafe void EraseNodes(std.kn._Node* node)
     {
-        while (*hot(node) == 0)
+        while (*GetIsNil(node) == 0)
         {
-            EraseNodes(*hou(node));
-            std.kn._Node* left = *hps(node);
+            EraseNodes(*GetRight(node));
+            std.kn._Node* left = *GetLeft(node);
             delete(node);
             node = left;
         }
     }
-    internal static unsafe void ibw(std.kf* target, std.kf* source)
+    internal static unsafe void AssignTree(std.kf* target, std.kf* source)
     {
         if (target == source) return;
         std.kn._Node* head = *(std.kn._Node**)((nint)target + 24);
-        EraseNodes(*hpx(target));
-        *hpx(target) = CopyNodes(*hpx(source), head, head);
-        *hpv(target) = *hot(*hpx(target)) != 0 ? head : hqg(*hpx(target));
-        *hou(head) = *hot(*hpx(target)) != 0 ? head : hqf(*hpx(target));
+        EraseNodes(*Root(target));
+        *Root(target) = CopyNodes(*Root(source), head, head);
+        *LeftMost(target) = *GetIsNil(*Root(target)) != 0 ? head : Min(*Root(target));
+        *GetRight(head) = *GetIsNil(*Root(target)) != 0 ? head : Max(*Root(target));
         *(int*)((nint)target + 28) = *(int*)((nint)source + 28);
     }
-    internal static unsafe void ibx(std.kf* list)
+    internal static unsafe void DestroyTree(std.kf* list)
     {
-        EraseNodes(*hpx(list));
+        EraseNodes(*Root(list));
         delete(*(std.kn._Node**)((nint)list + 24));
     }
 
     // Vectors: begin at 12, end at 16, capacity end at 20, 4 bytes an element.
-    internal static unsafe uint ids(std.mf* vector) => 1073741823U;
-    internal static unsafe EnhSim** idy(std.mi* allocator, uint _Count) => (EnhSim**)@new(_Count * (uint)sizeof(EnhSim*));
-    internal static void idv() => throw new InvalidOperationException("vector<T> too long");
-    internal static unsafe void iba(std.mf* vector, uint _Newsize, nint _Val)
+    internal static unsafe uint MaxSize(std.mf* vector) => 1073741823U;
+    internal static unsafe EnhSim** Allocate(std.mi* allocator, uint _Count) => (EnhSim**)@new(_Count * (uint)sizeof(EnhSim*));
+    internal static void ThrowLengthError() => throw new InvalidOperationException("vector<T> too long");
+    internal static unsafe void Resize(std.mf* vector, uint _Newsize, nint _Val)
     {
-        uint size = ibb(vector);
+        uint size = Size(vector);
         if (size < _Newsize)
         {
             if ((*(nint*)((nint)vector + 20) - *(nint*)((nint)vector + 12)) / 4 < _Newsize)
             {
                 EnhSim** old = *(EnhSim***)((nint)vector + 12);
-                EnhSim** grown = idy((std.mi*)((nint)vector + 8), _Newsize);
+                EnhSim** grown = Allocate((std.mi*)((nint)vector + 8), _Newsize);
                 MoveEnhSimMemmove(old, (EnhSim**)((byte*)old + size * 4), grown, null, default, default);
                 delete(old);
                 *(nint*)((nint)vector + 12) = (nint)grown;
@@ -296,34 +296,34 @@ internal partial class Module1
         }
         *(nint*)((nint)vector + 16) = *(nint*)((nint)vector + 12) + (int)_Newsize * 4;
     }
-    internal static unsafe void ien(std.mu* iterator, SetBonus** _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe void ConstructVectorIterator(std.mu* iterator, SetBonus** _Ptr, std._Container_base_aux* _Pvector)
     {
         ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         AdoptContainer((std._Iterator_base_aux*)iterator, _Pvector);
         *(SetBonus***)((nint)iterator + 4) = _Ptr;
     }
-    internal static unsafe void ieq(std.mv* iterator, EnhSim** _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe void ConstructVectorIterator(std.mv* iterator, EnhSim** _Ptr, std._Container_base_aux* _Pvector)
     {
         ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         AdoptContainer((std._Iterator_base_aux*)iterator, _Pvector);
         *(EnhSim***)((nint)iterator + 4) = _Ptr;
     }
-    internal static unsafe void igo(SetBonus** _First, uint _Count, SetBonus** _Val, std.kj* _Al) => FillSetBonus(_First, _Count, _Val, default);
-    internal static unsafe SetBonus** ike(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* _Al) => MoveSetBonusMemmove(_First, _Last, _Dest, _Al, default, default);
-    internal static unsafe EnhSim** ikf(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* _Al) => MoveEnhSimMemmove(_First, _Last, _Dest, _Al, default, default);
-    internal static unsafe Statistics* ikg(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.mm* _Al)
+    internal static unsafe void UninitializedFill(SetBonus** _First, uint _Count, SetBonus** _Val, std.kj* _Al) => FillSetBonus(_First, _Count, _Val, default);
+    internal static unsafe SetBonus** UninitializedMove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* _Al) => MoveSetBonusMemmove(_First, _Last, _Dest, _Al, default, default);
+    internal static unsafe EnhSim** UninitializedMove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* _Al) => MoveEnhSimMemmove(_First, _Last, _Dest, _Al, default, default);
+    internal static unsafe Statistics* UninitializedMove(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.mm* _Al)
     {
         for (; _First != _Last; _First = (Statistics*)((byte*)_First + 1992), _Dest = (Statistics*)((byte*)_Dest + 1992))
             StatisticsAllocatorConstruct(_Al, _Dest, _First);
         return _Dest;
     }
-    internal static unsafe void icj(std.mw* value) => DestroyContainerBase((std._Container_base_aux*)value);
-    internal static unsafe void icr(std.my* value) => DestroyContainerBase((std._Container_base_aux*)value);
-    internal static unsafe void ida(std.na* value) => DestroyContainerBase((std._Container_base_aux*)value);
+    internal static unsafe void DestroyMw(std.mw* value) => DestroyContainerBase((std._Container_base_aux*)value);
+    internal static unsafe void DestroyMy(std.my* value) => DestroyContainerBase((std._Container_base_aux*)value);
+    internal static unsafe void DestroyNa(std.na* value) => DestroyContainerBase((std._Container_base_aux*)value);
 
-    // The boost pool: free list at 0, the list of blocks that imj took at 4, chunk size at 12,
-    // next block's chunk count at 16.
-    internal static unsafe void* imx(void* block, uint sz, uint partition_sz, void* end)
+    // The boost pool: free list at 0, the list of blocks that MallocNeedResize took at 4, chunk
+    // size at 12, next block's chunk count at 16.
+    internal static unsafe void* Segregate(void* block, uint sz, uint partition_sz, void* end)
     {
         byte* last = (byte*)block + (sz - partition_sz) / partition_sz * partition_sz;
         *NextOf(last) = end;
@@ -331,7 +331,7 @@ internal partial class Module1
             *NextOf(chunk - partition_sz) = chunk;
         return block;
     }
-    internal static unsafe void* imj(boost.oc* pool)
+    internal static unsafe void* MallocNeedResize(boost.object_pool* pool)
     {
         uint partition = Math.Max(*(uint*)((byte*)pool + 12), (uint)sizeof(void*));
         uint size = *(uint*)((byte*)pool + 16) * partition;
@@ -339,10 +339,10 @@ internal partial class Module1
         *(void**)block = *(void**)((byte*)pool + 4);
         *(void**)((byte*)pool + 4) = block;
         *(uint*)((byte*)pool + 16) *= 2;
-        AddOrderedBlock((boost.od*)pool, block + sizeof(void*), size, partition);
-        return PoolTypeMalloc((boost.od*)pool);
+        AddOrderedBlock((boost.simple_segregated_storage*)pool, block + sizeof(void*), size, partition);
+        return PoolTypeMalloc((boost.simple_segregated_storage*)pool);
     }
-    internal static unsafe void imk(boost.oc* pool)
+    internal static unsafe void ReleaseBlocks(boost.object_pool* pool)
     {
         for (void* block = *(void**)((byte*)pool + 4); block != null;)
         {

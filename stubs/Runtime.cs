@@ -10,8 +10,8 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct _Container_base_aux { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct _Fac_node { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct _Iterator_base_aux { }
-    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct al { }
-    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct ax { }
+    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct basic_string { }
+    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct basic_ostream { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct bh { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct dz { }
     [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct ia { }
@@ -81,11 +81,11 @@ namespace std
 
 namespace boost
 {
-    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct oc { }
-    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct od { }
+    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct object_pool { }
+    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct simple_segregated_storage { }
     namespace details
     {
-        [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct oe { }
+        [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct PODptr { }
     }
 }
 

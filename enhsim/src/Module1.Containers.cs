@@ -28,18 +28,18 @@ internal partial class Module1
 
 	internal static unsafe std.kg* DoubleAllocatorAssign(std.kg* target, std.kg* source)
 	{
-		ibw((std.kf*)target, (std.kf*)source);
+		AssignTree((std.kf*)target, (std.kf*)source);
 		return target;
 	}
 
-	internal static unsafe void EffectAllocatorConstruct(std.mq* allocator, std.al* _Ptr, std.al* _Val)
+	internal static unsafe void StringAllocatorConstruct(std.mq* allocator, std.basic_string* _Ptr, std.basic_string* _Val)
 	{
-		ijw(_Ptr, _Val);
+		StringCopyConstruct(_Ptr, _Val);
 	}
 
-	internal static unsafe void EffectAllocatorDestroy(std.mq* allocator, std.al* _Ptr)
+	internal static unsafe void StringAllocatorDestroy(std.mq* allocator, std.basic_string* _Ptr)
 	{
-		DestroyEffect(_Ptr);
+		DestroyString(_Ptr);
 	}
 
 	internal static unsafe void StatisticsAllocatorConstruct(std.mm* allocator, Statistics* _Ptr, Statistics* _Val)
@@ -80,7 +80,7 @@ internal partial class Module1
 
 	internal static unsafe SetBonus** MoveSetBonusRange(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		return ike(_First, _Last, _Dest, _Al);
+		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
 
 	internal static unsafe SetBonus** UnwrapSetBonusIterator(SetBonus*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
@@ -108,7 +108,7 @@ internal partial class Module1
 
 	internal static unsafe EnhSim** MoveEnhSimRange(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		return ikf(_First, _Last, _Dest, _Al);
+		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
 
 	internal static unsafe EnhSim** CopyBackwardEnhSim(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
@@ -124,10 +124,10 @@ internal partial class Module1
 
 	internal static unsafe Statistics* MoveStatisticsRange(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.mm* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
-		return ikg(_First, _Last, _Dest, _Al);
+		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
 
-	internal static unsafe std.al* UnwrapEffectIterator(std.al** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe std.basic_string* UnwrapStringIterator(std.basic_string** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
 	{
 		return *_It;
 	}
@@ -136,20 +136,20 @@ internal partial class Module1
 	/// Walks both ranges backward in 28-byte steps and swaps instead of copying, so the old
 	/// destination contents end up in the source slots. Returns the first written slot.
 	/// </summary>
-	internal static unsafe std.al* SwapMoveBackwardEffects(std.al* _First, std.al* _Last, std.al* _Dest, std.forward_iterator_tag __unnamed003, std._Swap_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe std.basic_string* SwapMoveBackwardStrings(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.forward_iterator_tag __unnamed003, std._Swap_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		while (_First != _Last)
 		{
-			_Last = (std.al*)((byte*)_Last - 28);
-			_Dest = (std.al*)((byte*)_Dest - 28);
-			SwapAllEffects(_Dest, _Last);
+			_Last = (std.basic_string*)((byte*)_Last - 28);
+			_Dest = (std.basic_string*)((byte*)_Dest - 28);
+			SwapAllStrings(_Dest, _Last);
 		}
 		return _Dest;
 	}
 
-	internal static unsafe void DestroyEffect(std.al* _Ptr)
+	internal static unsafe void DestroyString(std.basic_string* _Ptr)
 	{
-		EffectDeletingDestructor(_Ptr, 0u);
+		StringDeletingDestructor(_Ptr, 0u);
 	}
 
 	internal static unsafe void DestroyStatistics(Statistics* _Ptr)
@@ -161,9 +161,9 @@ internal partial class Module1
 	/// Runs the destructor body, then frees the memory only when bit 0 of flags is set. The Destroy
 	/// wrappers pass 0, so they end the object's life but leave its storage with the container.
 	/// </summary>
-	internal static unsafe void* EffectDeletingDestructor(std.al* effect, uint flags)
+	internal static unsafe void* StringDeletingDestructor(std.basic_string* effect, uint flags)
 	{
-		jds(effect);
+		StringDestructor(effect);
 		if ((flags & 1u) != 0u)
 		{
 			@delete(effect);
@@ -201,9 +201,9 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe void SwapAllEffects(std.al* _Left, std.al* _Right)
+	internal static unsafe void SwapAllStrings(std.basic_string* _Left, std.basic_string* _Right)
 	{
-		SwapEffects(_Left, _Right);
+		SwapStrings(_Left, _Right);
 	}
 
 	internal static unsafe std.random_access_iterator_tag* EnhSimIteratorCategory(std.random_access_iterator_tag* tag, EnhSim*** iterator)
@@ -247,9 +247,9 @@ internal partial class Module1
 		return end;
 	}
 
-	internal static unsafe void SwapEffects(std.al* _Left, std.al* _Right)
+	internal static unsafe void SwapStrings(std.basic_string* _Left, std.basic_string* _Right)
 	{
-		jfq(_Left, _Right);
+		StringSwap(_Left, _Right);
 	}
 
 	internal static unsafe void FillEnhSim(EnhSim** _First, uint _Count, EnhSim** _Val, std._Range_checked_iterator_tag __unnamed003)
@@ -262,9 +262,9 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe std.ios_base* IosBaseInit(std.ios_base* _Iosbase)
+	internal static unsafe std.ios_base* Fixed(std.ios_base* _Iosbase)
 	{
-		jfm(_Iosbase, 8192, 12288);
+		SetFlags(_Iosbase, 8192, 12288);
 		return _Iosbase;
 	}
 
@@ -284,24 +284,24 @@ internal partial class Module1
 		jfv((std.dz*)((byte*)output + 4));
 	}
 
-	internal static unsafe std.ax* WriteChar(std.ax* _Ostr, sbyte _Ch)
+	internal static unsafe std.basic_ostream* WriteChar(std.basic_ostream* _Ostr, sbyte _Ch)
 	{
-		return hql(_Ostr, _Ch);
+		return Write(_Ostr, _Ch);
 	}
 
-	internal static unsafe std.ax* WriteUnsignedChar(std.ax* _Ostr, byte _Ch)
+	internal static unsafe std.basic_ostream* WriteUnsignedChar(std.basic_ostream* _Ostr, byte _Ch)
 	{
-		return hql(_Ostr, (sbyte)_Ch);
+		return Write(_Ostr, (sbyte)_Ch);
 	}
 
-	internal static unsafe std.ax* WriteString(std.ax* _Ostr, sbyte* _Val)
+	internal static unsafe std.basic_ostream* WriteString(std.basic_ostream* _Ostr, sbyte* _Val)
 	{
-		return hql(_Ostr, _Val);
+		return Write(_Ostr, _Val);
 	}
 
-	internal static unsafe std.ax* WriteUnsignedString(std.ax* _Ostr, byte* _Val)
+	internal static unsafe std.basic_ostream* WriteUnsignedString(std.basic_ostream* _Ostr, byte* _Val)
 	{
-		return hql(_Ostr, (sbyte*)_Val);
+		return Write(_Ostr, (sbyte*)_Val);
 	}
 
 	/// <summary>
@@ -326,7 +326,7 @@ internal partial class Module1
 
 	internal static unsafe void LinkedEventQueueDestroy(LinkedEventQueue* queue)
 	{
-		ObjectPoolDestroy((boost.oc*)queue);
+		ObjectPoolDestroy((boost.object_pool*)queue);
 	}
 
 	/// <summary>
@@ -346,33 +346,33 @@ internal partial class Module1
 
 	internal static unsafe void DestroyEvent(LinkedEventQueue* queue, Event* p)
 	{
-		ObjectPoolFree((boost.oc*)queue, p);
+		ObjectPoolFree((boost.object_pool*)queue, p);
 	}
 
 	/// <summary>
 	/// Free-list head at 0, block information (null, size 0) at 4, requested size at 12, and the
 	/// next-allocation size stored both at 16 and at 20.
 	/// </summary>
-	internal static unsafe boost.oc* ObjectPoolConstruct(boost.oc* pool, uint nrequested_size, uint nnext_size)
+	internal static unsafe boost.object_pool* ObjectPoolConstruct(boost.object_pool* pool, uint nrequested_size, uint nnext_size)
 	{
-		PoolTypeConstruct((boost.od*)pool);
-		InformationConstruct((boost.details.oe*)((byte*)pool + 4), null, 0u);
+		PoolTypeConstruct((boost.simple_segregated_storage*)pool);
+		InformationConstruct((boost.details.PODptr*)((byte*)pool + 4), null, 0u);
 		*(int*)((byte*)pool + 12) = (int)nrequested_size;
 		*(int*)((byte*)pool + 16) = (int)nnext_size;
 		*(int*)((byte*)pool + 20) = (int)nnext_size;
 		return pool;
 	}
 
-	internal static unsafe void ObjectPoolDestroy(boost.oc* pool)
+	internal static unsafe void ObjectPoolDestroy(boost.object_pool* pool)
 	{
-		imk(pool);
+		ReleaseBlocks(pool);
 	}
 
 	/// <summary>
-	/// Takes a chunk from the free list when it has one; otherwise imj is used to obtain more
-	/// memory.
+	/// Takes a chunk from the free list when it has one; otherwise MallocNeedResize is used to obtain
+	/// more memory.
 	/// </summary>
-	internal static unsafe void* ObjectPoolMalloc(boost.oc* pool)
+	internal static unsafe void* ObjectPoolMalloc(boost.object_pool* pool)
 	{
 		void* chunk;
 		if (!PoolTypeEmpty(PtrToObjectPool(pool)))
@@ -381,28 +381,28 @@ internal partial class Module1
 		}
 		else
 		{
-			chunk = imj(pool);
+			chunk = MallocNeedResize(pool);
 		}
 		return chunk;
 	}
 
-	internal static unsafe void ObjectPoolFree(boost.oc* pool, void* chunk)
+	internal static unsafe void ObjectPoolFree(boost.object_pool* pool, void* chunk)
 	{
 		PoolTypeFree(PtrToObjectPool(pool), chunk);
 	}
 
-	internal static unsafe boost.od* PtrToObjectPool(boost.oc* pool)
+	internal static unsafe boost.simple_segregated_storage* PtrToObjectPool(boost.object_pool* pool)
 	{
-		return (boost.od*)pool;
+		return (boost.simple_segregated_storage*)pool;
 	}
 
-	internal static unsafe boost.od* PoolTypeConstruct(boost.od* poolType)
+	internal static unsafe boost.simple_segregated_storage* PoolTypeConstruct(boost.simple_segregated_storage* poolType)
 	{
 		*(void**)poolType = null;
 		return poolType;
 	}
 
-	internal static unsafe bool PoolTypeEmpty(boost.od* poolType)
+	internal static unsafe bool PoolTypeEmpty(boost.simple_segregated_storage* poolType)
 	{
 		return *(void**)poolType == null;
 	}
@@ -411,7 +411,7 @@ internal partial class Module1
 	/// Pops the head chunk; the caller must have checked PoolTypeEmpty first, since an empty list
 	/// would dereference null.
 	/// </summary>
-	internal static unsafe void* PoolTypeMalloc(boost.od* poolType)
+	internal static unsafe void* PoolTypeMalloc(boost.simple_segregated_storage* poolType)
 	{
 		void* chunk = *(void**)poolType;
 		*(void**)poolType = *NextOf(*(void**)poolType);
@@ -422,13 +422,13 @@ internal partial class Module1
 	/// Pushes the chunk onto the front of the list (LIFO). Its first word is reused as the link, so
 	/// the chunk must be at least pointer-sized.
 	/// </summary>
-	internal static unsafe void PoolTypeFree(boost.od* poolType, void* chunk)
+	internal static unsafe void PoolTypeFree(boost.simple_segregated_storage* poolType, void* chunk)
 	{
 		*NextOf(chunk) = *(void**)poolType;
 		*(void**)poolType = chunk;
 	}
 
-	internal static unsafe boost.details.oe* InformationConstruct(boost.details.oe* information, sbyte* nptr, uint nsize)
+	internal static unsafe boost.details.PODptr* InformationConstruct(boost.details.PODptr* information, sbyte* nptr, uint nsize)
 	{
 		*(sbyte**)information = nptr;
 		*(int*)((byte*)information + 4) = (int)nsize;
@@ -440,8 +440,8 @@ internal partial class Module1
 		return (void**)ptr;
 	}
 
-	internal static unsafe void AddOrderedBlock(boost.od* poolType, void* block, uint nsz, uint npartition_sz)
+	internal static unsafe void AddOrderedBlock(boost.simple_segregated_storage* poolType, void* block, uint nsz, uint npartition_sz)
 	{
-		*(void**)poolType = imx(block, nsz, npartition_sz, *(void**)poolType);
+		*(void**)poolType = Segregate(block, nsz, npartition_sz, *(void**)poolType);
 	}
 }

@@ -3,41 +3,41 @@ using System;
 internal partial class Module1
 {
     /// <summary>
-    /// Moves the iterator to the next node in order via hqd and returns the same iterator, so the
-    /// call can be chained.
+    /// Moves the iterator to the next node in order via StepForward and returns the same iterator,
+    /// so the call can be chained.
     /// </summary>
-    internal static unsafe std.kf.const_iterator* hpn(std.kf.const_iterator* iterator)
+    internal static unsafe std.kf.const_iterator* Increment(std.kf.const_iterator* iterator)
     {
-        hqd(iterator);
+        StepForward(iterator);
         std.kf.const_iterator* result = iterator;
         return result;
     }
 
     /// <summary>
-    /// Moves the iterator to the previous node via hqc and returns the same iterator.
+    /// Moves the iterator to the previous node via StepBack and returns the same iterator.
     /// </summary>
-    internal static unsafe std.kf.const_iterator* hpo(std.kf.const_iterator* iterator)
+    internal static unsafe std.kf.const_iterator* Decrement(std.kf.const_iterator* iterator)
     {
-        hqc(iterator);
+        StepBack(iterator);
         std.kf.const_iterator* result = iterator;
         return result;
     }
 
-    internal static unsafe std.kr* hpp(std.kr* iterator)
+    internal static unsafe std.kr* ConstructKr(std.kr* iterator)
     {
-        hpq((std.ks*)iterator);
+        ConstructKs((std.ks*)iterator);
         return iterator;
     }
 
-    internal static unsafe std.ks* hpq(std.ks* iterator)
+    internal static unsafe std.ks* ConstructKs(std.ks* iterator)
     {
         ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         return iterator;
     }
 
     /// <summary>
-    /// The node's stored value starts 56 bytes into the node. Links are at offset 0 (hps) and
-    /// offset 4 (hpt, the parent link).
+    /// The node's stored value starts 56 bytes into the node. The left link is at offset 0 and the
+    /// parent link at offset 4.
     /// </summary>
     internal static unsafe sbyte* hpr(std.kn._Node* _Pnode)
     {
@@ -45,13 +45,13 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.kn._Node** hps(std.kn._Node* _Pnode)
+    internal static unsafe std.kn._Node** GetLeft(std.kn._Node* _Pnode)
     {
         std.kn._Node** result = (std.kn._Node**)_Pnode;
         return result;
     }
 
-    internal static unsafe std.kn._Node** hpt(std.kn._Node* _Pnode)
+    internal static unsafe std.kn._Node** GetParent(std.kn._Node* _Pnode)
     {
         std.kn._Node** result = (std.kn._Node**)((nint)_Pnode + 4);
         return result;
@@ -61,102 +61,103 @@ internal partial class Module1
     /// Largest element count the list allows, taken from the allocator stored 20 bytes into the
     /// list.
     /// </summary>
-    internal static unsafe uint hpu(std.kf* list)
+    internal static unsafe uint MaxSize(std.kf* list)
     {
-        uint result = hqh((std.kt*)((nint)list + 20));
+        uint result = MaxSize((std.kt*)((nint)list + 20));
         return result;
     }
 
     /// <summary>
     /// The list's head node sits 24 bytes in. This returns the head's offset-0 link.
     /// </summary>
-    internal static unsafe std.kn._Node** hpv(std.kf* list)
+    internal static unsafe std.kn._Node** LeftMost(std.kf* list)
     {
-        std.kn._Node** result = hps(*(std.kn._Node**)((nint)list + 24));
+        std.kn._Node** result = GetLeft(*(std.kn._Node**)((nint)list + 24));
         return result;
     }
 
     /// <summary>
-    /// Rotates _Wherenode with its hou child. The pivot takes _Wherenode's place under the old
-    /// parent, the pivot's hps subtree moves under _Wherenode, and _Wherenode becomes the pivot's
-    /// hps child.
+    /// Rotates _Wherenode with its right child. The pivot takes _Wherenode's place under the old
+    /// parent, the pivot's left subtree moves under _Wherenode, and _Wherenode becomes the pivot's
+    /// left child.
     /// </summary>
-    internal static unsafe void hpw(std.kf* list, std.kn._Node* _Wherenode)
+    internal static unsafe void RotateLeft(std.kf* list, std.kn._Node* _Wherenode)
     {
-        // The pivot must have a real hou child. It is dereferenced without a flag check.
-        std.kn._Node* pivot = *hou(_Wherenode);
-        *hou(_Wherenode) = *hps(pivot);
-        // A nonzero flag from hot marks the head, which has no parent link to fix.
-        if (*hot(*hps(pivot)) == 0)
+        // The pivot must have a real right child. It is dereferenced without a flag check.
+        std.kn._Node* pivot = *GetRight(_Wherenode);
+        *GetRight(_Wherenode) = *GetLeft(pivot);
+        // A nonzero flag from GetIsNil marks the head, which has no parent link to fix.
+        if (*GetIsNil(*GetLeft(pivot)) == 0)
         {
-            *hpt(*hps(pivot)) = _Wherenode;
+            *GetParent(*GetLeft(pivot)) = _Wherenode;
         }
 
-        *hpt(pivot) = *hpt(_Wherenode);
+        *GetParent(pivot) = *GetParent(_Wherenode);
         // The parent slot is rewritten before _Wherenode's own parent link changes below, because
-        // the branch reads *hpt(_Wherenode). When _Wherenode was the root, the root pointer held
-        // in the head's parent link is updated instead.
-        if (_Wherenode == *hpx(list))
+        // the branch reads *GetParent(_Wherenode). When _Wherenode was the root, the root pointer
+        // held in the head's parent link is updated instead.
+        if (_Wherenode == *Root(list))
         {
-            *hpx(list) = pivot;
+            *Root(list) = pivot;
         }
-        else if (_Wherenode == *hps(*hpt(_Wherenode)))
+        else if (_Wherenode == *GetLeft(*GetParent(_Wherenode)))
         {
-            *hps(*hpt(_Wherenode)) = pivot;
+            *GetLeft(*GetParent(_Wherenode)) = pivot;
         }
         else
         {
-            *hou(*hpt(_Wherenode)) = pivot;
+            *GetRight(*GetParent(_Wherenode)) = pivot;
         }
 
-        *hps(pivot) = _Wherenode;
-        *hpt(_Wherenode) = pivot;
+        *GetLeft(pivot) = _Wherenode;
+        *GetParent(_Wherenode) = pivot;
     }
 
     /// <summary>
     /// The root is kept in the head node's parent link.
     /// </summary>
-    internal static unsafe std.kn._Node** hpx(std.kf* list)
+    internal static unsafe std.kn._Node** Root(std.kf* list)
     {
-        std.kn._Node** result = hpt(*(std.kn._Node**)((nint)list + 24));
+        std.kn._Node** result = GetParent(*(std.kn._Node**)((nint)list + 24));
         return result;
     }
 
     /// <summary>
-    /// Mirror of hpw: rotates _Wherenode with its hps child, with hps and hou swapped throughout.
+    /// Mirror of RotateLeft: rotates _Wherenode with its left child, with left and right swapped
+    /// throughout.
     /// </summary>
-    internal static unsafe void hpy(std.kf* list, std.kn._Node* _Wherenode)
+    internal static unsafe void RotateRight(std.kf* list, std.kn._Node* _Wherenode)
     {
-        std.kn._Node* pivot = *hps(_Wherenode);
-        *hps(_Wherenode) = *hou(pivot);
-        if (*hot(*hou(pivot)) == 0)
+        std.kn._Node* pivot = *GetLeft(_Wherenode);
+        *GetLeft(_Wherenode) = *GetRight(pivot);
+        if (*GetIsNil(*GetRight(pivot)) == 0)
         {
-            *hpt(*hou(pivot)) = _Wherenode;
+            *GetParent(*GetRight(pivot)) = _Wherenode;
         }
 
-        *hpt(pivot) = *hpt(_Wherenode);
-        if (_Wherenode == *hpx(list))
+        *GetParent(pivot) = *GetParent(_Wherenode);
+        if (_Wherenode == *Root(list))
         {
-            *hpx(list) = pivot;
+            *Root(list) = pivot;
         }
-        else if (_Wherenode == *hou(*hpt(_Wherenode)))
+        else if (_Wherenode == *GetRight(*GetParent(_Wherenode)))
         {
-            *hou(*hpt(_Wherenode)) = pivot;
+            *GetRight(*GetParent(_Wherenode)) = pivot;
         }
         else
         {
-            *hps(*hpt(_Wherenode)) = pivot;
+            *GetLeft(*GetParent(_Wherenode)) = pivot;
         }
 
-        *hou(pivot) = _Wherenode;
-        *hpt(_Wherenode) = pivot;
+        *GetRight(pivot) = _Wherenode;
+        *GetParent(_Wherenode) = pivot;
     }
 
     /// <summary>
     /// Returns 1073741823 (0xFFFFFFFF / 4), so a count of 4-byte elements still fits a uint byte
     /// size. The result is never zero.
     /// </summary>
-    internal static unsafe uint hqa(std.kj* allocator)
+    internal static unsafe uint MaxSize(std.kj* allocator)
     {
         uint maxCount = 1073741823U;
         uint chosen;
@@ -173,9 +174,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.kf.iterator* hqb(std.kf.iterator* iterator)
+    internal static unsafe std.kf.iterator* Decrement(std.kf.iterator* iterator)
     {
-        hpo((std.kf.const_iterator*)iterator);
+        Decrement((std.kf.const_iterator*)iterator);
         std.kf.iterator* result = iterator;
         return result;
     }
@@ -184,9 +185,9 @@ internal partial class Module1
     /// Binds an iterator to _Pnode within _Plist. The node pointer is kept 4 bytes into the
     /// iterator.
     /// </summary>
-    internal static unsafe std.kf.const_iterator* hpl(std.kf.const_iterator* iterator, std.kn._Node* _Pnode, std.kf* _Plist)
+    internal static unsafe std.kf.const_iterator* ConstructTreeIterator(std.kf.const_iterator* iterator, std.kn._Node* _Pnode, std.kf* _Plist)
     {
-        hpp((std.kr*)iterator);
+        ConstructKr((std.kr*)iterator);
         *(std.kn._Node**)((nint)iterator + 4) = _Pnode;
         // A null owner is reported before the iterator is tied to it.
         if (_Plist == null)
@@ -201,7 +202,7 @@ internal partial class Module1
     /// <summary>
     /// Steps the iterator back one node.
     /// </summary>
-    internal static unsafe void hqc(std.kf.const_iterator* iterator)
+    internal static unsafe void StepBack(std.kf.const_iterator* iterator)
     {
         // An iterator not attached to a container is reported before any link is followed.
         if (!HasContainer((std._Iterator_base_aux*)iterator))
@@ -209,28 +210,28 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        // From the head, stepping back goes to the node in the head's hou link. If that is the
+        // From the head, stepping back goes to the node in the head's right link. If that is the
         // head too, the list is empty and the step is reported.
-        if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+        if (*GetIsNil(*(std.kn._Node**)((nint)iterator + 4)) != 0)
         {
-            *(std.kn._Node**)((nint)iterator + 4) = *hou(*(std.kn._Node**)((nint)iterator + 4));
-            if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+            *(std.kn._Node**)((nint)iterator + 4) = *GetRight(*(std.kn._Node**)((nint)iterator + 4));
+            if (*GetIsNil(*(std.kn._Node**)((nint)iterator + 4)) != 0)
             {
                 _invalid_parameter_noinfo();
             }
         }
-        else if (*hot(*hps(*(std.kn._Node**)((nint)iterator + 4))) == 0)
+        else if (*GetIsNil(*GetLeft(*(std.kn._Node**)((nint)iterator + 4))) == 0)
         {
-            *(std.kn._Node**)((nint)iterator + 4) = hqf(*hps(*(std.kn._Node**)((nint)iterator + 4)));
+            *(std.kn._Node**)((nint)iterator + 4) = Max(*GetLeft(*(std.kn._Node**)((nint)iterator + 4)));
         }
         else
         {
-            // With no hps subtree, the walk climbs while the node is its parent's hps child. The
-            // first parent reached from a hou side is the predecessor.
+            // With no left subtree, the walk climbs while the node is its parent's left child. The
+            // first parent reached from a right side is the predecessor.
             std.kn._Node* parent;
             while (true) {
-                parent = *hpt(*(std.kn._Node**)((nint)iterator + 4));
-                if (*hot(parent) != 0 || *(std.kn._Node**)((nint)iterator + 4) != *hps(parent))
+                parent = *GetParent(*(std.kn._Node**)((nint)iterator + 4));
+                if (*GetIsNil(parent) != 0 || *(std.kn._Node**)((nint)iterator + 4) != *GetLeft(parent))
                 {
                     break;
                 }
@@ -239,7 +240,7 @@ internal partial class Module1
             }
 
             // Ending on a flagged node means there is no earlier element, which is reported.
-            if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+            if (*GetIsNil(*(std.kn._Node**)((nint)iterator + 4)) != 0)
             {
                 _invalid_parameter_noinfo();
             }
@@ -253,7 +254,7 @@ internal partial class Module1
     /// <summary>
     /// Steps the iterator forward one node.
     /// </summary>
-    internal static unsafe void hqd(std.kf.const_iterator* iterator)
+    internal static unsafe void StepForward(std.kf.const_iterator* iterator)
     {
         if (!HasContainer((std._Iterator_base_aux*)iterator))
         {
@@ -261,23 +262,23 @@ internal partial class Module1
         }
 
         // The head cannot be advanced past, so this is reported.
-        if (*hot(*(std.kn._Node**)((nint)iterator + 4)) != 0)
+        if (*GetIsNil(*(std.kn._Node**)((nint)iterator + 4)) != 0)
         {
             _invalid_parameter_noinfo();
         }
-        else if (*hot(*hou(*(std.kn._Node**)((nint)iterator + 4))) == 0)
+        else if (*GetIsNil(*GetRight(*(std.kn._Node**)((nint)iterator + 4))) == 0)
         {
-            *(std.kn._Node**)((nint)iterator + 4) = hqg(*hou(*(std.kn._Node**)((nint)iterator + 4)));
+            *(std.kn._Node**)((nint)iterator + 4) = Min(*GetRight(*(std.kn._Node**)((nint)iterator + 4)));
         }
         else
         {
-            // With no hou subtree, the walk climbs while the node is its parent's hou child. Past
-            // the last element, the parent reached is the head, which then serves as the end
+            // With no right subtree, the walk climbs while the node is its parent's right child.
+            // Past the last element, the parent reached is the head, which then serves as the end
             // position.
             std.kn._Node* parent;
             while (true) {
-                parent = *hpt(*(std.kn._Node**)((nint)iterator + 4));
-                if (*hot(parent) != 0 || *(std.kn._Node**)((nint)iterator + 4) != *hou(parent))
+                parent = *GetParent(*(std.kn._Node**)((nint)iterator + 4));
+                if (*GetIsNil(parent) != 0 || *(std.kn._Node**)((nint)iterator + 4) != *GetRight(parent))
                 {
                     break;
                 }
@@ -290,13 +291,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Follows hou links until the next one is flagged, giving the last node of that subtree.
+    /// Follows right links until the next one is flagged, giving the last node of that subtree.
     /// </summary>
-    internal static unsafe std.kn._Node* hqf(std.kn._Node* _Pnode)
+    internal static unsafe std.kn._Node* Max(std.kn._Node* _Pnode)
     {
-        while (*hot(*hou(_Pnode)) == 0)
+        while (*GetIsNil(*GetRight(_Pnode)) == 0)
         {
-            _Pnode = *hou(_Pnode);
+            _Pnode = *GetRight(_Pnode);
         }
 
         std.kn._Node* result = _Pnode;
@@ -304,13 +305,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Follows hps links until the next one is flagged, giving the first node of that subtree.
+    /// Follows left links until the next one is flagged, giving the first node of that subtree.
     /// </summary>
-    internal static unsafe std.kn._Node* hqg(std.kn._Node* _Pnode)
+    internal static unsafe std.kn._Node* Min(std.kn._Node* _Pnode)
     {
-        while (*hot(*hps(_Pnode)) == 0)
+        while (*GetIsNil(*GetLeft(_Pnode)) == 0)
         {
-            _Pnode = *hps(_Pnode);
+            _Pnode = *GetLeft(_Pnode);
         }
 
         std.kn._Node* result = _Pnode;
@@ -321,7 +322,7 @@ internal partial class Module1
     /// Returns 107374182 (0xFFFFFFFF / 40). For example, 107374182 * 40 = 4294967280, which fits in
     /// a uint.
     /// </summary>
-    internal static unsafe uint hqh(std.kt* allocator)
+    internal static unsafe uint MaxSize(std.kt* allocator)
     {
         uint maxCount = 107374182U;
         uint chosen;
@@ -338,35 +339,35 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void hqi(std.la* allocator, std.kn._Node* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.la* allocator, std.kn._Node* _Ptr, uint unused)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.kn._Node* hqj(std.la* allocator, uint _Count)
+    internal static unsafe std.kn._Node* Allocate(std.la* allocator, uint _Count)
     {
-        std.kn._Node* result = hqp(_Count, 0);
+        std.kn._Node* result = AllocateNodes(_Count, 0);
         return result;
     }
 
-    internal static unsafe std.it* hqn(std.it* target, std.kj* allocator)
+    internal static unsafe std.it* ConstructIt(std.it* target, std.kj* allocator)
     {
         return target;
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag hqq(SetBonus*** first, SetBonus*** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(SetBonus*** first, SetBonus*** last)
     {
         std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
         return tag;
     }
 
-    internal static unsafe void hqm(SetBonus** _First, SetBonus** _Last, std.kj* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyRange(SetBonus** _First, SetBonus** _Last, std.kj* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe std.ios_base* hqr(std.ios_base* _Iosbase)
+    internal static unsafe std.ios_base* Left(std.ios_base* _Iosbase)
     {
-        jfm(_Iosbase, 64, 448);
+        SetFlags(_Iosbase, 64, 448);
         std.ios_base* result = _Iosbase;
         return result;
     }
@@ -769,19 +770,19 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe enh.setprecision* hya(enh.setprecision* manipulator, int i)
+    internal static unsafe enh.setprecision* ConstructSetprecision(enh.setprecision* manipulator, int i)
     {
         *(int*)manipulator = i;
         return manipulator;
     }
 
-    internal static unsafe enh.setw* hyb(enh.setw* manipulator, int i)
+    internal static unsafe enh.setw* ConstructSetw(enh.setw* manipulator, int i)
     {
         *(int*)manipulator = i;
         return manipulator;
     }
 
-    internal static unsafe enh.@fixed* hyc(enh.@fixed* manipulator)
+    internal static unsafe enh.@fixed* ConstructFixed(enh.@fixed* manipulator)
     {
         return manipulator;
     }
@@ -1017,18 +1018,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AllocateCastables(EnhSimConfig* config, int* count)
     {
-        for (uint i = 0U; i < ibb((std.mf*)((nint)config + 64)); i = i + 1U)
+        for (uint i = 0U; i < Size((std.mf*)((nint)config + 64)); i = i + 1U)
         {
-            AllocateCastables(*ibc((std.mf*)((nint)config + 64), i), count);
+            AllocateCastables(*At((std.mf*)((nint)config + 64), i), count);
         }
     }
 
     /// <summary>
-    /// Reads the first Statistics entry. An empty vector is reported by ibi.
+    /// Reads the first Statistics entry. An empty vector is reported by At.
     /// </summary>
     internal static unsafe double GetDps(EnhSimConfig* config)
     {
-        double result = GetDps(ibi((std.mg*)((nint)config + 88), 0U));
+        double result = GetDps(At((std.mg*)((nint)config + 88), 0U));
         return result;
     }
 
@@ -1055,15 +1056,15 @@ internal partial class Module1
         *(int*)((nint)config + 148) = *(int*)((nint)config + 148) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)critPerAgility);
     }
 
-    internal static unsafe void iba(std.mf* vector, uint _Newsize)
+    internal static unsafe void Resize(std.mf* vector, uint _Newsize)
     {
-        iba(vector, _Newsize, 0);
+        Resize(vector, _Newsize, 0);
     }
 
     /// <summary>
     /// Element count for 4-byte pointers. For example, begin 0x1000 and end 0x1010 give 16 / 4 = 4.
     /// </summary>
-    internal static unsafe uint ibb(std.mf* vector)
+    internal static unsafe uint Size(std.mf* vector)
     {
         uint result = (uint)(*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12) >> 2);
         return result;
@@ -1072,9 +1073,9 @@ internal partial class Module1
     /// <summary>
     /// An index at or past the size is reported before the address is formed.
     /// </summary>
-    internal static unsafe EnhSim** ibc(std.mf* vector, uint _Pos)
+    internal static unsafe EnhSim** At(std.mf* vector, uint _Pos)
     {
-        if (_Pos >= ibb(vector))
+        if (_Pos >= Size(vector))
         {
             _invalid_parameter_noinfo();
         }
@@ -1086,15 +1087,15 @@ internal partial class Module1
     /// <summary>
     /// Each Statistics element is 1992 bytes, so the byte span is divided by that.
     /// </summary>
-    internal static unsafe uint ibh(std.mg* vector)
+    internal static unsafe uint Size(std.mg* vector)
     {
         uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 1992);
         return result;
     }
 
-    internal static unsafe Statistics* ibi(std.mg* vector, uint _Pos)
+    internal static unsafe Statistics* At(std.mg* vector, uint _Pos)
     {
-        if (_Pos >= ibh(vector))
+        if (_Pos >= Size(vector))
         {
             _invalid_parameter_noinfo();
         }
@@ -1106,62 +1107,62 @@ internal partial class Module1
     /// <summary>
     /// Each element here is 28 bytes.
     /// </summary>
-    internal static unsafe uint ibm(std.mh* vector)
+    internal static unsafe uint Size(std.mh* vector)
     {
         uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 28);
         return result;
     }
 
-    internal static unsafe std.al* ibn(std.mh* vector, uint _Pos)
+    internal static unsafe std.basic_string* At(std.mh* vector, uint _Pos)
     {
-        if (_Pos >= ibm(vector))
+        if (_Pos >= Size(vector))
         {
             _invalid_parameter_noinfo();
         }
 
-        std.al* element = (std.al*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 28U));
+        std.basic_string* element = (std.basic_string*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 28U));
         return element;
     }
 
-    internal static unsafe void ibp(std.ml* container)
+    internal static unsafe void DestroyMl(std.ml* container)
     {
-        icj((std.mw*)container);
+        DestroyMw((std.mw*)container);
     }
 
-    internal static unsafe void ibq(std.mp* container)
+    internal static unsafe void DestroyMp(std.mp* container)
     {
-        icr((std.my*)container);
+        DestroyMy((std.my*)container);
     }
 
     internal static unsafe void StatisticsDestructor(Statistics* stats)
     {
-        ibt((std.kg*)((nint)stats + 944));
+        DestroyKg((std.kg*)((nint)stats + 944));
     }
 
-    internal static unsafe void ibs(std.mt* container)
+    internal static unsafe void DestroyMt(std.mt* container)
     {
-        ida((std.na*)container);
+        DestroyNa((std.na*)container);
     }
 
-    internal static unsafe void ibt(std.kg* list)
+    internal static unsafe void DestroyKg(std.kg* list)
     {
-        ibx((std.kf*)list);
+        DestroyTree((std.kf*)list);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.kg* ibv(std.kg* target, std.kg* source)
+    internal static unsafe std.kg* Assign(std.kg* target, std.kg* source)
     {
-        ibw((std.kf*)target, (std.kf*)source);
+        AssignTree((std.kf*)target, (std.kf*)source);
         return target;
     }
 
-    internal static unsafe std.mq* iby(std.mq* iterator)
+    internal static unsafe std.mq* ConstructMq(std.mq* iterator)
     {
         return iterator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.mq* iby(std.mq* iterator, std.mq* other)
+    internal static unsafe std.mq* Assign(std.mq* iterator, std.mq* other)
     {
         return iterator;
     }
@@ -1170,7 +1171,7 @@ internal partial class Module1
     /// A null begin pointer means no storage, so capacity is 0. Otherwise capacity is (capacity end
     /// - begin) / 4 pointers.
     /// </summary>
-    internal static unsafe uint ibz(std.kh* vector)
+    internal static unsafe uint Capacity(std.kh* vector)
     {
         int capacity;
         if (*(int*)((nint)vector + 12) == 0)
@@ -1186,9 +1187,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.mu* ica(std.kh* vector, std.mu* result)
+    internal static unsafe std.mu* End(std.kh* vector, std.mu* result)
     {
-        ien(result, *(SetBonus***)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructVectorIterator(result, *(SetBonus***)((nint)vector + 16), (std._Container_base_aux*)vector);
         std.mu* iterator = result;
         return iterator;
     }
@@ -1196,33 +1197,33 @@ internal partial class Module1
     /// <summary>
     /// Writes _Count copies of *_Val and returns the slot just past them, 4 bytes per element.
     /// </summary>
-    internal static unsafe SetBonus** icc(std.kh* vector, SetBonus** _Ptr, uint _Count, SetBonus** _Val)
+    internal static unsafe SetBonus** FillUninitialized(std.kh* vector, SetBonus** _Ptr, uint _Count, SetBonus** _Val)
     {
-        igo(_Ptr, _Count, _Val, (std.kj*)((nint)vector + 8));
+        UninitializedFill(_Ptr, _Count, _Val, (std.kj*)((nint)vector + 8));
         SetBonus** end = (SetBonus**)((nint)_Ptr + (int)(_Count * 4U));
         return end;
     }
 
-    internal static unsafe std.mv* icd(std.mf* vector, std.mv* result)
+    internal static unsafe std.mv* Begin(std.mf* vector, std.mv* result)
     {
-        ieq(result, *(EnhSim***)((nint)vector + 12), (std._Container_base_aux*)vector);
+        ConstructVectorIterator(result, *(EnhSim***)((nint)vector + 12), (std._Container_base_aux*)vector);
         std.mv* iterator = result;
         return iterator;
     }
 
-    internal static unsafe std.mv* ice(std.mf* vector, std.mv* result)
+    internal static unsafe std.mv* End(std.mf* vector, std.mv* result)
     {
-        ieq(result, *(EnhSim***)((nint)vector + 16), (std._Container_base_aux*)vector);
+        ConstructVectorIterator(result, *(EnhSim***)((nint)vector + 16), (std._Container_base_aux*)vector);
         std.mv* iterator = result;
         return iterator;
     }
 
     /// <summary>
     /// All three pointers are cleared first, so the vector is left empty on every path. This
-    /// returns true for any nonzero request, including one above the ids limit, where idv runs
-    /// instead of allocating.
+    /// returns true for any nonzero request, including one above the MaxSize limit, where
+    /// ThrowLengthError runs instead of allocating.
     /// </summary>
-    internal static unsafe bool icg(std.mf* vector, uint _Capacity)
+    internal static unsafe bool Allocate(std.mf* vector, uint _Capacity)
     {
         *(int*)((nint)vector + 12) = 0;
         *(int*)((nint)vector + 16) = 0;
@@ -1234,13 +1235,13 @@ internal partial class Module1
         }
         else
         {
-            if (ids(vector) < _Capacity)
+            if (MaxSize(vector) < _Capacity)
             {
-                idv();
+                ThrowLengthError();
             }
             else
             {
-                *(nint*)((nint)vector + 12) = (nint)idy((std.mi*)((nint)vector + 8), _Capacity);
+                *(nint*)((nint)vector + 12) = (nint)Allocate((std.mi*)((nint)vector + 8), _Capacity);
                 *(nint*)((nint)vector + 16) = *(nint*)((nint)vector + 12);
                 *(nint*)((nint)vector + 20) = *(nint*)((nint)vector + 12) + (int)_Capacity * 4;
             }

@@ -349,11 +349,11 @@ internal partial class Module1 {
     internal static unsafe sbyte* LogicErrorWhat(std.logic_error* error) {
         // The message pointer is stored at byte offset 12 of the exception object.
         // RuntimeErrorWhat uses the same offset.
-        sbyte* message = jdt((std.al*)((nint)error + 12));
+        sbyte* message = CStr((std.basic_string*)((nint)error + 12));
         return message;
     }
     internal static unsafe sbyte* RuntimeErrorWhat(std.runtime_error* error) {
-        sbyte* message = jdt((std.al*)((nint)error + 12));
+        sbyte* message = CStr((std.basic_string*)((nint)error + 12));
         return message;
     }
     internal static unsafe void _AtModuleExit_m(delegate*<void> pf) {
@@ -685,11 +685,11 @@ internal partial class Module1 {
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.ib* Assign(std.ib* target, std.ib* source) {
-        hby((std.hz*)target, (std.hz*)source);
+        AssignTree((std.hz*)target, (std.hz*)source);
         return target;
     }
     internal static unsafe void DestroyIb(std.ib* map) {
-        hbz((std.hz*)map);
+        DestroyTree((std.hz*)map);
     }
     internal static unsafe enh.endl* ConstructEndl(enh.endl* manipulator) {
         return manipulator;
@@ -715,19 +715,19 @@ internal partial class Module1 {
         DestroyIq((std.iq*)value);
     }
     internal static unsafe void DestroyIq(std.iq* value) {
-        hcq((std.ir*)value);
+        DestroyIr((std.ir*)value);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool CompareKeys(std.ia* comparer, std.al* _Left, std.al* _Right) {
-        bool less = jep(_Left, _Right);
+    internal static unsafe bool CompareKeys(std.ia* comparer, std.basic_string* _Left, std.basic_string* _Right) {
+        bool less = StringLess(_Left, _Right);
         return less;
     }
-    internal static unsafe std.al* GetNodeKey(std.ip._Node* _Pnode) {
-        std.al* key = hdo(GetValue(_Pnode));
+    internal static unsafe std.basic_string* GetNodeKey(std.ip._Node* _Pnode) {
+        std.basic_string* key = GetKey(GetValue(_Pnode));
         return key;
     }
     internal static unsafe std.hz.iterator* End(std.hz* tree, std.hz.iterator* result) {
-        hdr(result, *(std.ip._Node**)((nint)tree + 24), tree);
+        ConstructTreeIterator(result, *(std.ip._Node**)((nint)tree + 24), tree);
         std.hz.iterator* iterator = result;
         return iterator;
     }
@@ -740,30 +740,30 @@ internal partial class Module1 {
         std.ia* comparer = result;
         return comparer;
     }
-    internal static unsafe std.hz.iterator* LowerBound(std.hz* tree, std.hz.iterator* result, std.al* _Keyval) {
-        hdr(result, hdg(tree, _Keyval), tree);
+    internal static unsafe std.hz.iterator* LowerBound(std.hz* tree, std.hz.iterator* result, std.basic_string* _Keyval) {
+        ConstructTreeIterator(result, LowerBoundNode(tree, _Keyval), tree);
         std.hz.iterator* iterator = result;
         return iterator;
     }
     internal static unsafe void CopyTree(std.hz* tree, std.hz* _Right) {
-        *(std.ip._Node**)hdl(tree) = hcm(tree, *(std.ip._Node**)hdl(_Right), *(std.ip._Node**)((nint)tree + 24));
+        *(std.ip._Node**)Root(tree) = CopySubtree(tree, *(std.ip._Node**)Root(_Right), *(std.ip._Node**)((nint)tree + 24));
         *(int*)((nint)tree + 28) = (int)Size(_Right);
         // When the copied root is the nil sentinel, the tree is empty. The leftmost and rightmost
         // links then point back at the head sentinel.
-        if (*GetIsNil(*(std.ip._Node**)hdl(tree)) == 0) {
-            *(std.ip._Node**)hdh(tree) = hdj(*(std.ip._Node**)hdl(tree));
-            *(std.ip._Node**)hdk(tree) = hdi(*(std.ip._Node**)hdl(tree));
+        if (*GetIsNil(*(std.ip._Node**)Root(tree)) == 0) {
+            *(std.ip._Node**)LeftMost(tree) = Min(*(std.ip._Node**)Root(tree));
+            *(std.ip._Node**)RightMost(tree) = Max(*(std.ip._Node**)Root(tree));
         } else {
-            *(std.ip._Node**)hdh(tree) = *(std.ip._Node**)((nint)tree + 24);
-            *(std.ip._Node**)hdk(tree) = *(std.ip._Node**)((nint)tree + 24);
+            *(std.ip._Node**)LeftMost(tree) = *(std.ip._Node**)((nint)tree + 24);
+            *(std.ip._Node**)RightMost(tree) = *(std.ip._Node**)((nint)tree + 24);
         }
     }
     internal static unsafe void InitializeTree(std.hz* tree) {
-        *(std.ip._Node**)((nint)tree + 24) = hdm(tree);
+        *(std.ip._Node**)((nint)tree + 24) = BuyHeadNode(tree);
         *GetIsNil(*(std.ip._Node**)((nint)tree + 24)) = 1;
-        *(std.ip._Node**)hdl(tree) = *(std.ip._Node**)((nint)tree + 24);
-        *(std.ip._Node**)hdh(tree) = *(std.ip._Node**)((nint)tree + 24);
-        *(std.ip._Node**)hdk(tree) = *(std.ip._Node**)((nint)tree + 24);
+        *(std.ip._Node**)Root(tree) = *(std.ip._Node**)((nint)tree + 24);
+        *(std.ip._Node**)LeftMost(tree) = *(std.ip._Node**)((nint)tree + 24);
+        *(std.ip._Node**)RightMost(tree) = *(std.ip._Node**)((nint)tree + 24);
         *(int*)((nint)tree + 28) = 0;
     }
     internal static unsafe std.ie* ConstructIe(std.ie* allocator) {
@@ -774,7 +774,7 @@ internal partial class Module1 {
         return target;
     }
     internal static unsafe std.ic* Dereference(std.hz.iterator* iterator) {
-        std.ic* value = hdt((std.hz.const_iterator*)iterator);
+        std.ic* value = Dereference((std.hz.const_iterator*)iterator);
         return value;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -825,7 +825,7 @@ internal partial class Module1 {
     internal static unsafe std.hz.iterator* Begin(std.hz* tree, std.hz.iterator* result) {
         // Begin starts from the leftmost node. In an empty tree that is the head sentinel, so it
         // equals End.
-        hdr(result, *(std.ip._Node**)hdh(tree), tree);
+        ConstructTreeIterator(result, *(std.ip._Node**)LeftMost(tree), tree);
         std.hz.iterator* iterator = result;
         return iterator;
     }
