@@ -275,10 +275,10 @@ internal partial class Module1
     }
 
     // Vectors: begin at 12, end at 16, capacity end at 20, 4 bytes an element.
-    internal static unsafe uint MaxSize(std.mf* vector) => 1073741823U;
-    internal static unsafe EnhSim** Allocate(std.mi* allocator, uint _Count) => (EnhSim**)@new(_Count * (uint)sizeof(EnhSim*));
+    internal static unsafe uint MaxSize(std.EnhSimVector* vector) => 1073741823U;
+    internal static unsafe EnhSim** Allocate(std.EnhSimAllocator* allocator, uint _Count) => (EnhSim**)@new(_Count * (uint)sizeof(EnhSim*));
     internal static void ThrowLengthError() => throw new InvalidOperationException("vector<T> too long");
-    internal static unsafe void Resize(std.mf* vector, uint _Newsize, nint _Val)
+    internal static unsafe void Resize(std.EnhSimVector* vector, uint _Newsize, nint _Val)
     {
         uint size = Size(vector);
         if (size < _Newsize)
@@ -286,7 +286,7 @@ internal partial class Module1
             if ((*(nint*)((nint)vector + 20) - *(nint*)((nint)vector + 12)) / 4 < _Newsize)
             {
                 EnhSim** old = *(EnhSim***)((nint)vector + 12);
-                EnhSim** grown = Allocate((std.mi*)((nint)vector + 8), _Newsize);
+                EnhSim** grown = Allocate((std.EnhSimAllocator*)((nint)vector + 8), _Newsize);
                 MoveEnhSimMemmove(old, (EnhSim**)((byte*)old + size * 4), grown, null, default, default);
                 delete(old);
                 *(nint*)((nint)vector + 12) = (nint)grown;
@@ -296,22 +296,22 @@ internal partial class Module1
         }
         *(nint*)((nint)vector + 16) = *(nint*)((nint)vector + 12) + (int)_Newsize * 4;
     }
-    internal static unsafe void ConstructVectorIterator(std.mu* iterator, SetBonus** _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe void ConstructVectorIterator(std.SetBonusVectorIterator* iterator, SetBonus** _Ptr, std._Container_base_aux* _Pvector)
     {
         ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         AdoptContainer((std._Iterator_base_aux*)iterator, _Pvector);
         *(SetBonus***)((nint)iterator + 4) = _Ptr;
     }
-    internal static unsafe void ConstructVectorIterator(std.mv* iterator, EnhSim** _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe void ConstructVectorIterator(std.EnhSimVectorIterator* iterator, EnhSim** _Ptr, std._Container_base_aux* _Pvector)
     {
         ConstructIteratorBase((std._Iterator_base_aux*)iterator);
         AdoptContainer((std._Iterator_base_aux*)iterator, _Pvector);
         *(EnhSim***)((nint)iterator + 4) = _Ptr;
     }
-    internal static unsafe void UninitializedFill(SetBonus** _First, uint _Count, SetBonus** _Val, std.kj* _Al) => FillSetBonus(_First, _Count, _Val, default);
-    internal static unsafe SetBonus** UninitializedMove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* _Al) => MoveSetBonusMemmove(_First, _Last, _Dest, _Al, default, default);
-    internal static unsafe EnhSim** UninitializedMove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* _Al) => MoveEnhSimMemmove(_First, _Last, _Dest, _Al, default, default);
-    internal static unsafe Statistics* UninitializedMove(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.mm* _Al)
+    internal static unsafe void UninitializedFill(SetBonus** _First, uint _Count, SetBonus** _Val, std.SetBonusAllocator* _Al) => FillSetBonus(_First, _Count, _Val, default);
+    internal static unsafe SetBonus** UninitializedMove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* _Al) => MoveSetBonusMemmove(_First, _Last, _Dest, _Al, default, default);
+    internal static unsafe EnhSim** UninitializedMove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* _Al) => MoveEnhSimMemmove(_First, _Last, _Dest, _Al, default, default);
+    internal static unsafe Statistics* UninitializedMove(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.StatisticsAllocator* _Al)
     {
         for (; _First != _Last; _First = (Statistics*)((byte*)_First + 1992), _Dest = (Statistics*)((byte*)_Dest + 1992))
             StatisticsAllocatorConstruct(_Al, _Dest, _First);

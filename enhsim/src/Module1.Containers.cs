@@ -32,22 +32,22 @@ internal partial class Module1
 		return target;
 	}
 
-	internal static unsafe void StringAllocatorConstruct(std.mq* allocator, std.basic_string* _Ptr, std.basic_string* _Val)
+	internal static unsafe void StringAllocatorConstruct(std.StringAllocator* allocator, std.basic_string* _Ptr, std.basic_string* _Val)
 	{
 		StringCopyConstruct(_Ptr, _Val);
 	}
 
-	internal static unsafe void StringAllocatorDestroy(std.mq* allocator, std.basic_string* _Ptr)
+	internal static unsafe void StringAllocatorDestroy(std.StringAllocator* allocator, std.basic_string* _Ptr)
 	{
 		DestroyString(_Ptr);
 	}
 
-	internal static unsafe void StatisticsAllocatorConstruct(std.mm* allocator, Statistics* _Ptr, Statistics* _Val)
+	internal static unsafe void StatisticsAllocatorConstruct(std.StatisticsAllocator* allocator, Statistics* _Ptr, Statistics* _Val)
 	{
 		StatisticsCopyConstruct(_Ptr, _Val);
 	}
 
-	internal static unsafe void StatisticsAllocatorDestroy(std.mm* allocator, Statistics* _Ptr)
+	internal static unsafe void StatisticsAllocatorDestroy(std.StatisticsAllocator* allocator, Statistics* _Ptr)
 	{
 		DestroyStatistics(_Ptr);
 	}
@@ -78,7 +78,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe SetBonus** MoveSetBonusRange(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe SetBonus** MoveSetBonusRange(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
@@ -106,7 +106,7 @@ internal partial class Module1
 		return start;
 	}
 
-	internal static unsafe EnhSim** MoveEnhSimRange(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe EnhSim** MoveEnhSimRange(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
@@ -122,7 +122,7 @@ internal partial class Module1
 		return start;
 	}
 
-	internal static unsafe Statistics* MoveStatisticsRange(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.mm* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe Statistics* MoveStatisticsRange(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.StatisticsAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
@@ -225,7 +225,7 @@ internal partial class Module1
 	/// Same as the backward copy but writes from _Dest forward and returns the end of the written
 	/// range.
 	/// </summary>
-	internal static unsafe SetBonus** MoveSetBonusMemmove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.kj* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe SetBonus** MoveSetBonusMemmove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		SetBonus** end = (SetBonus**)((byte*)_Dest + (int)(count * 4u));
@@ -236,7 +236,7 @@ internal partial class Module1
 		return end;
 	}
 
-	internal static unsafe EnhSim** MoveEnhSimMemmove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.mi* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe EnhSim** MoveEnhSimMemmove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		EnhSim** end = (EnhSim**)((byte*)_Dest + (int)(count * 4u));

@@ -157,7 +157,7 @@ internal partial class Module1
     /// Returns 1073741823 (0xFFFFFFFF / 4), so a count of 4-byte elements still fits a uint byte
     /// size. The result is never zero.
     /// </summary>
-    internal static unsafe uint MaxSize(std.kj* allocator)
+    internal static unsafe uint MaxSize(std.SetBonusAllocator* allocator)
     {
         uint maxCount = 1073741823U;
         uint chosen;
@@ -350,7 +350,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.it* ConstructIt(std.it* target, std.kj* allocator)
+    internal static unsafe std.AuxContAllocator* ConstructAuxContAllocator(std.AuxContAllocator* target, std.SetBonusAllocator* allocator)
     {
         return target;
     }
@@ -361,7 +361,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal static unsafe void DestroyRange(SetBonus** _First, SetBonus** _Last, std.kj* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroyRange(SetBonus** _First, SetBonus** _Last, std.SetBonusAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -1018,9 +1018,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AllocateCastables(EnhSimConfig* config, int* count)
     {
-        for (uint i = 0U; i < Size((std.mf*)((nint)config + 64)); i = i + 1U)
+        for (uint i = 0U; i < Size((std.EnhSimVector*)((nint)config + 64)); i = i + 1U)
         {
-            AllocateCastables(*At((std.mf*)((nint)config + 64), i), count);
+            AllocateCastables(*At((std.EnhSimVector*)((nint)config + 64), i), count);
         }
     }
 
@@ -1029,7 +1029,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double GetDps(EnhSimConfig* config)
     {
-        double result = GetDps(At((std.mg*)((nint)config + 88), 0U));
+        double result = GetDps(At((std.StatisticsVector*)((nint)config + 88), 0U));
         return result;
     }
 
@@ -1056,7 +1056,7 @@ internal partial class Module1
         *(int*)((nint)config + 148) = *(int*)((nint)config + 148) - (int)((double)(float)(*(int*)((nint)config + 208)) * (double)critPerAgility);
     }
 
-    internal static unsafe void Resize(std.mf* vector, uint _Newsize)
+    internal static unsafe void Resize(std.EnhSimVector* vector, uint _Newsize)
     {
         Resize(vector, _Newsize, 0);
     }
@@ -1064,7 +1064,7 @@ internal partial class Module1
     /// <summary>
     /// Element count for 4-byte pointers. For example, begin 0x1000 and end 0x1010 give 16 / 4 = 4.
     /// </summary>
-    internal static unsafe uint Size(std.mf* vector)
+    internal static unsafe uint Size(std.EnhSimVector* vector)
     {
         uint result = (uint)(*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12) >> 2);
         return result;
@@ -1073,7 +1073,7 @@ internal partial class Module1
     /// <summary>
     /// An index at or past the size is reported before the address is formed.
     /// </summary>
-    internal static unsafe EnhSim** At(std.mf* vector, uint _Pos)
+    internal static unsafe EnhSim** At(std.EnhSimVector* vector, uint _Pos)
     {
         if (_Pos >= Size(vector))
         {
@@ -1087,13 +1087,13 @@ internal partial class Module1
     /// <summary>
     /// Each Statistics element is 1992 bytes, so the byte span is divided by that.
     /// </summary>
-    internal static unsafe uint Size(std.mg* vector)
+    internal static unsafe uint Size(std.StatisticsVector* vector)
     {
         uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 1992);
         return result;
     }
 
-    internal static unsafe Statistics* At(std.mg* vector, uint _Pos)
+    internal static unsafe Statistics* At(std.StatisticsVector* vector, uint _Pos)
     {
         if (_Pos >= Size(vector))
         {
@@ -1107,13 +1107,13 @@ internal partial class Module1
     /// <summary>
     /// Each element here is 28 bytes.
     /// </summary>
-    internal static unsafe uint Size(std.mh* vector)
+    internal static unsafe uint Size(std.StringVector* vector)
     {
         uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 28);
         return result;
     }
 
-    internal static unsafe std.basic_string* At(std.mh* vector, uint _Pos)
+    internal static unsafe std.basic_string* At(std.StringVector* vector, uint _Pos)
     {
         if (_Pos >= Size(vector))
         {
@@ -1156,13 +1156,13 @@ internal partial class Module1
         return target;
     }
 
-    internal static unsafe std.mq* ConstructMq(std.mq* iterator)
+    internal static unsafe std.StringAllocator* ConstructStringAllocator(std.StringAllocator* iterator)
     {
         return iterator;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.mq* Assign(std.mq* iterator, std.mq* other)
+    internal static unsafe std.StringAllocator* Assign(std.StringAllocator* iterator, std.StringAllocator* other)
     {
         return iterator;
     }
@@ -1171,7 +1171,7 @@ internal partial class Module1
     /// A null begin pointer means no storage, so capacity is 0. Otherwise capacity is (capacity end
     /// - begin) / 4 pointers.
     /// </summary>
-    internal static unsafe uint Capacity(std.kh* vector)
+    internal static unsafe uint Capacity(std.SetBonusVector* vector)
     {
         int capacity;
         if (*(int*)((nint)vector + 12) == 0)
@@ -1187,34 +1187,34 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.mu* End(std.kh* vector, std.mu* result)
+    internal static unsafe std.SetBonusVectorIterator* End(std.SetBonusVector* vector, std.SetBonusVectorIterator* result)
     {
         ConstructVectorIterator(result, *(SetBonus***)((nint)vector + 16), (std._Container_base_aux*)vector);
-        std.mu* iterator = result;
+        std.SetBonusVectorIterator* iterator = result;
         return iterator;
     }
 
     /// <summary>
     /// Writes _Count copies of *_Val and returns the slot just past them, 4 bytes per element.
     /// </summary>
-    internal static unsafe SetBonus** FillUninitialized(std.kh* vector, SetBonus** _Ptr, uint _Count, SetBonus** _Val)
+    internal static unsafe SetBonus** FillUninitialized(std.SetBonusVector* vector, SetBonus** _Ptr, uint _Count, SetBonus** _Val)
     {
-        UninitializedFill(_Ptr, _Count, _Val, (std.kj*)((nint)vector + 8));
+        UninitializedFill(_Ptr, _Count, _Val, (std.SetBonusAllocator*)((nint)vector + 8));
         SetBonus** end = (SetBonus**)((nint)_Ptr + (int)(_Count * 4U));
         return end;
     }
 
-    internal static unsafe std.mv* Begin(std.mf* vector, std.mv* result)
+    internal static unsafe std.EnhSimVectorIterator* Begin(std.EnhSimVector* vector, std.EnhSimVectorIterator* result)
     {
         ConstructVectorIterator(result, *(EnhSim***)((nint)vector + 12), (std._Container_base_aux*)vector);
-        std.mv* iterator = result;
+        std.EnhSimVectorIterator* iterator = result;
         return iterator;
     }
 
-    internal static unsafe std.mv* End(std.mf* vector, std.mv* result)
+    internal static unsafe std.EnhSimVectorIterator* End(std.EnhSimVector* vector, std.EnhSimVectorIterator* result)
     {
         ConstructVectorIterator(result, *(EnhSim***)((nint)vector + 16), (std._Container_base_aux*)vector);
-        std.mv* iterator = result;
+        std.EnhSimVectorIterator* iterator = result;
         return iterator;
     }
 
@@ -1223,7 +1223,7 @@ internal partial class Module1
     /// returns true for any nonzero request, including one above the MaxSize limit, where
     /// ThrowLengthError runs instead of allocating.
     /// </summary>
-    internal static unsafe bool Allocate(std.mf* vector, uint _Capacity)
+    internal static unsafe bool Allocate(std.EnhSimVector* vector, uint _Capacity)
     {
         *(int*)((nint)vector + 12) = 0;
         *(int*)((nint)vector + 16) = 0;
@@ -1241,7 +1241,7 @@ internal partial class Module1
             }
             else
             {
-                *(nint*)((nint)vector + 12) = (nint)Allocate((std.mi*)((nint)vector + 8), _Capacity);
+                *(nint*)((nint)vector + 12) = (nint)Allocate((std.EnhSimAllocator*)((nint)vector + 8), _Capacity);
                 *(nint*)((nint)vector + 16) = *(nint*)((nint)vector + 12);
                 *(nint*)((nint)vector + 20) = *(nint*)((nint)vector + 12) + (int)_Capacity * 4;
             }

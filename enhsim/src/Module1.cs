@@ -797,7 +797,7 @@ internal partial class Module1 {
         std.ip._Node* node = *(std.ip._Node**)((nint)iterator + 4);
         return node;
     }
-    internal static unsafe void DeallocateAuxCont(std.it* allocator, std._Aux_cont* _Ptr, uint count) {
+    internal static unsafe void DeallocateAuxCont(std.AuxContAllocator* allocator, std._Aux_cont* _Ptr, uint count) {
         delete((void*)_Ptr);
     }
     internal static unsafe sbyte* GetIsNil(std.ip._Node* _Pnode) {
