@@ -9,8 +9,7 @@ internal partial class Module1
     internal static unsafe std.kf.const_iterator* Increment(std.kf.const_iterator* iterator)
     {
         StepForward(iterator);
-        std.kf.const_iterator* result = iterator;
-        return result;
+        return iterator;
     }
 
     /// <summary>
@@ -19,8 +18,7 @@ internal partial class Module1
     internal static unsafe std.kf.const_iterator* Decrement(std.kf.const_iterator* iterator)
     {
         StepBack(iterator);
-        std.kf.const_iterator* result = iterator;
-        return result;
+        return iterator;
     }
 
     internal static unsafe std.kr* ConstructKr(std.kr* iterator)
@@ -41,20 +39,17 @@ internal partial class Module1
     /// </summary>
     internal static unsafe sbyte* hpr(std.kn._Node* _Pnode)
     {
-        sbyte* result = (sbyte*)((nint)_Pnode + 56);
-        return result;
+        return (sbyte*)((nint)_Pnode + 56);
     }
 
     internal static unsafe std.kn._Node** GetLeft(std.kn._Node* _Pnode)
     {
-        std.kn._Node** result = (std.kn._Node**)_Pnode;
-        return result;
+        return (std.kn._Node**)_Pnode;
     }
 
     internal static unsafe std.kn._Node** GetParent(std.kn._Node* _Pnode)
     {
-        std.kn._Node** result = (std.kn._Node**)((nint)_Pnode + 4);
-        return result;
+        return (std.kn._Node**)((nint)_Pnode + 4);
     }
 
     /// <summary>
@@ -63,8 +58,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint MaxSize(std.kf* list)
     {
-        uint result = MaxSize((std.kt*)((nint)list + 20));
-        return result;
+        return MaxSize((std.kt*)((nint)list + 20));
     }
 
     /// <summary>
@@ -72,8 +66,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.kn._Node** LeftMost(std.kf* list)
     {
-        std.kn._Node** result = GetLeft(*(std.kn._Node**)((nint)list + 24));
-        return result;
+        return GetLeft(*(std.kn._Node**)((nint)list + 24));
     }
 
     /// <summary>
@@ -118,8 +111,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.kn._Node** Root(std.kf* list)
     {
-        std.kn._Node** result = GetParent(*(std.kn._Node**)((nint)list + 24));
-        return result;
+        return GetParent(*(std.kn._Node**)((nint)list + 24));
     }
 
     /// <summary>
@@ -159,26 +151,13 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint MaxSize(std.SetBonusAllocator* allocator)
     {
-        uint maxCount = 1073741823U;
-        uint chosen;
-        if (0U < maxCount)
-        {
-            chosen = maxCount;
-        }
-        else
-        {
-            chosen = 1U;
-        }
-
-        uint result = chosen;
-        return result;
+        return 1073741823U;
     }
 
     internal static unsafe std.kf.iterator* Decrement(std.kf.iterator* iterator)
     {
         Decrement((std.kf.const_iterator*)iterator);
-        std.kf.iterator* result = iterator;
-        return result;
+        return iterator;
     }
 
     /// <summary>
@@ -300,8 +279,7 @@ internal partial class Module1
             _Pnode = *GetRight(_Pnode);
         }
 
-        std.kn._Node* result = _Pnode;
-        return result;
+        return _Pnode;
     }
 
     /// <summary>
@@ -314,8 +292,7 @@ internal partial class Module1
             _Pnode = *GetLeft(_Pnode);
         }
 
-        std.kn._Node* result = _Pnode;
-        return result;
+        return _Pnode;
     }
 
     /// <summary>
@@ -324,19 +301,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint MaxSize(std.kt* allocator)
     {
-        uint maxCount = 107374182U;
-        uint chosen;
-        if (0U < maxCount)
-        {
-            chosen = maxCount;
-        }
-        else
-        {
-            chosen = 1U;
-        }
-
-        uint result = chosen;
-        return result;
+        return 107374182U;
     }
 
     internal static unsafe void Deallocate(std.la* allocator, std.kn._Node* _Ptr, uint unused)
@@ -346,8 +311,7 @@ internal partial class Module1
 
     internal static unsafe std.kn._Node* Allocate(std.la* allocator, uint _Count)
     {
-        std.kn._Node* result = AllocateNodes(_Count, 0);
-        return result;
+        return AllocateNodes(_Count, 0);
     }
 
     internal static unsafe std.AuxContAllocator* ConstructAuxContAllocator(std.AuxContAllocator* target, std.SetBonusAllocator* allocator)
@@ -357,8 +321,7 @@ internal partial class Module1
 
     internal static unsafe std._Scalar_ptr_iterator_tag PtrCategory(SetBonus*** first, SetBonus*** last)
     {
-        std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
-        return tag;
+        return default(std._Scalar_ptr_iterator_tag);
     }
 
     internal static unsafe void DestroyRange(SetBonus** _First, SetBonus** _Last, std.SetBonusAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
@@ -368,14 +331,12 @@ internal partial class Module1
     internal static unsafe std.ios_base* Left(std.ios_base* _Iosbase)
     {
         SetFlags(_Iosbase, 64, 448);
-        std.ios_base* result = _Iosbase;
-        return result;
+        return _Iosbase;
     }
 
     internal static unsafe bool hqw(Potion* potion)
     {
-        bool result = false;
-        return result;
+        return false;
     }
 
     internal static unsafe void hrk(Item* item)
@@ -757,8 +718,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe bool HasEpRanges(EnhSimConfig* config)
     {
-        bool result = *(byte*)config != 0;
-        return result;
+        return *(byte*)config != 0;
     }
 
     /// <summary>
@@ -766,8 +726,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe bool hxz(EnhSimConfig* config)
     {
-        bool result = *(byte*)((nint)config + 1) != 0;
-        return result;
+        return *(byte*)((nint)config + 1) != 0;
     }
 
     internal static unsafe enh.setprecision* ConstructSetprecision(enh.setprecision* manipulator, int i)
@@ -807,20 +766,17 @@ internal partial class Module1
 
     internal static float abs(float _X)
     {
-        float result = fabsf(_X);
-        return result;
+        return fabsf(_X);
     }
 
     internal static float ceil(float _X)
     {
-        float result = ceilf(_X);
-        return result;
+        return ceilf(_X);
     }
 
     internal static float fabs(float _X)
     {
-        float result = fabsf(_X);
-        return result;
+        return fabsf(_X);
     }
 
     /// <summary>
@@ -862,18 +818,7 @@ internal partial class Module1
             {
                 *relativeValue = delta * modifier;
                 *value = baseLine + delta * modifier;
-                int m0;
-                if (*value > 0)
-                {
-                    m0 = 1;
-                }
-                else
-                {
-                    m0 = 0;
-                }
-
-                var positive = Convert.ToBoolean(m0);
-                hasValue = positive;
+                hasValue = *value > 0;
             }
         }
 
@@ -906,18 +851,7 @@ internal partial class Module1
             {
                 *relativeValue = (float)((double)delta * (double)modifier);
                 *value = (float)(baseLine + (double)delta * (double)modifier);
-                int m1;
-                if (*value > 0.0)
-                {
-                    m1 = 1;
-                }
-                else
-                {
-                    m1 = 0;
-                }
-
-                var positive = Convert.ToBoolean(m1);
-                hasValue = positive;
+                hasValue = *value > 0.0;
             }
         }
 
@@ -964,8 +898,7 @@ internal partial class Module1
             delete((void*)sim);
         }
 
-        void* result = (void*)sim;
-        return result;
+        return (void*)sim;
     }
 
     /// <summary>
@@ -1029,8 +962,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double GetDps(EnhSimConfig* config)
     {
-        double result = GetDps(At((std.StatisticsVector*)((nint)config + 88), 0U));
-        return result;
+        return GetDps(At((std.StatisticsVector*)((nint)config + 88), 0U));
     }
 
     /// <summary>
@@ -1066,8 +998,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint Size(std.EnhSimVector* vector)
     {
-        uint result = (uint)(*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12) >> 2);
-        return result;
+        return (uint)(*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12) >> 2);
     }
 
     /// <summary>
@@ -1080,8 +1011,7 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        EnhSim** element = (EnhSim**)(*(nint*)((nint)vector + 12) + (int)(_Pos * 4U));
-        return element;
+        return (EnhSim**)(*(nint*)((nint)vector + 12) + (int)(_Pos * 4U));
     }
 
     /// <summary>
@@ -1089,8 +1019,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint Size(std.StatisticsVector* vector)
     {
-        uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 1992);
-        return result;
+        return (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 1992);
     }
 
     internal static unsafe Statistics* At(std.StatisticsVector* vector, uint _Pos)
@@ -1100,8 +1029,7 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        Statistics* element = (Statistics*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 1992U));
-        return element;
+        return (Statistics*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 1992U));
     }
 
     /// <summary>
@@ -1109,8 +1037,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint Size(std.StringVector* vector)
     {
-        uint result = (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 28);
-        return result;
+        return (uint)((*(int*)((nint)vector + 16) - *(int*)((nint)vector + 12)) / 28);
     }
 
     internal static unsafe std.basic_string* At(std.StringVector* vector, uint _Pos)
@@ -1120,8 +1047,7 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        std.basic_string* element = (std.basic_string*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 28U));
-        return element;
+        return (std.basic_string*)(*(nint*)((nint)vector + 12) + (int)(_Pos * 28U));
     }
 
     internal static unsafe void DestroyMl(std.ml* container)
@@ -1183,15 +1109,13 @@ internal partial class Module1
             capacity = *(int*)((nint)vector + 20) - *(int*)((nint)vector + 12) >> 2;
         }
 
-        uint result = (uint)capacity;
-        return result;
+        return (uint)capacity;
     }
 
     internal static unsafe std.SetBonusVectorIterator* End(std.SetBonusVector* vector, std.SetBonusVectorIterator* result)
     {
         ConstructVectorIterator(result, *(SetBonus***)((nint)vector + 16), (std._Container_base_aux*)vector);
-        std.SetBonusVectorIterator* iterator = result;
-        return iterator;
+        return result;
     }
 
     /// <summary>
@@ -1200,22 +1124,19 @@ internal partial class Module1
     internal static unsafe SetBonus** FillUninitialized(std.SetBonusVector* vector, SetBonus** _Ptr, uint _Count, SetBonus** _Val)
     {
         UninitializedFill(_Ptr, _Count, _Val, (std.SetBonusAllocator*)((nint)vector + 8));
-        SetBonus** end = (SetBonus**)((nint)_Ptr + (int)(_Count * 4U));
-        return end;
+        return (SetBonus**)((nint)_Ptr + (int)(_Count * 4U));
     }
 
     internal static unsafe std.EnhSimVectorIterator* Begin(std.EnhSimVector* vector, std.EnhSimVectorIterator* result)
     {
         ConstructVectorIterator(result, *(EnhSim***)((nint)vector + 12), (std._Container_base_aux*)vector);
-        std.EnhSimVectorIterator* iterator = result;
-        return iterator;
+        return result;
     }
 
     internal static unsafe std.EnhSimVectorIterator* End(std.EnhSimVector* vector, std.EnhSimVectorIterator* result)
     {
         ConstructVectorIterator(result, *(EnhSim***)((nint)vector + 16), (std._Container_base_aux*)vector);
-        std.EnhSimVectorIterator* iterator = result;
-        return iterator;
+        return result;
     }
 
     /// <summary>

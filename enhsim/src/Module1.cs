@@ -3,13 +3,7 @@ internal partial class Module1 {
     internal static bool IsInDllMain() {
         // uint.MaxValue is the "not set" marker for the DllMain reason. Any other value, including
         // 0 (detach) and 1 (attach), means we are inside DllMain.
-        int inDllMain;
-        if (__native_dllmain_reason == uint.MaxValue) {
-            inDllMain = 0;
-        } else {
-            inDllMain = 1;
-        }
-        return inDllMain != 0;
+        return __native_dllmain_reason != uint.MaxValue;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsInProcessAttach() {
@@ -23,57 +17,27 @@ internal partial class Module1 {
     internal static bool IsInVcclrit() {
         // uint.MaxValue is the "not set" marker for the vcclrit reason. Any other value means that
         // path is active.
-        int inVcclrit;
-        if (__native_vcclrit_reason == uint.MaxValue) {
-            inVcclrit = 0;
-        } else {
-            inVcclrit = 1;
-        }
-        return inVcclrit != 0;
+        return __native_vcclrit_reason != uint.MaxValue;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode() {
-        int inDllMain;
         if (__native_dllmain_reason == uint.MaxValue) {
-            inDllMain = 0;
-        } else {
-            inDllMain = 1;
-        }
-        if (inDllMain == 0) {
             return true;
         }
-        int inVcclrit;
-        if (__native_vcclrit_reason == uint.MaxValue) {
-            inVcclrit = 0;
-        } else {
-            inVcclrit = 1;
-        }
-        if (inVcclrit != 0) {
+        if (__native_vcclrit_reason != uint.MaxValue) {
             return true;
         }
-        int safe;
-        if (__native_dllmain_reason != 1u && __native_dllmain_reason != 0u) {
-            safe = 1;
-        } else {
-            safe = 0;
-        }
-        return safe != 0;
+        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
     }
     internal static unsafe int KeepAliveCallback(void* cookie) {
-        System.GC.KeepAlive((object)int.MaxValue);
+        System.GC.KeepAlive(int.MaxValue);
         return 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsInitialization() {
-        int needed;
         // && binds tighter than ||, so the startup-state check applies only to the second clause.
         // The first clause alone is enough to require initialization.
-        if (gvl() && !se || gvm() && !sg && __native_startup_state == default(__enative_startup_state)) {
-            needed = 1;
-        } else {
-            needed = 0;
-        }
-        return needed != 0;
+        return gvl() && !se || gvm() && !sg && __native_startup_state == default(__enative_startup_state);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool NeedsUninitialization() {
@@ -216,7 +180,7 @@ internal partial class Module1 {
     internal static unsafe gcroot* SetHandleTarget(gcroot* holder, string t) {
         nint pointer = new System.IntPtr(*(int*)holder);
         System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)pointer;
-        handle.Target = (object)t;
+        handle.Target = t;
         return holder;
     }
     internal static unsafe string GetHandleTarget(gcroot* holder) {
@@ -228,7 +192,7 @@ internal partial class Module1 {
     internal static unsafe System.ValueType GetLockHandle() {
         if (lockHandle != null) {
             nint pointer = new System.IntPtr(lockHandle);
-            return (System.ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
+            return System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer);
         }
         return null;
     }
@@ -240,13 +204,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsLockInitialized() {
-        int initialized;
-        if (GetLockObject() == null) {
-            initialized = 0;
-        } else {
-            initialized = 1;
-        }
-        return initialized != 0;
+        return GetLockObject() != null;
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void AddLockReference() {
@@ -316,9 +274,8 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_m() {
-        bool expected = true;
         int result = 0;
-        if (InitializeLock() == expected) {
+        if (InitializeLock()) {
             // 128 bytes hold 32 function-pointer slots of 4 bytes, hence __exit_list_size_m = 32.
             // Begin and end start equal, so the list is empty. The stored pointer is encoded.
             System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
@@ -331,8 +288,7 @@ internal partial class Module1 {
     }
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe int _initatexit_app_domain() {
-        bool expected = true;
-        if (InitializeLock() == expected) {
+        if (InitializeLock()) {
             System.IntPtr memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             // Same layout as _initatexit_m: 128 bytes for 32 slots, and an empty list while begin
             // equals end.
@@ -349,12 +305,10 @@ internal partial class Module1 {
     internal static unsafe sbyte* LogicErrorWhat(std.logic_error* error) {
         // The message pointer is stored at byte offset 12 of the exception object.
         // RuntimeErrorWhat uses the same offset.
-        sbyte* message = CStr((std.basic_string*)((nint)error + 12));
-        return message;
+        return CStr((std.basic_string*)((nint)error + 12));
     }
     internal static unsafe sbyte* RuntimeErrorWhat(std.runtime_error* error) {
-        sbyte* message = CStr((std.basic_string*)((nint)error + 12));
-        return message;
+        return CStr((std.basic_string*)((nint)error + 12));
     }
     internal static unsafe void _AtModuleExit_m(delegate*<void> pf) {
         // A nonzero result means registration failed, and the process is aborted rather than
@@ -370,9 +324,8 @@ internal partial class Module1 {
     }
     internal static unsafe void _Fac_tidy_m() {
         std._Fac_node* node;
-        int lockId;
+        int lockId = 0;
         bool locked = false;
-        lockId = 0;
         System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
         try {
             System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
@@ -450,8 +403,7 @@ internal partial class Module1 {
     }
     internal static unsafe int random(int* max) {
         // The result is in [0, max). A max of 0 makes the modulo throw DivideByZeroException.
-        int value = (int)(gen_rand32() % (uint)(*max));
-        return value;
+        return (int)(gen_rand32() % (uint)(*max));
     }
     internal static unsafe void HandleProc(Effect* effect, int* proc_id) {
     }
@@ -476,53 +428,34 @@ internal partial class Module1 {
         }
     }
     internal static unsafe int GetAdditionalTargets(AoE* aoe) {
-        int targets = *(int*)((nint)aoe + 8);
-        return targets;
+        return *(int*)((nint)aoe + 8);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsAoE(AoE* aoe) {
-        bool active = *(byte*)((nint)aoe + 64) != 0;
-        return active;
+        return *(byte*)((nint)aoe + 64) != 0;
     }
     internal static unsafe void SetCastClWhenAoe(AoE* aoe, bool* cast_cl_when_aoe) {
         *(byte*)((nint)aoe + 65) = *(byte*)cast_cl_when_aoe;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool GetCastClWhenAoe(AoE* aoe) {
-        bool castCl = *(byte*)((nint)aoe + 65) != 0;
-        return castCl;
+        return *(byte*)((nint)aoe + 65) != 0;
     }
     internal static unsafe float* GetTargetModifier(AoE* aoe, int index) {
         // The index is not range-checked. Floats start at offset 24, so indices 0..4 stay below
         // the percent field at offset 44.
-        float* modifier = (float*)((nint)aoe + 24 + index * 4);
-        return modifier;
+        return (float*)((nint)aoe + 24 + index * 4);
     }
     internal static unsafe int* Max(int* _Left, int* _Right) {
-        int* larger;
         // On a tie, the left pointer is returned. Min does the same.
-        if (*_Left < *_Right) {
-            larger = _Right;
-        } else {
-            larger = _Left;
-        }
-        int* result = larger;
-        return result;
+        return *_Left < *_Right ? _Right : _Left;
     }
     internal static unsafe int* Min(int* _Left, int* _Right) {
-        int* smaller;
-        if (*_Right < *_Left) {
-            smaller = _Right;
-        } else {
-            smaller = _Left;
-        }
-        int* result = smaller;
-        return result;
+        return *_Right < *_Left ? _Right : _Left;
     }
     internal static unsafe void* @new(uint size, void* _Where) {
         // Placement form: no memory is allocated, and the given address is returned as is.
-        void* result = _Where;
-        return result;
+        return _Where;
     }
     internal static unsafe void delete(void* pointer, void* place) {
     }
@@ -531,8 +464,7 @@ internal partial class Module1 {
         return auxCont;
     }
     internal static unsafe std._Container_base_aux* GetContainer(std._Aux_cont* auxCont) {
-        std._Container_base_aux* container = *(std._Container_base_aux**)auxCont;
-        return container;
+        return *(std._Container_base_aux**)auxCont;
     }
     internal static unsafe std._Container_base_aux* ConstructContainerBase(std._Container_base_aux* container) {
         return container;
@@ -548,32 +480,18 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool SameContainer(std._Iterator_base_aux* iterator, std._Iterator_base_aux* _Other) {
-        int same;
-        if (*(int*)iterator == *(int*)_Other) {
-            same = 1;
-        } else {
-            same = 0;
-        }
-        bool result = same != 0;
-        return result;
+        return *(int*)iterator == *(int*)_Other;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool HasContainer(std._Iterator_base_aux* iterator) {
-        int hasContainer;
         // A zero first word means the iterator is not attached to any container.
-        if (*(int*)iterator != 0) {
-            hasContainer = 1;
-        } else {
-            hasContainer = 0;
-        }
-        bool result = hasContainer != 0;
-        return result;
+        return *(int*)iterator != 0;
     }
     internal static unsafe void AddMhDps(EnhSimConfig* config, float* dps) {
-        *(float*)((nint)config + 116) = (float)((double)(*(float*)((nint)config + 116)) + (double)(*dps));
+        *(float*)((nint)config + 116) = *(float*)((nint)config + 116) + *dps;
     }
     internal static unsafe void AddOhDps(EnhSimConfig* config, float* dps) {
-        *(float*)((nint)config + 120) = (float)((double)(*(float*)((nint)config + 120)) + (double)(*dps));
+        *(float*)((nint)config + 120) = *(float*)((nint)config + 120) + *dps;
     }
     internal static unsafe void SetMhSpeed(EnhSimConfig* config, float* speed) {
         *(double*)((nint)config + 128) = *speed;
@@ -595,10 +513,10 @@ internal partial class Module1 {
         *(int*)((nint)config + 156) = *(int*)((nint)config + 156) + (int)(*hit * 100d);
     }
     internal static unsafe void AddMhExpertise(EnhSimConfig* config, float* expertise) {
-        *(float*)((nint)config + 176) = (float)((double)(*(float*)((nint)config + 176)) + (double)(*expertise));
+        *(float*)((nint)config + 176) = *(float*)((nint)config + 176) + *expertise;
     }
     internal static unsafe void AddOhExpertise(EnhSimConfig* config, float* expertise) {
-        *(float*)((nint)config + 180) = (float)((double)(*(float*)((nint)config + 180)) + (double)(*expertise));
+        *(float*)((nint)config + 180) = *(float*)((nint)config + 180) + *expertise;
     }
     internal static unsafe void AddAp(EnhSimConfig* config, int* ap) {
         *(int*)((nint)config + 164) = *(int*)((nint)config + 164) + *ap;
@@ -616,7 +534,7 @@ internal partial class Module1 {
         *(int*)((nint)config + 196) = *(int*)((nint)config + 196) + *mp5;
     }
     internal static unsafe void AddMana(EnhSimConfig* config, float* mana) {
-        *(float*)((nint)config + 200) = (float)((double)(*(float*)((nint)config + 200)) + (double)(*mana));
+        *(float*)((nint)config + 200) = *(float*)((nint)config + 200) + *mana;
     }
     internal static unsafe void AddStr(EnhSimConfig* config, int* str) {
         *(int*)((nint)config + 204) = *(int*)((nint)config + 204) + *str;
@@ -646,10 +564,10 @@ internal partial class Module1 {
         *(int*)((nint)config + 260) = *(int*)((nint)config + 260) + *armor;
     }
     internal static unsafe void AddMhArmor(EnhSimConfig* config, int* armor) {
-        *(float*)((nint)config + 188) = (float)((double)(*(float*)((nint)config + 188)) + (double)(float)(*armor));
+        *(float*)((nint)config + 188) = *(float*)((nint)config + 188) + *armor;
     }
     internal static unsafe void AddOhArmor(EnhSimConfig* config, int* armor) {
-        *(float*)((nint)config + 192) = (float)((double)(*(float*)((nint)config + 192)) + (double)(float)(*armor));
+        *(float*)((nint)config + 192) = *(float*)((nint)config + 192) + *armor;
     }
     internal static unsafe void AddNatureResistance(EnhSimConfig* config, int* nature_resistance) {
         *(int*)((nint)config + 264) = *(int*)((nint)config + 264) + *nature_resistance;
@@ -697,13 +615,11 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsSecondOptionEnabled(ConfigFactory* factory) {
         // Each option is one byte flag: offset 536 is the first, 537 the second.
-        bool enabled = *(byte*)((nint)factory + 537) != 0;
-        return enabled;
+        return *(byte*)((nint)factory + 537) != 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsFirstOptionEnabled(ConfigFactory* factory) {
-        bool enabled = *(byte*)((nint)factory + 536) != 0;
-        return enabled;
+        return *(byte*)((nint)factory + 536) != 0;
     }
     internal static unsafe void DestroyIm(std.im* value) {
         DestroyIo((std.io*)value);
@@ -719,31 +635,25 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool CompareKeys(std.ia* comparer, std.basic_string* _Left, std.basic_string* _Right) {
-        bool less = StringLess(_Left, _Right);
-        return less;
+        return StringLess(_Left, _Right);
     }
     internal static unsafe std.basic_string* GetNodeKey(std.ip._Node* _Pnode) {
-        std.basic_string* key = GetKey(GetValue(_Pnode));
-        return key;
+        return GetKey(GetValue(_Pnode));
     }
     internal static unsafe std.hz.iterator* End(std.hz* tree, std.hz.iterator* result) {
         ConstructTreeIterator(result, *(std.ip._Node**)((nint)tree + 24), tree);
-        std.hz.iterator* iterator = result;
-        return iterator;
+        return result;
     }
     internal static unsafe std.ie* GetAllocator(std.hz* tree, std.ie* result) {
         Assign(result, (std.ie*)((nint)tree + 20));
-        std.ie* allocator = result;
-        return allocator;
+        return result;
     }
     internal static unsafe std.ia* GetKeyComparer(std.hz* tree, std.ia* result) {
-        std.ia* comparer = result;
-        return comparer;
+        return result;
     }
     internal static unsafe std.hz.iterator* LowerBound(std.hz* tree, std.hz.iterator* result, std.basic_string* _Keyval) {
         ConstructTreeIterator(result, LowerBoundNode(tree, _Keyval), tree);
-        std.hz.iterator* iterator = result;
-        return iterator;
+        return result;
     }
     internal static unsafe void CopyTree(std.hz* tree, std.hz* _Right) {
         *(std.ip._Node**)Root(tree) = CopySubtree(tree, *(std.ip._Node**)Root(_Right), *(std.ip._Node**)((nint)tree + 24));
@@ -774,8 +684,7 @@ internal partial class Module1 {
         return target;
     }
     internal static unsafe std.ic* Dereference(std.hz.iterator* iterator) {
-        std.ic* value = Dereference((std.hz.const_iterator*)iterator);
-        return value;
+        return Dereference((std.hz.const_iterator*)iterator);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.hz.const_iterator* iterator, std.hz.const_iterator* _Right) {
@@ -784,18 +693,10 @@ internal partial class Module1 {
         if (!HasContainer((std._Iterator_base_aux*)iterator) || !SameContainer((std._Iterator_base_aux*)iterator, (std._Iterator_base_aux*)_Right)) {
             _invalid_parameter_noinfo();
         }
-        int equal;
-        if (*(int*)((nint)iterator + 4) == *(int*)((nint)_Right + 4)) {
-            equal = 1;
-        } else {
-            equal = 0;
-        }
-        bool result = equal != 0;
-        return result;
+        return *(int*)((nint)iterator + 4) == *(int*)((nint)_Right + 4);
     }
     internal static unsafe std.ip._Node* GetNodePointer(std.hz.const_iterator* iterator) {
-        std.ip._Node* node = *(std.ip._Node**)((nint)iterator + 4);
-        return node;
+        return *(std.ip._Node**)((nint)iterator + 4);
     }
     internal static unsafe void DeallocateAuxCont(std.AuxContAllocator* allocator, std._Aux_cont* _Ptr, uint count) {
         delete((void*)_Ptr);
@@ -803,35 +704,28 @@ internal partial class Module1 {
     internal static unsafe sbyte* GetIsNil(std.ip._Node* _Pnode) {
         // The nil marker is the byte at offset 69 of a node. Left, parent and right links are at
         // offsets 0, 4 and 8, and the value starts at 12.
-        sbyte* isNil = (sbyte*)((nint)_Pnode + 69);
-        return isNil;
+        return (sbyte*)((nint)_Pnode + 69);
     }
     internal static unsafe std.ip._Node** GetLeft(std.ip._Node* _Pnode) {
-        std.ip._Node** left = (std.ip._Node**)_Pnode;
-        return left;
+        return (std.ip._Node**)_Pnode;
     }
     internal static unsafe std.ip._Node** GetParent(std.ip._Node* _Pnode) {
-        std.ip._Node** parent = (std.ip._Node**)((nint)_Pnode + 4);
-        return parent;
+        return (std.ip._Node**)((nint)_Pnode + 4);
     }
     internal static unsafe std.ip._Node** GetRight(std.ip._Node* _Pnode) {
-        std.ip._Node** right = (std.ip._Node**)((nint)_Pnode + 8);
-        return right;
+        return (std.ip._Node**)((nint)_Pnode + 8);
     }
     internal static unsafe std.ic* GetValue(std.ip._Node* _Pnode) {
-        std.ic* value = (std.ic*)((nint)_Pnode + 12);
-        return value;
+        return (std.ic*)((nint)_Pnode + 12);
     }
     internal static unsafe std.hz.iterator* Begin(std.hz* tree, std.hz.iterator* result) {
         // Begin starts from the leftmost node. In an empty tree that is the head sentinel, so it
         // equals End.
         ConstructTreeIterator(result, *(std.ip._Node**)LeftMost(tree), tree);
-        std.hz.iterator* iterator = result;
-        return iterator;
+        return result;
     }
     internal static unsafe uint Size(std.hz* tree) {
         // The element count is stored at offset 28 and is set by InitializeTree and CopyTree.
-        uint size = (uint)(*(int*)((nint)tree + 28));
-        return size;
+        return (uint)(*(int*)((nint)tree + 28));
     }
 }
