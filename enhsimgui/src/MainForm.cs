@@ -31,23 +31,23 @@ namespace enhsimgui
             decimal hit_race_added = 1; // 1 hit for draenei
             decimal hit_per_dual_wield_point = 2; // 2 hit per dual wield specialization point
             decimal melee_hit, oh_hit, spell_hit, miss, spell_miss;
-            decimal hit_weapons_added_computed;
+            decimal dual_wield_points;
             decimal elemental_precision_added;
             decimal hit_spice_added;
-            decimal hit_toping_debuff_added;
+            decimal spell_hit_debuff_added;
             decimal melee_hit_added = 0;
             decimal spell_hit_added = 0;
             decimal hit_needed_total, spell_hit_needed_total;
             decimal ep_hit, ep_hit_melee, ep_hit_spell;
-            decimal experimental_ep, experimental_ep_spell;
+            decimal melee_hit_rating_per_percent, spell_hit_rating_per_percent;
             bool ep_2_hit_melee_is_over_cap = false;
             bool ep_2_hit_oh_is_over_cap = false;
             bool ep_2_hit_spell_is_over_cap = false;
 
             // Both constants are rating per 1% hit, so dividing rating by them gives percent, the
             // same unit as the text boxes and the racial bonus.
-            experimental_ep = 32.78998947m; // hit rating for 1% melee hit
-            experimental_ep_spell = 26.23199272m; // hit rating for 1% spell hit
+            melee_hit_rating_per_percent = 32.78998947m; // hit rating for 1% melee hit
+            spell_hit_rating_per_percent = 26.23199272m; // hit rating for 1% spell hit
 
             // Figure out current hit rating
             decimal.TryParse(tb_mh_hit.Text, out melee_hit);
@@ -63,7 +63,7 @@ namespace enhsimgui
             }
 
             // Talents
-            decimal.TryParse(cb_dual_wield_specialization.Text, out hit_weapons_added_computed); // Weapon hit
+            decimal.TryParse(cb_dual_wield_specialization.Text, out dual_wield_points); // Weapon hit
             decimal.TryParse(cb_elemental_precision.Text, out elemental_precision_added); // added to spell hit
 
             // Hit rating from EP
@@ -71,8 +71,8 @@ namespace enhsimgui
             // EP hit is entered as rating and converted to percent separately for melee and
             // spells. For example, 100 rating is 100 / 32.78998947 ≈ 3.05% melee and 100 /
             // 26.23199272 ≈ 3.81% spell.
-            ep_hit_melee = ep_hit / experimental_ep;
-            ep_hit_spell = ep_hit / experimental_ep_spell;
+            ep_hit_melee = ep_hit / melee_hit_rating_per_percent;
+            ep_hit_spell = ep_hit / spell_hit_rating_per_percent;
 
             // Enemy miss chance
             decimal.TryParse(tb_miss.Text, out miss); // miss chance from enemy
@@ -82,12 +82,12 @@ namespace enhsimgui
             if (cb_food.Text.Equals("spice_hot_talbuk"))
             {
                 // The food gives 20 rating, which is about 0.61% melee hit here.
-                hit_spice_added = 20 / experimental_ep;
+                hit_spice_added = 20 / melee_hit_rating_per_percent;
                 melee_hit_added = melee_hit_added + hit_spice_added;
 
                 // The same 20 rating is about 0.76% spell hit, because spell rating per percent is
                 // lower.
-                hit_spice_added = 20 / experimental_ep_spell;
+                hit_spice_added = 20 / spell_hit_rating_per_percent;
                 spell_hit_added = spell_hit_added + hit_spice_added;
             }
 
@@ -95,8 +95,8 @@ namespace enhsimgui
             {
                 // The debuff value is read only while its checkbox is ticked, and it counts toward
                 // spell hit only.
-                decimal.TryParse(tb_spell_hit_chance_debuff.Text, out hit_toping_debuff_added);
-                spell_hit_added = spell_hit_added + hit_toping_debuff_added;
+                decimal.TryParse(tb_spell_hit_chance_debuff.Text, out spell_hit_debuff_added);
+                spell_hit_added = spell_hit_added + spell_hit_debuff_added;
             }
 
             // Calculate needed hit
@@ -105,8 +105,8 @@ namespace enhsimgui
 
             // Each dual wield specialization point adds 2 hit to both hands. For example, 3 points
             // add 6, on top of any food hit.
-            melee_hit = melee_hit + (melee_hit_added + hit_weapons_added_computed * hit_per_dual_wield_point);
-            oh_hit = oh_hit + (melee_hit_added + hit_weapons_added_computed * hit_per_dual_wield_point);
+            melee_hit = melee_hit + (melee_hit_added + dual_wield_points * hit_per_dual_wield_point);
+            oh_hit = oh_hit + (melee_hit_added + dual_wield_points * hit_per_dual_wield_point);
             // Spell hit takes the elemental precision value directly, with no per-point
             // multiplier, and the food's spell hit, not its melee hit.
             spell_hit = spell_hit + (spell_hit_added + elemental_precision_added);
@@ -173,13 +173,13 @@ namespace enhsimgui
             // Figure out total expertise values, buffs we have, talents and miss chance
             bool mh_bad = false;
             bool oh_bad = false;
-            decimal orc_added_depends;
-            int orc_added = 3; // 3 expertise per unleashed rage point
+            decimal unleashed_rage_expertise;
+            int unleashed_rage_expertise_per_point = 3; // 3 expertise per unleashed rage point
             int orc_axe_added = 5; // 5 expertise will come from orc axe specialization
-            decimal mh_expertise_rating, oh_expertise_rating, experimental_ep, unleashed_rage;
+            decimal mh_expertise_rating, oh_expertise_rating, expertise_rating_per_point, unleashed_rage;
             decimal racial_axe_and_buff_added;
 
-            experimental_ep = 8.1974973675m; // expertise rating per expertise point
+            expertise_rating_per_point = 8.1974973675m; // expertise rating per expertise point
 
             decimal.TryParse(tb_mh_expertise_rating.Text, out mh_expertise_rating);
             decimal.TryParse(tb_oh_expertise_rating.Text, out oh_expertise_rating);
@@ -187,8 +187,8 @@ namespace enhsimgui
 
             // Each unleashed rage point is 3 expertise, converted to rating. For example, 2 points
             // give 6 × 8.1974973675 ≈ 49.18 rating, added to both hands.
-            orc_added_depends = unleashed_rage * orc_added;
-            racial_axe_and_buff_added = orc_added_depends * experimental_ep; // unleashed rage
+            unleashed_rage_expertise = unleashed_rage * unleashed_rage_expertise_per_point;
+            racial_axe_and_buff_added = unleashed_rage_expertise * expertise_rating_per_point; // unleashed rage
             mh_expertise_rating = mh_expertise_rating + racial_axe_and_buff_added;
             oh_expertise_rating = oh_expertise_rating + racial_axe_and_buff_added;
 
@@ -196,14 +196,14 @@ namespace enhsimgui
             // is an axe. The same variable is reused, so its earlier value does not carry over.
             if (cb_race.Text == "orc" && cb_mh_weapon.Text == "axe")
             {
-                racial_axe_and_buff_added = orc_axe_added * experimental_ep;
+                racial_axe_and_buff_added = orc_axe_added * expertise_rating_per_point;
 
                 mh_expertise_rating = mh_expertise_rating + racial_axe_and_buff_added;
             }
 
             if (cb_race.Text == "orc" && cb_oh_weapon.Text == "axe")
             {
-                racial_axe_and_buff_added = orc_axe_added * experimental_ep;
+                racial_axe_and_buff_added = orc_axe_added * expertise_rating_per_point;
 
                 oh_expertise_rating = oh_expertise_rating + racial_axe_and_buff_added;
             }
@@ -212,7 +212,7 @@ namespace enhsimgui
             decimal.TryParse(tb_ep_expertise.Text, out ep_expertise_talent_added);
             // EP expertise is entered in expertise points and converted to rating so it can be
             // compared with the cap.
-            ep_expertise_talent_added = ep_expertise_talent_added * experimental_ep;
+            ep_expertise_talent_added = ep_expertise_talent_added * expertise_rating_per_point;
 
             // needed expertise
             decimal needed_expertise;
@@ -220,7 +220,7 @@ namespace enhsimgui
             // Dodge percent is turned into expertise rating: each expertise point covers 0.25%,
             // then it is scaled by the rating per point and rounded up. For example, 6.5% gives
             // 6.5 / 0.25 = 26 points, and 26 × 8.1974973675 ≈ 213.13, which rounds up to 214.
-            needed_expertise = Math.Ceiling((needed_expertise / 0.25m) * experimental_ep);
+            needed_expertise = Math.Ceiling((needed_expertise / 0.25m) * expertise_rating_per_point);
 
             // Compare expertise added
             if (mh_expertise_rating + ep_expertise_talent_added > needed_expertise)
