@@ -52,12 +52,12 @@ internal partial class Module1
 		DestroyStatistics(_Ptr);
 	}
 
-	internal static unsafe EnhSim** UnwrapEnhSimIterator(EnhSim*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe EnhSim** UnwrapEnhSimIterator(EnhSim*** _It, std._Unchanged_checked_iterator_base_type_tag baseTypeCategory)
 	{
 		return *_It;
 	}
 
-	internal static unsafe Statistics* UnwrapStatisticsIterator(Statistics** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe Statistics* UnwrapStatisticsIterator(Statistics** _It, std._Unchanged_checked_iterator_base_type_tag baseTypeCategory)
 	{
 		return *_It;
 	}
@@ -67,7 +67,7 @@ internal partial class Module1
 	/// _First. Returns the position one past the last written record, or _Dest unchanged when the
 	/// range is empty.
 	/// </summary>
-	internal static unsafe Statistics* CopyStatistics(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe Statistics* CopyStatistics(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		while (_First != _Last)
 		{
@@ -78,12 +78,12 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal static unsafe SetBonus** MoveSetBonusRange(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe SetBonus** MoveSetBonusRange(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
 
-	internal static unsafe SetBonus** UnwrapSetBonusIterator(SetBonus*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe SetBonus** UnwrapSetBonusIterator(SetBonus*** _It, std._Unchanged_checked_iterator_base_type_tag baseTypeCategory)
 	{
 		return *_It;
 	}
@@ -93,7 +93,7 @@ internal partial class Module1
 	/// start. memmove_s tolerates overlap, so this works for shifting elements right inside one
 	/// buffer. Example: 3 pointers give 12 bytes, written to _Dest - 12.
 	/// </summary>
-	internal static unsafe SetBonus** CopyBackwardSetBonus(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe SetBonus** CopyBackwardSetBonus(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.random_access_iterator_tag iteratorCategory, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		// Pointer width is assumed to be 4 bytes, so this layout holds only for a 32-bit process.
 		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
@@ -106,12 +106,12 @@ internal partial class Module1
 		return start;
 	}
 
-	internal static unsafe EnhSim** MoveEnhSimRange(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe EnhSim** MoveEnhSimRange(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
 
-	internal static unsafe EnhSim** CopyBackwardEnhSim(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.random_access_iterator_tag __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe EnhSim** CopyBackwardEnhSim(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.random_access_iterator_tag iteratorCategory, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		int count = (int)(((byte*)_Last - (byte*)_First) >> 2);
 		EnhSim** start = (EnhSim**)((byte*)_Dest - count * 4);
@@ -122,12 +122,12 @@ internal partial class Module1
 		return start;
 	}
 
-	internal static unsafe Statistics* MoveStatisticsRange(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.StatisticsAllocator* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe Statistics* MoveStatisticsRange(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.StatisticsAllocator* _Al, std._Undefined_move_tag moveCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al);
 	}
 
-	internal static unsafe std.basic_string* UnwrapStringIterator(std.basic_string** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
+	internal static unsafe std.basic_string* UnwrapStringIterator(std.basic_string** _It, std._Unchanged_checked_iterator_base_type_tag baseTypeCategory)
 	{
 		return *_It;
 	}
@@ -136,7 +136,7 @@ internal partial class Module1
 	/// Walks both ranges backward in 28-byte steps and swaps instead of copying, so the old
 	/// destination contents end up in the source slots. Returns the first written slot.
 	/// </summary>
-	internal static unsafe std.basic_string* SwapMoveBackwardStrings(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.forward_iterator_tag __unnamed003, std._Swap_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe std.basic_string* SwapMoveBackwardStrings(std.basic_string* _First, std.basic_string* _Last, std.basic_string* _Dest, std.forward_iterator_tag iteratorCategory, std._Swap_move_tag moveCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		while (_First != _Last)
 		{
@@ -190,7 +190,7 @@ internal partial class Module1
 	/// Backward counterpart of CopyStatistics; each record is stepped back before assigning, so
 	/// overlap with _Dest after _First is handled.
 	/// </summary>
-	internal static unsafe Statistics* CopyBackwardStatistics(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.forward_iterator_tag __unnamed003, std._Nonscalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe Statistics* CopyBackwardStatistics(Statistics* _First, Statistics* _Last, Statistics* _Dest, std.forward_iterator_tag iteratorCategory, std._Nonscalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		while (_First != _Last)
 		{
@@ -211,7 +211,7 @@ internal partial class Module1
 		return tag;
 	}
 
-	internal static unsafe void FillSetBonus(SetBonus** _First, uint _Count, SetBonus** _Val, std._Range_checked_iterator_tag __unnamed003)
+	internal static unsafe void FillSetBonus(SetBonus** _First, uint _Count, SetBonus** _Val, std._Range_checked_iterator_tag checkedCategory)
 	{
 		while (0u < _Count)
 		{
@@ -225,7 +225,7 @@ internal partial class Module1
 	/// Same as the backward copy but writes from _Dest forward and returns the end of the written
 	/// range.
 	/// </summary>
-	internal static unsafe SetBonus** MoveSetBonusMemmove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe SetBonus** MoveSetBonusMemmove(SetBonus** _First, SetBonus** _Last, SetBonus** _Dest, std.SetBonusAllocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		SetBonus** end = (SetBonus**)((byte*)_Dest + (int)(count * 4u));
@@ -236,7 +236,7 @@ internal partial class Module1
 		return end;
 	}
 
-	internal static unsafe EnhSim** MoveEnhSimMemmove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+	internal static unsafe EnhSim** MoveEnhSimMemmove(EnhSim** _First, EnhSim** _Last, EnhSim** _Dest, std.EnhSimAllocator* allocator, std._Scalar_ptr_iterator_tag pointerCategory, std._Range_checked_iterator_tag checkedCategory)
 	{
 		uint count = (uint)(int)(((byte*)_Last - (byte*)_First) >> 2);
 		EnhSim** end = (EnhSim**)((byte*)_Dest + (int)(count * 4u));
@@ -252,7 +252,7 @@ internal partial class Module1
 		StringSwap(_Left, _Right);
 	}
 
-	internal static unsafe void FillEnhSim(EnhSim** _First, uint _Count, EnhSim** _Val, std._Range_checked_iterator_tag __unnamed003)
+	internal static unsafe void FillEnhSim(EnhSim** _First, uint _Count, EnhSim** _Val, std._Range_checked_iterator_tag checkedCategory)
 	{
 		while (0u < _Count)
 		{
