@@ -21,13 +21,13 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsSafeForManagedCode() {
-        if (__native_dllmain_reason == uint.MaxValue) {
+        if (!IsInDllMain()) {
             return true;
         }
-        if (__native_vcclrit_reason != uint.MaxValue) {
+        if (IsInVcclrit()) {
             return true;
         }
-        return __native_dllmain_reason != 1u && __native_dllmain_reason != 0u;
+        return !IsInProcessAttach() && !IsInProcessDetach();
     }
     internal static unsafe int KeepAliveCallback(void* cookie) {
         System.GC.KeepAlive(int.MaxValue);
